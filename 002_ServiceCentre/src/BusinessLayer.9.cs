@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using CF = CoreFoundation;
+using CF = ServiceCentre.CF;
 
 namespace ServiceCentre
 {

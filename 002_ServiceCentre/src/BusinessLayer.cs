@@ -127,6 +127,16 @@ namespace ServiceCentre
         {
             return CF.getValueforKey(pSnippetId, ClientConfiguration.Snippets);
         }
+
+        /// <summary>The value of a setting kept in neConfig; "" when it has none.</summary>
+        public string getConfiguration(string pAttribute)
+        {
+            using (DataLayer oDb = new DataLayer(DBConnStr))
+            {
+                return CF.stringOf(oDb.GetScalar("SELECT AttValue FROM neConfig (NOLOCK) WHERE Attribute=@Attribute",
+                    new System.Data.SqlClient.SqlParameter("@Attribute", pAttribute)));
+            }
+        }
       
         #endregion
 

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
+using ErrorLog = renlaTra.clsLicense;
 
 namespace ServiceCentre
 {
@@ -211,7 +212,7 @@ namespace ServiceCentre
         /// Returns the first column of the first row, or null when there are no rows or the value
         /// is DBNull. On a SqlException it returns the boxed value false instead.
         /// </summary>
-        public object GetScalar(string sql)
+        public object GetScalar(string sql, params SqlParameter[] parameters)
         {
             dbError = "";
             dbErrorNumber = 0;
@@ -230,6 +231,7 @@ namespace ServiceCentre
                 using (SqlCommand cmd = new SqlCommand(sql, cnn))
                 {
                     cmd.Transaction = tran;
+                    cmd.Parameters.AddRange(parameters);
                     drd = cmd.ExecuteReader();
 
                     if (drd.Read())

@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Forms;
+
+namespace ServiceCentre
+{
+    /// <summary>
+    /// The main window: the MDI parent of the screens, with a menu item for each top-level screen.
+    /// </summary>
+    public class frmMain : Form
+    {
+        private MenuStrip menuMain;
+        private ToolStripMenuItem mnuScreens;
+
+        public frmMain()
+        {
+            menuMain = new MenuStrip();
+            mnuScreens = new ToolStripMenuItem("&Screens");
+            menuMain.Items.Add(mnuScreens);
+            MainMenuStrip = menuMain;
+            Controls.Add(menuMain);
+            IsMdiContainer = true;
+            WindowState = FormWindowState.Maximized;
+            Text = Program.AppTitleName != "" ? Program.AppTitleName : AppValues.msgCaption;
+        }
+
+        /// <summary>Adds a menu item that opens a new screen as an MDI child.</summary>
+        private void addScreen(string caption, Func<Form> create)
+        {
+            mnuScreens.DropDownItems.Add(caption, null, (s, e) =>
+            {
+                Form f = create();
+                f.MdiParent = this;
+                f.Show();
+            });
+        }
+    }
+}

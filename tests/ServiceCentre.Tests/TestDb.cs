@@ -1,0 +1,24 @@
+using System;
+using System.IO;
+using ServiceCentre;
+
+namespace ServiceCentre.Tests
+{
+    /// <summary>
+    /// Points the program at the SQL Server stand-in that test.sh starts (localhost\sqlexpress,
+    /// as the program's own default Config.xml says) and at a database of its own, new for each
+    /// call, which the stand-in makes from 002_ServiceCentre/db.
+    /// </summary>
+    static class TestDb
+    {
+        public static void UseNewDatabase()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "sc-tests");
+            Directory.CreateDirectory(dir);
+            AppValues.AppPath = dir;
+            ClientConfiguration.SelectedDB = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            AppValues.BranchID = 1;
+            AppValues.LoginId = 1;
+        }
+    }
+}
