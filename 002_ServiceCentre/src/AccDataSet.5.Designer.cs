@@ -2,18 +2,20 @@ namespace ServiceCentre {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("AccDataSet")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class AccDataSet : global::System.Data.DataSet {
 
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
         public partial class P_Invoices_Header_ServiceRow : global::System.Data.DataRow {
+
+            private P_Invoices_Header_ServiceDataTable tableP_Invoices_Header_Service;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal P_Invoices_Header_ServiceRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableP_Invoices_Header_Service = ((P_Invoices_Header_ServiceDataTable)(this.Table));
+            }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public string InvoiceDate {

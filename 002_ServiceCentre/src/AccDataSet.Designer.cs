@@ -12,6 +12,8 @@ namespace ServiceCentre {
         ///</summary>
         public partial class sp_InstallationRptRow : global::System.Data.DataRow {
             
+            private sp_InstallationRptDataTable tablesp_InstallationRpt;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             internal sp_InstallationRptRow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {

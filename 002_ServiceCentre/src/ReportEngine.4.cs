@@ -59,7 +59,10 @@ namespace ServiceCentre
                     // block.
                     CustomerId = CF.longOf(rowInv["ClientId"]);
 
-                    rowCust = bl.getClient(CustomerId);
+                    DataSet dsClient = null;
+                    bl.getClient(ref dsClient);
+                    DataRow[] clientRows = dsClient.Tables[0].Select("ClientId=" + CustomerId.ToString());
+                    rowCust = clientRows.Length > 0 ? clientRows[0] : null;
 
                     repo.beginTable(0, 0, 0, 730);
                     // UseImage is fixed at false, so only the plain header branch runs. The image

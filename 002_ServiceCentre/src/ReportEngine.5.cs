@@ -338,7 +338,7 @@ namespace ServiceCentre
                         {
                             // The feedback values are fetched but not printed. The row shows the
                             // complaint and part instead.
-                            bizLayer.getFeedbacks(jobId, out inspMsg, out inspRed, out redMsg, out grnMsg, out inspJobId);
+                            bizLayer.getFeedbacks(jobId, ref inspMsg, ref inspRed, ref redMsg, ref grnMsg, ref inspJobId);
                             htmlv.cellData(3, "<b>Job Feedback : </b>" + CF.stringOf(jdr["mainComplaint"]) + "-" + CF.stringOf(jdr["part"]), "coldata");
                             htmlv.endRow();
                         }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using eclass;
 using System.Data.SqlClient;
 using System.IO;
 
