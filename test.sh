@@ -7,7 +7,7 @@ dotnet build ServiceCentre.slnx -c Release -v q -nologo || exit 1
 start_services
 export SC_DATA
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: *//')
-mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+MONO_IOMAP=all timeout 1500 mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
   tests/ServiceCentre.Tests/bin/Release/net48/ServiceCentre.Tests.dll -parallel none | tee "$SC_DATA/tests.log"
 rc=${PIPESTATUS[0]}
 line=$(grep -E "Total: [0-9]+" "$SC_DATA/tests.log" | tail -n 1)

@@ -323,7 +323,27 @@ namespace ServiceCentre
             }
         }
 
+        public DataRow getCustomInvoice(string pInvoiceId)
+        {
+            return queryRow("SELECT * FROM CustomInvoice (NOLOCK) WHERE InvoiceId=@InvoiceId", new System.Data.SqlClient.SqlParameter("@InvoiceId", CF.stringOf(pInvoiceId)));
+        }
+
+        public DataTable getCustomInvoiceDetail(string pInvoiceId)
+        {
+            return queryTable("SELECT * FROM CustomInvoiceDetail (NOLOCK) WHERE InvoiceId=@InvoiceId", new System.Data.SqlClient.SqlParameter("@InvoiceId", CF.stringOf(pInvoiceId)));
+        }
+
         #region Quotation
+
+        public DataRow getQuotation(string pQuotationId)
+        {
+            return queryRow("SELECT * FROM Quotation (NOLOCK) WHERE QuotationId=@QuotationId", new System.Data.SqlClient.SqlParameter("@QuotationId", CF.stringOf(pQuotationId)));
+        }
+
+        public DataTable getQuotationDetail(string pQuotationId)
+        {
+            return queryTable("SELECT * FROM QuotationDetail (NOLOCK) WHERE QuotationId=@QuotationId", new System.Data.SqlClient.SqlParameter("@QuotationId", CF.stringOf(pQuotationId)));
+        }
 
         public bool updateQuotation(ref string pQuotationId, long pCustomerId, DateTime pQuotationDate, float pAmount, float pDiscount, float pTax, float pOthers, float pNetAmount, string pRef, DateTime pOrderDate, string pOpt1, string pOpt2, float pOpt1Value, float pOpt2Value, float pAdvance, ref DataGridView dgItems, string pPONumber, string pOpt3, string pOpt4, float pOpt1Rate, float pOpt3Rate, float pOpt4Rate, float pOpt3Value, float pOpt4Value, string pValidity, string pService, string pWarranty)
         {

@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using System;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using ELVINORLogLayer;
 using System.Xml.Serialization;
 
 namespace ServiceCentre

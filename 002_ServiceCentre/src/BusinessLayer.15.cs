@@ -9,7 +9,6 @@ using System.Data.Odbc;
 using System.Data.OleDb;
 
 
-using ServiceCentre.Forms;
 
 namespace ServiceCentre
 {
@@ -206,6 +205,89 @@ namespace ServiceCentre
                 return result;
             }
 
+        }
+
+        /// <summary>The invoice of this id and type; null when there is none.</summary>
+        public DataRow getCustomerInvoice(long pInvoiceId, eInvoiceType pInvType)
+        {
+            return queryRow("SELECT * FROM Invoice (NOLOCK) WHERE InvoiceId=@InvoiceId AND InvoiceType=@InvoiceType",
+                new SqlParameter("@InvoiceId", pInvoiceId), new SqlParameter("@InvoiceType", CF.intOf(pInvType)));
+        }
+
+        /// <summary>The job's invoice of this type; null when there is none.</summary>
+        public DataRow getInvoice(long pJobId, eInvoiceType pInvType)
+        {
+            return queryRow("SELECT * FROM Invoice (NOLOCK) WHERE JobId=@JobId AND InvoiceType=@InvoiceType ORDER BY InvoiceId DESC",
+                new SqlParameter("@JobId", pJobId), new SqlParameter("@InvoiceType", CF.intOf(pInvType)));
+        }
+
+        public DataRow getInvoiceById(long pInvoiceId)
+        {
+            return queryRow("SELECT * FROM Invoice (NOLOCK) WHERE InvoiceId=@InvoiceId", new SqlParameter("@InvoiceId", pInvoiceId));
+        }
+
+        /// <summary>
+        /// The spares invoice (InvoiceType 2, as updateCustomerInvoiceSparesOld writes it for a
+        /// contract) of the customer's contract; null when there is none.
+        /// </summary>
+        public DataRow getCustomerContractInvoice(long pCustomerId, long pContractId)
+        {
+            return queryRow("SELECT * FROM Invoice (NOLOCK) WHERE CustomerId=@CustomerId AND ContractId=@ContractId AND InvoiceType=@InvoiceType ORDER BY InvoiceId DESC",
+                new SqlParameter("@CustomerId", pCustomerId), new SqlParameter("@ContractId", pContractId),
+                new SqlParameter("@InvoiceType", CF.intOf(eInvoiceType.CustomerSpares)));
+        }
+
+        /// <summary>
+        /// The contract's own invoice (InvoiceType 0, as updateCustomerInvoice writes it); null
+        /// when there is none.
+        /// </summary>
+        public DataRow getCustomerInvoiceByContract(long pCustomerId, long pContractId)
+        {
+            return queryRow("SELECT * FROM Invoice (NOLOCK) WHERE CustomerId=@CustomerId AND ContractId=@ContractId AND InvoiceType=0 ORDER BY InvoiceId DESC",
+                new SqlParameter("@CustomerId", pCustomerId), new SqlParameter("@ContractId", pContractId));
+        }
+
+        /// <summary>
+        /// The contract's invoices (InvoiceType 0, as updateCustomerContractInvoice writes them),
+        /// each with its receipt (ReceiptId, AmountReceived, Cheque, ChequeDate and the bank in
+        /// Description); null when there are none.
+        /// </summary>
+        public DataTable getCustomerContractInvoices(long pCustomerId, long pContractId)
+        {
+            DataTable dt = queryTable("SELECT i.InvoiceId,i.Ref1,i.Ref2,i.Ref3,i.Ref4,i.Amount,i.Discount,i.Tax,i.Others,i.NetAmount,"
+                + "cr.ReceiptId,cr.Amount as AmountReceived,cr.Cheque,cr.ChequeDate,cr.Description FROM Invoice i(NOLOCK) "
+                + "LEFT JOIN CustomerReceipts cr(NOLOCK) ON cr.InvoiceId=i.InvoiceId "
+                + "WHERE i.CustomerId=@CustomerId AND i.ContractId=@ContractId AND i.InvoiceType=0 ORDER BY i.InvoiceId",
+                new SqlParameter("@CustomerId", pCustomerId), new SqlParameter("@ContractId", pContractId));
+            return dt.Rows.Count > 0 ? dt : null;
+        }
+
+        /// <summary>The invoice's lines of this type.</summary>
+        public DataTable getInvoiceDetail(long pInvoiceId, eInvoiceType pInvType)
+        {
+            return queryTable("SELECT * FROM InvoiceDetail (NOLOCK) WHERE InvoiceId=@InvoiceId AND InvoiceType=@InvoiceType",
+                new SqlParameter("@InvoiceId", pInvoiceId), new SqlParameter("@InvoiceType", CF.intOf(pInvType)));
+        }
+
+        /// <summary>
+        /// The invoice's lines, each with the serials of its item sold to the customer on the
+        /// invoice (MaterialTrack rows that updateMaterialTrackSales writes), joined by ',' in
+        /// Serials.
+        /// </summary>
+        public DataTable getInvoiceDetailWithSerial(long pInvoiceId, eInvoiceType pInvType, long pCustomerId)
+        {
+            DataTable dt = getInvoiceDetail(pInvoiceId, pInvType);
+            dt.Columns.Add("Serials", typeof(string));
+            foreach (DataRow dr in dt.Rows)
+            {
+                List<string> serials = new List<string>();
+                foreach (DataRow s in queryTable("SELECT MatSerial FROM MaterialTrack (NOLOCK) WHERE TransId=@InvoiceId AND MatCode=@MatCode AND CustomerId=@CustomerId AND TrackType=@TrackType",
+                    new SqlParameter("@InvoiceId", pInvoiceId), new SqlParameter("@MatCode", CF.stringOf(dr["ItemCode"])),
+                    new SqlParameter("@CustomerId", pCustomerId), new SqlParameter("@TrackType", CF.intOf(MaterialTrackingType.ProductSale))).Rows)
+                    serials.Add(CF.stringOf(s["MatSerial"]));
+                dr["Serials"] = string.Join(",", serials);
+            }
+            return dt;
         }
 
         public bool deleteCustomerInvoice(long pInvoiceId,eInvoiceType pInvType)
@@ -421,6 +503,12 @@ namespace ServiceCentre
                
                 return result;
             }
+        }
+
+        /// <summary>The client invoice (InvoiceType 1, as updateClientInvoice writes it); null when none.</summary>
+        public DataRow getClientInvoice(long pInvoiceId)
+        {
+            return queryRow("SELECT * FROM Invoice (NOLOCK) WHERE InvoiceId=@InvoiceId AND InvoiceType=1", new SqlParameter("@InvoiceId", pInvoiceId));
         }
 
         public DataTable getClientInvoiceDetail(long pReferenceID, string pType)
@@ -859,5 +947,87 @@ namespace ServiceCentre
             }
             return result;
         }        
+
+        /// <summary>
+        /// The first row the query returns; null when it returns none or fails.
+        /// </summary>
+        /// <param name="sql">Query</param>
+        /// <returns>returns DataRow</returns>
+        public DataRow fillDataRow(string sql)
+        {
+            DataTable result = fillDataTable(sql);
+            if (result.Rows.Count > 0)
+            {
+                return result.Rows[0];
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Writes each row of dt into the table named dt.TableName: the row whose pKeyColumn
+        /// equals the row's key gets the row's pValueColumn; a key not yet there is inserted.
+        /// All rows in one transaction; returns the number of rows written, or 0 when any write
+        /// fails (nothing is kept then).
+        /// </summary>
+        public int uploadDataTable(DataTable dt, string pKeyColumn, string pValueColumn)
+        {
+            int written = 0;
+            using (DataLayer dl = new DataLayer(DBConnStr))
+            {
+                dl.beginTran();
+                foreach (DataRow dr in dt.Rows)
+                {
+                    int i = dl.Execute("UPDATE " + dt.TableName + " SET " + pValueColumn + "=@Value WHERE " + pKeyColumn + "=@Key",
+                        new SqlParameter("@Value", dr[pValueColumn]), new SqlParameter("@Key", dr[pKeyColumn]));
+                    if (i == 0)
+                    {
+                        i = dl.Execute("INSERT INTO " + dt.TableName + " (" + pKeyColumn + "," + pValueColumn + ") VALUES(@Key,@Value)",
+                            new SqlParameter("@Value", dr[pValueColumn]), new SqlParameter("@Key", dr[pKeyColumn]));
+                    }
+                    if (i <= 0)
+                    {
+                        dl.rollbackTran();
+                        return 0;
+                    }
+                    written++;
+                }
+                dl.commitTran();
+            }
+            return written;
+        }
+
+        /// <summary>
+        /// Receipts against the invoice; null when it has none.
+        /// </summary>
+        public DataTable getReceiptByInvoiceId(long pInvoiceId)
+        {
+            DataTable result = new DataTable();
+            using (DataLayer dl = new DataLayer(DBConnStr))
+            {
+                dl.fillDT("SELECT * FROM CustomerReceipts (NOLOCK) WHERE InvoiceId=@InvoiceId", ref result, new SqlParameter("@InvoiceId", pInvoiceId));
+            }
+            if (result.Rows.Count > 0)
+            {
+                return result;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Receipts against the custom invoice; null when it has none.
+        /// </summary>
+        public DataTable getReceiptCustomInvoiceByInvoiceId(string pInvoiceId)
+        {
+            DataTable result = new DataTable();
+            using (DataLayer dl = new DataLayer(DBConnStr))
+            {
+                dl.fillDT("SELECT * FROM ReceiptsCustomInvoice (NOLOCK) WHERE InvoiceId=@InvoiceId", ref result, new SqlParameter("@InvoiceId", pInvoiceId));
+            }
+            if (result.Rows.Count > 0)
+            {
+                return result;
+            }
+            return null;
+        }
     }
 }

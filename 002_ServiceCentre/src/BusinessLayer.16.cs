@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic; //this is to bring in List<X>
 using System.Windows.Forms;
 using System.Data;
+using System.Data.SqlClient;
 
 namespace ServiceCentre
 {
@@ -123,6 +124,70 @@ namespace ServiceCentre
                     return objDT.Rows[0];
             }
             return dR;
+        }
+
+        /// <summary>
+        /// Saves an employee advance/expense transaction in AccEmpExpTransactions: a new one when
+        /// pTransactionId is zero or less, otherwise that one. pAdvanceId and pReturnId are not
+        /// stored (the screen keeps them hidden and empty).
+        /// </summary>
+        public RESULTS UpdateEmpExpTransaction(long pTransactionId, long pAdvanceId, long pReturnId, DateTime pTransactionDate, int pByLedgerId,
+            int pToLedgerId, int pAdvExpId, string pTransactionType, string pNarr, float pDebit, float pCredit, float pAvlBalance,
+            float pOpeningBalance, long TechId, DateTime pUpdated)
+        {
+            RESULTS rslt;
+            string sqlStr;
+            using (DataLayer DL = new DataLayer(this.DBConnStr))
+            {
+                DL.beginTran();
+                if (pTransactionId <= 0)
+                {
+                    pTransactionId = DL.getUniqueID("AccEmpExpTransactions");
+                    sqlStr = "INSERT INTO AccEmpExpTransactions (AdvExpId,AdvTransactionDate,ByLedger,ToLedger,AdvExpenses,AdvTransactionType,Narration,"
+                        + "AdvDebitor,AdvCreditor,AdvAvlBalance,AdvOpeningBal,TechId,Updated,UpdatedBy) VALUES(@AdvExpId,@Date,@ByLedger,@ToLedger,"
+                        + "@AdvExpenses,@Type,@Narration,@Debit,@Credit,@AvlBalance,@OpeningBal,@TechId,getdate(),@UpdatedBy)";
+                }
+                else
+                {
+                    sqlStr = "UPDATE AccEmpExpTransactions SET AdvTransactionDate=@Date,ByLedger=@ByLedger,ToLedger=@ToLedger,AdvExpenses=@AdvExpenses,"
+                        + "AdvTransactionType=@Type,Narration=@Narration,AdvDebitor=@Debit,AdvCreditor=@Credit,AdvAvlBalance=@AvlBalance,"
+                        + "AdvOpeningBal=@OpeningBal,TechId=@TechId,Updated=getdate(),UpdatedBy=@UpdatedBy WHERE AdvExpId=@AdvExpId";
+                }
+                int RowAffceted = DL.Execute(sqlStr, new SqlParameter("@AdvExpId", pTransactionId), new SqlParameter("@Date", CF.sqlDateOf(pTransactionDate)),
+                    new SqlParameter("@ByLedger", pByLedgerId), new SqlParameter("@ToLedger", pToLedgerId), new SqlParameter("@AdvExpenses", pAdvExpId),
+                    new SqlParameter("@Type", CF.stringOf(pTransactionType)), new SqlParameter("@Narration", CF.stringOf(pNarr)),
+                    new SqlParameter("@Debit", pDebit), new SqlParameter("@Credit", pCredit), new SqlParameter("@AvlBalance", pAvlBalance),
+                    new SqlParameter("@OpeningBal", pOpeningBalance), new SqlParameter("@TechId", TechId), new SqlParameter("@UpdatedBy", AppValues.LoginId));
+                if (RowAffceted <= 0)
+                {
+                    DL.rollbackTran();
+                    rslt = RESULTS.INSERTORUPDATEERROR;
+                }
+                else
+                {
+                    DL.commitTran();
+                    rslt = RESULTS.NOERRORS;
+                }
+            }
+            return rslt;
+        }
+
+        /// <summary>
+        /// The transaction with the name of its advance/expense head (AdvanceExpenses); null when
+        /// there is none.
+        /// </summary>
+        public DataRow getAdvAmtExpTransactionById(long pTransId)
+        {
+            return queryRow("SELECT Tr.*,Ad.AdvanceExpenses FROM AccEmpExpTransactions Tr(NOLOCK) "
+                + "LEFT JOIN AccAdvanceExpenses Ad(NOLOCK) ON Ad.AdvExpId=Tr.AdvExpenses WHERE Tr.AdvExpId=@AdvExpId", new SqlParameter("@AdvExpId", pTransId));
+        }
+
+        public bool deleteAdvAmtExpTransaction(long pTransId)
+        {
+            using (DataLayer DL = new DataLayer(this.DBConnStr))
+            {
+                return DL.Execute("DELETE FROM AccEmpExpTransactions WHERE AdvExpId=@AdvExpId", new SqlParameter("@AdvExpId", pTransId)) > 0;
+            }
         }
 
         /// <summary>

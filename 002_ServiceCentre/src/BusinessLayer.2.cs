@@ -253,6 +253,22 @@ namespace ServiceCentre
 			}
 		}
 		
+		/// <summary>The same list as getSupplierDT (SupplierId, SupplierName).</summary>
+		public DataTable getSuppliersDT()
+		{
+			return getSupplierDT();
+		}
+
+		/// <summary>Suppliers as Code (SupplierId) and Description (SupplierName).</summary>
+		public bool getSupplierlist(ref DataSet ds)
+		{
+			ds = new DataSet();
+			using (DataLayer dLayer = new DataLayer(DBConnStr))
+			{
+				return dLayer.fillDS("Select SupplierId as Code,SupplierName as Description FROM Suppliers (nolock) Order by SupplierName", ref ds);
+			}
+		}
+		
 		public DataTable getProductsDT()
 		{
 			string sql = "Select MatCode,Description FROM Materials (nolock) " 
@@ -525,12 +541,12 @@ sql = "\r\n\t\t"
 						dLayer.commitTran();
 						return true;
 					}
-					this.showMessageExclamation("Unable to delete selected record.");
+					showMessageExclamation("Unable to delete selected record.");
 				}
 				catch
 				{
 					dLayer.rollbackTran();
-					this.showMessageExclamation("Unable to delete selected record.");
+					showMessageExclamation("Unable to delete selected record.");
 				}
 				return false;
 			}

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.Windows.Forms;
 
@@ -608,5 +609,123 @@ from machines m(nolock)
                 }
             }
         }
+
+        #region Material and machine serial tracking
+
+        /// <summary>
+        /// Serials bought from the supplier on purchase pTranId: rows of TrackType Purchase with
+        /// InvoiceId = pTranId, read back by getMaterialSerialsInStorePurchase.
+        /// </summary>
+        public bool updateMaterialTrackPurchase(long pSupplierId, long pTranId, string pMatCode, string pSerials, bool pIsReceipt, ref DataLayer dl)
+        {
+            return updateMaterialTrack(MaterialTrackingType.Purchase, "InvoiceId", pTranId, pMatCode, pSerials, pIsReceipt, pSupplierId, null, null, ref dl);
+        }
+
+        /// <summary>
+        /// Serials made by production pTranId: they come into stock as TrackType ProductSale rows,
+        /// found by the in-stock readers (TrackType 1, 3, 5 with Receipt=1).
+        /// </summary>
+        public bool updateMaterialTrackProduction(long pTranId, string pMatCode, string pSerials, bool pIsReceipt, ref DataLayer dl)
+        {
+            return updateMaterialTrack(MaterialTrackingType.ProductSale, "InvoiceId", pTranId, pMatCode, pSerials, pIsReceipt, null, null, null, ref dl);
+        }
+
+        /// <summary>
+        /// Serials issued to (pIsReceipt false) or received back from (true) the technician on
+        /// transaction pTranId: TrackType Technician rows with TransId = pTranId.
+        /// </summary>
+        public bool updateMaterialTrackTechnician(long pTechnicianId, long pTranId, string pMatCode, string pSerials, bool pIsReceipt, ref DataLayer dl)
+        {
+            return updateMaterialTrack(MaterialTrackingType.Technician, "TransId", pTranId, pMatCode, pSerials, pIsReceipt, null, pTechnicianId, null, ref dl);
+        }
+
+        /// <summary>
+        /// Serials sold to the customer on invoice pInvoiceId (pIsReceipt false): TrackType
+        /// ProductSale rows with TransId = pInvoiceId, which deleteCustomerInvoice removes.
+        /// </summary>
+        public bool updateMaterialTrackSales(long pCustomerId, long pInvoiceId, string pMatCode, string pSerials, bool pIsReceipt, ref DataLayer dl)
+        {
+            return updateMaterialTrack(MaterialTrackingType.ProductSale, "TransId", pInvoiceId, pMatCode, pSerials, pIsReceipt, null, null, pCustomerId, ref dl);
+        }
+
+        /// <summary>
+        /// One row per serial of pSerials (joined by '|' as the serial screens give them), issue
+        /// or receipt, stamped getdate(): the readers take a serial's newest row as where it is.
+        /// A serial already written for the same transaction, material and track type is
+        /// replaced, so saving a transaction again does not track it twice.
+        /// </summary>
+        private bool updateMaterialTrack(MaterialTrackingType pTrackType, string pTranColumn, long pTranId, string pMatCode, string pSerials,
+            bool pIsReceipt, long? pSupplierId, long? pTechnicianId, long? pCustomerId, ref DataLayer dl)
+        {
+            foreach (string s in CF.stringOf(pSerials).Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string serial = s.Trim();
+                if (serial == "")
+                    continue;
+                dl.Execute("DELETE FROM MaterialTrack WHERE " + pTranColumn + "=@TranId AND MatCode=@MatCode AND MatSerial=@MatSerial AND TrackType=@TrackType",
+                    new SqlParameter("@TranId", pTranId), new SqlParameter("@MatCode", pMatCode), new SqlParameter("@MatSerial", serial),
+                    new SqlParameter("@TrackType", CF.intOf(pTrackType)));
+                string sql = "INSERT INTO MaterialTrack (MatCode,MatSerial,TrackType,Issue,Receipt,SupplierId,TechnicianId,CustomerId," + pTranColumn + ",Updated)"
+                    + " VALUES(@MatCode,@MatSerial,@TrackType,@Issue,@Receipt,@SupplierId,@TechnicianId,@CustomerId,@TranId,getdate())";
+                if (dl.Execute(sql, new SqlParameter("@MatCode", pMatCode), new SqlParameter("@MatSerial", serial),
+                    new SqlParameter("@TrackType", CF.intOf(pTrackType)), new SqlParameter("@Issue", !pIsReceipt), new SqlParameter("@Receipt", pIsReceipt),
+                    new SqlParameter("@SupplierId", (object)pSupplierId ?? DBNull.Value), new SqlParameter("@TechnicianId", (object)pTechnicianId ?? DBNull.Value),
+                    new SqlParameter("@CustomerId", (object)pCustomerId ?? DBNull.Value), new SqlParameter("@TranId", pTranId)) <= 0)
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// A part fitted at the customer on job pJobId: serial pSerial replaces pOldSerial (an issue
+        /// of TrackType Customer). The caller removes the job's earlier rows first.
+        /// </summary>
+        public bool updateMaterialTrackCustomer(long pCustomerId, long pJobId, string pMatCode, string pSerial, string pOldSerial, ref DataLayer dl)
+        {
+            string sql = "INSERT INTO MaterialTrack (MatCode,MatSerial,OldSerial,TrackType,Issue,Receipt,CustomerId,JobId,Updated)"
+                + " VALUES(@MatCode,@MatSerial,@OldSerial,@TrackType,1,0,@CustomerId,@JobId,getdate())";
+            return dl.Execute(sql, new SqlParameter("@MatCode", pMatCode), new SqlParameter("@MatSerial", pSerial), new SqlParameter("@OldSerial", pOldSerial),
+                new SqlParameter("@TrackType", CF.intOf(MaterialTrackingType.Customer)), new SqlParameter("@CustomerId", pCustomerId),
+                new SqlParameter("@JobId", pJobId)) > 0;
+        }
+
+        /// <summary>
+        /// Indoor serials of the model sold to the customer on invoice pInvoiceId (pSerials joined
+        /// by ',' as the machine serial screen gives them). Each serial's earlier row on this
+        /// invoice is replaced; with pIsReceipt true the serials are taken off the invoice.
+        /// </summary>
+        public bool updateMachineInDoorSerial(long pCustomerId, long pInvoiceId, string pModelNo, string pSerials, bool pIsReceipt, ref DataLayer dl)
+        {
+            return updateMachineSaleSerial("MachineSaleInDoorSerial", "InDoorModelNo", "MacInDoorSerial", pCustomerId, pInvoiceId, pModelNo, pSerials, pIsReceipt, ref dl);
+        }
+
+        /// <summary>
+        /// Outdoor serials of the model sold on invoice pInvoiceId, as updateMachineInDoorSerial.
+        /// </summary>
+        public bool updateMachineOutDoorSerial(long pCustomerId, long pInvoiceId, string pModelNo, string pSerials, bool pIsReceipt, ref DataLayer dl)
+        {
+            return updateMachineSaleSerial("MachineSaleOutDoorSerial", "OutDoorModelNo", "MacOutDoorSerial", pCustomerId, pInvoiceId, pModelNo, pSerials, pIsReceipt, ref dl);
+        }
+
+        private bool updateMachineSaleSerial(string pTable, string pModelColumn, string pSerialColumn, long pCustomerId, long pInvoiceId, string pModelNo,
+            string pSerials, bool pIsReceipt, ref DataLayer dl)
+        {
+            foreach (string s in CF.stringOf(pSerials).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string serial = s.Trim();
+                if (serial == "")
+                    continue;
+                if (dl.Execute("DELETE FROM " + pTable + " WHERE InvoiceId=@InvoiceId AND " + pModelColumn + "=@ModelNo AND " + pSerialColumn + "=@Serial",
+                    new SqlParameter("@InvoiceId", pInvoiceId), new SqlParameter("@ModelNo", pModelNo), new SqlParameter("@Serial", serial)) < 0)
+                    return false;
+                if (!pIsReceipt && dl.Execute("INSERT INTO " + pTable + " (CustomerId,InvoiceId," + pModelColumn + "," + pSerialColumn + ") VALUES(@CustomerId,@InvoiceId,@ModelNo,@Serial)",
+                    new SqlParameter("@CustomerId", pCustomerId), new SqlParameter("@InvoiceId", pInvoiceId), new SqlParameter("@ModelNo", pModelNo),
+                    new SqlParameter("@Serial", serial)) <= 0)
+                    return false;
+            }
+            return true;
+        }
+
+        #endregion
     }
 }

@@ -116,7 +116,7 @@ namespace ServiceCentre
         /// <summary>
         /// material trans
         /// </summary>
-        public RESULTS updateMaterialTrans(frmMaterialTrans.FormType CurrentType, ref long RecordId, MasterData m, DataGridView dgv, DateTime Updated, string SelectSerial)
+        public RESULTS updateMaterialTrans(frmMaterialTransNew.FormType CurrentType, ref long RecordId, MasterData m, DataGridView dgv, DateTime Updated, string SelectSerial)
         {
             string sql; int irec;
             bool passed;
@@ -133,8 +133,8 @@ namespace ServiceCentre
                     RecordId = obj.getUniqueID("MaterialTrans");
                     sql = "INSERT INTO MaterialTrans (TranId,TranType,TranDate,SupplierId,TechId,Ref1,Ref2,Ref3,Updated,UpdatedBy,Amount,Tax,Discount,Others,NetAmount) VALUES("
                         + RecordId.ToString() + "," + CF.intOf(CurrentType) + ",'" + CF.stringOfDateTime(m.trDate) + "'";
-                    if (CurrentType == frmMaterialTrans.FormType.Purchase) sql = sql + "," + m.SupplierId + ",null";
-                    else if (CurrentType == frmMaterialTrans.FormType.Production) sql = sql + ",null,null"; //production
+                    if (CurrentType == frmMaterialTransNew.FormType.Purchase) sql = sql + "," + m.SupplierId + ",null";
+                    else if (CurrentType == frmMaterialTransNew.FormType.Production) sql = sql + ",null,null"; //production
                     else sql = sql + ",null," + m.ECode.ToString();
                     sql = sql + ",'" + CF.sqlStringOf(m.BillNum) + "',null,null,getdate()," + AppValues.LoginId.ToString()
                     + "," + CF.CurrencyString(m.Total) + "," + CF.CurrencyString(m.Tax) + "," + CF.CurrencyString(m.Discount) + "," + CF.CurrencyString(m.Other) + "," + CF.CurrencyString(m.NetAmount)
@@ -143,8 +143,8 @@ namespace ServiceCentre
                 else
                 {
                     sql = "UPDATE MaterialTrans SET  TranDate='" + CF.stringOfDateTime(m.trDate) + "'";
-                    if (CurrentType == frmMaterialTrans.FormType.Purchase) sql = sql + ",SupplierId=" + m.SupplierId;
-                    else if (CurrentType == frmMaterialTrans.FormType.Production) sql = sql + ",SupplierId=null,TechId=null";//production
+                    if (CurrentType == frmMaterialTransNew.FormType.Purchase) sql = sql + ",SupplierId=" + m.SupplierId;
+                    else if (CurrentType == frmMaterialTransNew.FormType.Production) sql = sql + ",SupplierId=null,TechId=null";//production
                     else sql = sql + ",TechId=" + m.ECode.ToString();
                     sql = sql + ", Ref1='" + CF.sqlStringOf(m.BillNum) + "',Updated= getdate(),UpdatedBy=" + AppValues.LoginId.ToString()
                         + ",Amount=" + CF.CurrencyString(m.Total) + ",Tax=" + CF.CurrencyString(m.Tax) + ",Discount=" + CF.CurrencyString(m.Discount)
@@ -163,7 +163,7 @@ namespace ServiceCentre
                     MatCode=CF.stringOf(r.Cells["MatCode"].Value);
                     if (MatCode.Trim() != "") //not empty record
                     {
-                        if (CurrentType == frmMaterialTrans.FormType.Production)
+                        if (CurrentType == frmMaterialTransNew.FormType.Production)
                         {
                             sql = "INSERT INTO MaterialTransDetail(TranId,TranType,MatCode,QtyIN,Rate,Tax,Amount,unit) VALUES("
                        + RecordId.ToString() + "," + CF.intOf(CurrentType) + ",'"
@@ -175,15 +175,15 @@ namespace ServiceCentre
                         {
                             switch (CurrentType)
                             {
-                                case frmMaterialTrans.FormType.Purchase:
+                                case frmMaterialTransNew.FormType.Purchase:
                                     rest = updateMaterialTrackPurchase(m.SupplierId, RecordId, MatCode, CF.stringOf(r.Cells["Serials"].Value), true, ref obDB);
                                     sql = "INSERT INTO MaterialTransDetail(TranId,TranType,MatCode,QtyIN,Rate,Discount,Tax,Amount,unit) VALUES(";
                                     break;
-                                case frmMaterialTrans.FormType.Issue:
+                                case frmMaterialTransNew.FormType.Issue:
                                     rest = updateMaterialTrackTechnician(m.ECode, RecordId, MatCode,SelectSerial, false, ref obDB);
                                     sql = "INSERT INTO MaterialTransDetail(TranId,TranType,MatCode,QtyOUT,Rate,Discount,Tax,Amount,unit) VALUES(";
                                     break;
-                                case frmMaterialTrans.FormType.Receipt:
+                                case frmMaterialTransNew.FormType.Receipt:
                                     rest = updateMaterialTrackTechnician(m.ECode, RecordId, MatCode, SelectSerial, true, ref obDB);
                                     sql = "INSERT INTO MaterialTransDetail(TranId,TranType,MatCode,QtyIN,Rate,Discount,Tax,Amount,unit) VALUES(";
                                     break;
@@ -210,7 +210,7 @@ namespace ServiceCentre
         /// <summary>
         /// material trans
         /// </summary>
-        public RESULTS updateMaterialTrans(frmMaterialTransNewIssue.FormType CurrentType, ref long RecordId, MasterData m, DataGridView dgv, DateTime Updated, string SelectSerial)
+        public RESULTS updateMaterialTransNewIssue(frmMaterialTransNew.FormType CurrentType, ref long RecordId, MasterData m, DataGridView dgv, DateTime Updated, string SelectSerial)
         {
             string sql; int irec;
             bool passed;
@@ -227,8 +227,8 @@ namespace ServiceCentre
                     RecordId = obj.getUniqueID("MaterialTrans");
                     sql = "INSERT INTO MaterialTrans (TranId,TranType,TranDate,SupplierId,TechId,Ref1,Ref2,Ref3,Updated,UpdatedBy,Amount,Tax,Discount,Others,NetAmount) VALUES("
                         + RecordId.ToString() + "," + CF.intOf(CurrentType) + ",'" + CF.stringOfDateTime(m.trDate) + "'";
-                    if (CurrentType == frmMaterialTransNewIssue.FormType.Purchase) sql = sql + "," + m.SupplierId + ",null";
-                    else if (CurrentType == frmMaterialTransNewIssue.FormType.Production) sql = sql + ",null,null"; //production
+                    if (CurrentType == frmMaterialTransNew.FormType.Purchase) sql = sql + "," + m.SupplierId + ",null";
+                    else if (CurrentType == frmMaterialTransNew.FormType.Production) sql = sql + ",null,null"; //production
                     else sql = sql + ",null," + m.ECode.ToString();
                     sql = sql + ",'" + CF.sqlStringOf(m.BillNum) + "',null,null,getdate()," + AppValues.LoginId.ToString()
                     + "," + CF.CurrencyString(m.Total) + "," + CF.CurrencyString(m.Tax) + "," + CF.CurrencyString(m.Discount) + "," + CF.CurrencyString(m.Other) + "," + CF.CurrencyString(m.NetAmount)
@@ -237,8 +237,8 @@ namespace ServiceCentre
                 else
                 {
                     sql = "UPDATE MaterialTrans SET  TranDate='" + CF.stringOfDateTime(m.trDate) + "'";
-                    if (CurrentType == frmMaterialTransNewIssue.FormType.Purchase) sql = sql + ",SupplierId=" + m.SupplierId;
-                    else if (CurrentType == frmMaterialTransNewIssue.FormType.Production) sql = sql + ",SupplierId=null,TechId=null";//production
+                    if (CurrentType == frmMaterialTransNew.FormType.Purchase) sql = sql + ",SupplierId=" + m.SupplierId;
+                    else if (CurrentType == frmMaterialTransNew.FormType.Production) sql = sql + ",SupplierId=null,TechId=null";//production
                     else sql = sql + ",TechId=" + m.ECode.ToString();
                     sql = sql + ", Ref1='" + CF.sqlStringOf(m.BillNum) + "',Updated= getdate(),UpdatedBy=" + AppValues.LoginId.ToString()
                         + ",Amount=" + CF.CurrencyString(m.Total) + ",Tax=" + CF.CurrencyString(m.Tax) + ",Discount=" + CF.CurrencyString(m.Discount)
@@ -257,7 +257,7 @@ namespace ServiceCentre
                     MatCode = CF.stringOf(r.Cells["MatCode"].Value);
                     if (MatCode.Trim() != "") //not empty record
                     {
-                        if (CurrentType == frmMaterialTransNewIssue.FormType.Production)
+                        if (CurrentType == frmMaterialTransNew.FormType.Production)
                         {
                             sql = "INSERT INTO MaterialTransDetail(TranId,TranType,MatCode,QtyIN,Rate,Tax,Amount,unit) VALUES("
                        + RecordId.ToString() + "," + CF.intOf(CurrentType) + ",'"
@@ -269,20 +269,20 @@ namespace ServiceCentre
                         {
                             switch (CurrentType)
                             {
-                                case frmMaterialTransNewIssue.FormType.Purchase:
+                                case frmMaterialTransNew.FormType.Purchase:
                                     rest = updateMaterialTrackPurchase(m.SupplierId, RecordId, MatCode, CF.stringOf(r.Cells["Serials"].Value), true, ref obDB);
                                     sql = "INSERT INTO MaterialTransDetail(TranId,TranType,MatCode,QtyIN,Rate,Tax,Amount,unit) VALUES(";
                                     break;
-                                case frmMaterialTransNewIssue.FormType.Issue:
+                                case frmMaterialTransNew.FormType.Issue:
                                     rest = updateMaterialTrackTechnician(m.ECode, RecordId, MatCode, CF.stringOf(r.Cells["Serials"].Value), false, ref obDB);
                                     sql = "INSERT INTO MaterialTransDetail(TranId,TranType,MatCode,QtyOUT,Rate,Amount,unit) VALUES(";
                                     break;
-                                case frmMaterialTransNewIssue.FormType.Receipt:
+                                case frmMaterialTransNew.FormType.Receipt:
                                     rest = updateMaterialTrackTechnician(m.ECode, RecordId, MatCode, CF.stringOf(r.Cells["Serials"].Value), true, ref obDB);
                                     sql = "INSERT INTO MaterialTransDetail(TranId,TranType,MatCode,QtyIN,Rate,Tax,Amount,unit) VALUES(";
                                     break;
                             }
-                            if (CurrentType == frmMaterialTransNewIssue.FormType.Issue)
+                            if (CurrentType == frmMaterialTransNew.FormType.Issue)
                             {
                                 sql = sql + RecordId.ToString() + "," + CF.intOf(CurrentType) + ",'"
                                     + CF.sqlStringOf(MatCode) + "'," + CF.CurrencyValue(r.Cells["Qty"].Value) + "," + CF.CurrencyValue(r.Cells["Rate"].Value) + "," + CF.CurrencyValue(r.Cells["Amount"].Value);

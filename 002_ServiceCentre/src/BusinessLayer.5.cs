@@ -11,7 +11,7 @@ namespace ServiceCentre
         #region Company Function
 
         #region MaterialTrans
-        public bool deleteMaterialTrans(long RecordId, frmMaterialTrans.FormType pType)
+        public bool deleteMaterialTrans(long RecordId, frmMaterialTransNew.FormType pType)
         {
             long SupplierId = 0;
             using (DataLayer myDb = new DataLayer(DBConnStr))
@@ -34,6 +34,36 @@ namespace ServiceCentre
             }
             return false;
         }
+
+        /// <summary>The same removal as deleteMaterialTrans, for the transactions screen.</summary>
+        public bool deleteMaterialTransNew(long RecordId, frmMaterialTransNew.FormType pType)
+        {
+            return deleteMaterialTrans(RecordId, pType);
+        }
+
+        /// <summary>
+        /// The same removal as deleteMaterialTrans for the before-tax screen: its FormType values
+        /// are the TranType numbers stored in MaterialTrans, as frmMaterialTransNew's are.
+        /// </summary>
+        public bool deleteMaterialBeforeTax(long RecordId, frmMaterialBeforeTax.FormType pType)
+        {
+            return deleteMaterialTrans(RecordId, (frmMaterialTransNew.FormType)CF.intOf(pType));
+        }
+
+        /// <summary>
+        /// The transaction's MaterialTrans row into dtTrans and its MaterialTransDetail rows into
+        /// dtDetail; true when both reads succeed.
+        /// </summary>
+        public bool getMaterialTrans(long TranId, ref DataTable dtTrans, ref DataTable dtDetail)
+        {
+            dtTrans = new DataTable();
+            dtDetail = new DataTable();
+            using (DataLayer myDb = new DataLayer(DBConnStr))
+            {
+                return myDb.fillDT("SELECT * FROM MaterialTrans (NOLOCK) WHERE TranId=@TranId", ref dtTrans, new SqlParameter("@TranId", TranId))
+                    && myDb.fillDT("SELECT * FROM MaterialTransDetail (NOLOCK) WHERE TranId=@TranId", ref dtDetail, new SqlParameter("@TranId", TranId));
+            }
+        }
         #endregion
         #region Machine_Grouping
         public bool DeleteMacGroup(long RecordId)
@@ -54,7 +84,7 @@ namespace ServiceCentre
         #endregion
 
         #region deleteMaterialTransNewIssue
-        public bool deleteMaterialTransNewIssue(long RecordId, frmMaterialTransNewIssue.FormType pType)
+        public bool deleteMaterialTransNewIssue(long RecordId, frmMaterialTransNew.FormType pType)
         {
             long SupplierId = 0;
             using (DataLayer myDb = new DataLayer(DBConnStr))
@@ -80,7 +110,7 @@ namespace ServiceCentre
         #endregion
 
         #region deleteMachineTrans
-        public bool deleteMachineTrans(long RecordId, frmMaterialTransNewIssue.FormType pType)
+        public bool deleteMachineTrans(long RecordId, frmMaterialTransNew.FormType pType)
         {          
             using (DataLayer myDb = new DataLayer(DBConnStr))
             {
@@ -215,6 +245,22 @@ namespace ServiceCentre
         }
 
         /// <summary>
+        /// Gets Technicians
+        /// </summary>
+        public Dictionary<int, string> getTecnicians()
+        {
+            string sql = "Select EmpId,EmpName FROM Employee (nolock) WHERE EmpCatCode = (SELECT EmpCatCode FROM EmpCategory(NOLOCK) WHERE UPPER(Description) ='TECHNICIAN') AND Suspended=0 Order by EmpName";
+            Dictionary<int, string> Technicians = new Dictionary<int, string>();
+
+            using (DataLayer myDb = new DataLayer(DBConnStr))
+            {
+                if (!myDb.fillDictionary(sql, ref Technicians))
+                    Technicians = null;
+                return Technicians;
+            }
+        }
+
+        /// <summary>
         /// Gets Employee DataRow for given EmpId
         /// </summary>
         public DataRow getEmployeeNames(long EmpId)
@@ -272,6 +318,16 @@ namespace ServiceCentre
             }
             return drMat;
         }
+        /// <summary>Materials (not products) as Code (MatId) and Description.</summary>
+        public bool getMateriallist(ref DataSet ds)
+        {
+            ds = new DataSet();
+            using (DataLayer myDb = new DataLayer(DBConnStr))
+            {
+                return myDb.fillDS("Select MatId as Code,Description FROM Materials (nolock) WHERE isProduct=0 Order by Description", ref ds);
+            }
+        }
+
         public DataTable getProductMaterial(string pMatCode)
         {
             using (DataLayer myDb = new DataLayer(DBConnStr))
@@ -440,6 +496,12 @@ namespace ServiceCentre
         #endregion
 
         #region MasterService
+        /// <summary>The MasterServices row of the code; null when there is none.</summary>
+        public DataRow getService(string ServiceCode)
+        {
+            return queryRow("SELECT * FROM MasterServices (NOLOCK) WHERE ServiceCode=@ServiceCode", new SqlParameter("@ServiceCode", CF.stringOf(ServiceCode)));
+        }
+
         public RESULTS UpdateService(long Id, string ServiceCode, string Description, decimal Cost, DateTime Updated)
         {
             RESULTS result = RESULTS.NOERRORS;
@@ -608,6 +670,98 @@ namespace ServiceCentre
             return result;
         }
 
+
+        /// <summary>
+        /// Saves a receipt against a customer invoice in CustomerReceipts: a new one when
+        /// ReceiptId is zero or less, otherwise that one, if its Updated still equals Updated
+        /// (no check when Updated is null). pSelectedInvoices is not used: the one caller gives
+        /// a single invoice in InvoiceId and passes "".
+        /// </summary>
+        public RESULTS updateReceipts(long ReceiptId, long InvoiceId, string pSelectedInvoices, DateTime ReceiptDate, float Amount, string ReceiptMode,
+            string Description, DateTime? Updated, float pDiscount, string pCheque, DateTime pChequeDate)
+        {
+            string sql;
+            using (DataLayer myDb = new DataLayer(DBConnStr))
+            {
+                myDb.beginTran();
+                if (ReceiptId <= 0)
+                {
+                    ReceiptId = myDb.getUniqueID("CustomerReceipts");
+                    sql = "INSERT INTO CustomerReceipts (ReceiptId,InvoiceId,ReceiptDate,Amount,ReceiptMode,Description,UpdatedBy,Discount,Cheque,ChequeDate,Updated) "
+                        + "VALUES(@ReceiptId,@InvoiceId,@ReceiptDate,@Amount,@ReceiptMode,@Description,@UpdatedBy,@Discount,@Cheque,@ChequeDate,getdate())";
+                }
+                else
+                {
+                    sql = "UPDATE CustomerReceipts SET InvoiceId=@InvoiceId,ReceiptDate=@ReceiptDate,Amount=@Amount,ReceiptMode=@ReceiptMode,Description=@Description,"
+                        + "UpdatedBy=@UpdatedBy,Discount=@Discount,Cheque=@Cheque,ChequeDate=@ChequeDate,Updated=getdate() WHERE ReceiptId=@ReceiptId"
+                        + (Updated.HasValue ? " AND Updated=@Updated" : "");
+                }
+                return receiptResult(myDb, myDb.Execute(sql, new SqlParameter("@ReceiptId", ReceiptId), new SqlParameter("@InvoiceId", InvoiceId),
+                    new SqlParameter("@ReceiptDate", CF.stringOfDateTime(ReceiptDate)), new SqlParameter("@Amount", Amount),
+                    new SqlParameter("@ReceiptMode", CF.stringOf(ReceiptMode)), new SqlParameter("@Description", CF.stringOf(Description)),
+                    new SqlParameter("@UpdatedBy", AppValues.LoginId), new SqlParameter("@Discount", pDiscount), new SqlParameter("@Cheque", CF.stringOf(pCheque)),
+                    new SqlParameter("@ChequeDate", CF.sqlDateOf(pChequeDate)), new SqlParameter("@Updated", CF.stringOfDateTime(Updated))));
+            }
+        }
+
+        /// <summary>
+        /// Saves a receipt against a client invoice in ClientReceipts, as updateReceipts does.
+        /// </summary>
+        public RESULTS updateClientReceipts(long ReceiptId, long InvoiceId, DateTime ReceiptDate, float Amount, string ReceiptMode, string Description,
+            DateTime Updated, float pDiscount)
+        {
+            string sql;
+            using (DataLayer myDb = new DataLayer(DBConnStr))
+            {
+                myDb.beginTran();
+                if (ReceiptId <= 0)
+                {
+                    ReceiptId = myDb.getUniqueID("ClientReceipts");
+                    sql = "INSERT INTO ClientReceipts (ReceiptId,InvoiceId,ReceiptDate,Amount,ReceiptMode,Description,UpdatedBy,Discount,Updated) "
+                        + "VALUES(@ReceiptId,@InvoiceId,@ReceiptDate,@Amount,@ReceiptMode,@Description,@UpdatedBy,@Discount,getdate())";
+                }
+                else
+                {
+                    sql = "UPDATE ClientReceipts SET InvoiceId=@InvoiceId,ReceiptDate=@ReceiptDate,Amount=@Amount,ReceiptMode=@ReceiptMode,Description=@Description,"
+                        + "UpdatedBy=@UpdatedBy,Discount=@Discount,Updated=getdate() WHERE ReceiptId=@ReceiptId AND Updated=@Updated";
+                }
+                return receiptResult(myDb, myDb.Execute(sql, new SqlParameter("@ReceiptId", ReceiptId), new SqlParameter("@InvoiceId", InvoiceId),
+                    new SqlParameter("@ReceiptDate", CF.stringOfDateTime(ReceiptDate)), new SqlParameter("@Amount", Amount),
+                    new SqlParameter("@ReceiptMode", CF.stringOf(ReceiptMode)), new SqlParameter("@Description", CF.stringOf(Description)),
+                    new SqlParameter("@UpdatedBy", AppValues.LoginId), new SqlParameter("@Discount", pDiscount),
+                    new SqlParameter("@Updated", CF.stringOfDateTime(Updated))));
+            }
+        }
+
+        /// <summary>Commits on one row written; rolls back otherwise, as updateReceiptsCustomInvoice does.</summary>
+        private static RESULTS receiptResult(DataLayer myDb, int rowsAffected)
+        {
+            if (rowsAffected < 0)
+            {
+                myDb.rollbackTran();
+                return RESULTS.INSERTORUPDATEERROR;
+            }
+            if (rowsAffected == 0)
+            {
+                myDb.rollbackTran();
+                return RESULTS.CHANGEDBYOTHERUSER;
+            }
+            myDb.commitTran();
+            return RESULTS.NOERRORS;
+        }
+
+        public DataRow getClientReceipt(long ReceiptId)
+        {
+            return queryRow("SELECT * FROM ClientReceipts (NOLOCK) WHERE ReceiptId=@ReceiptId", new SqlParameter("@ReceiptId", ReceiptId));
+        }
+
+        public bool deleteClientReceipt(long ReceiptId)
+        {
+            using (DataLayer myDb = new DataLayer(DBConnStr))
+            {
+                return myDb.Execute("DELETE FROM ClientReceipts WHERE ReceiptId=@ReceiptId", new SqlParameter("@ReceiptId", ReceiptId)) > 0;
+            }
+        }
 
         public bool deleteMatIssue(long CustomerId, long TransId)
         {

@@ -35,6 +35,92 @@ namespace ServiceCentre
             return dr;
         }
 
+        /// <summary>The job with the names of its type and status; null when there is none.</summary>
+        public DataRow getJobDetail(long pJobId)
+        {
+            return queryRow("SELECT jr.*,jt.JobType as [JobTypeName],js.description as [JobStatusName] FROM JobRegister jr(NOLOCK) "
+                + "LEFT JOIN JobType jt(NOLOCK) ON jt.JobTypeId=jr.JobType LEFT JOIN JobStatus js(NOLOCK) ON js.jobstatusid=jr.jobstatus "
+                + "WHERE jr.JobId=@JobId", new SqlParameter("@JobId", pJobId));
+        }
+
+        /// <summary>The job's report number (JobRegister.desc2, printed as "Report No."); "" when none.</summary>
+        public string getJobReportNumber(long pJobId)
+        {
+            using (DataLayer dl = new DataLayer(DBConnStr))
+            {
+                return CF.stringOf(dl.GetScalar("SELECT desc2 FROM JobRegister (NOLOCK) WHERE JobId=@JobId", new SqlParameter("@JobId", pJobId))).Trim();
+            }
+        }
+
+        public bool UpdateJobReportNumber(long pJobId, string pReportNumber)
+        {
+            using (DataLayer dl = new DataLayer(DBConnStr))
+            {
+                return dl.Execute("UPDATE JobRegister SET desc2=@ReportNumber WHERE JobId=@JobId",
+                    new SqlParameter("@ReportNumber", CF.stringOf(pReportNumber)), new SqlParameter("@JobId", pJobId)) > 0;
+            }
+        }
+
+        /// <summary>
+        /// Report number, report date (Updated, printed as "Report Date") and service charge of
+        /// the job. pRemarks is not stored: the one caller passes "".
+        /// </summary>
+        public bool UpdateJobReportNumber(long pJobId, string pReportNumber, DateTime pReportDate, string pRemarks, string pServiceCharge)
+        {
+            using (DataLayer dl = new DataLayer(DBConnStr))
+            {
+                return dl.Execute("UPDATE JobRegister SET desc2=@ReportNumber,Updated=@Updated,ServiceCharge=@ServiceCharge,UpdatedBy=@UpdatedBy WHERE JobId=@JobId",
+                    new SqlParameter("@ReportNumber", CF.stringOf(pReportNumber)), new SqlParameter("@Updated", CF.stringOfDateTime(pReportDate)),
+                    new SqlParameter("@ServiceCharge", CF.CurrencyValue(pServiceCharge)), new SqlParameter("@UpdatedBy", AppValues.LoginId),
+                    new SqlParameter("@JobId", pJobId)) > 0;
+            }
+        }
+
+        /// <summary>
+        /// Registers a new job from the screen's values (every caller passes Jobcode 0), with its
+        /// first JobStatusTrack row. Only the keys given are written. On success ResultData holds
+        /// "jobcode" and "updated".
+        /// </summary>
+        public RESULTS UpdateJob(Dictionary<string, object> dr, ref Dictionary<string, object> ResultData)
+        {
+            string[,] map = {
+                { "customerid", "CustomerId" }, { "machineid", "MachineId" }, { "jobdate", "JobDate" }, { "jobtype", "JobType" },
+                { "priority", "Priority" }, { "contractid", "ContractId" }, { "conschedule", "ConSchedule" }, { "part", "Part" },
+                { "compliant", "MainComplaint" }, { "detail", "Detail" }, { "reason", "Reason" }, { "committedon", "CommittedOn" },
+                { "UpdatedBy", "UpdatedBy" }, { "joblocationtype", "JobLocation" }, { "Accessories", "Accessories" },
+                { "customjobid", "CustomJobId" }, { "UnitGiven", "UnitGiven" }, { "jobstatus", "JobStatus" }, { "Completed", "Completed" } };
+            List<string> cols = new List<string>();
+            List<SqlParameter> prms = new List<SqlParameter>();
+            mapValues(dr, map, cols, prms);
+            // Flags and amounts come as bools, numbers or text box text.
+            foreach (string key in new string[] { "isduplicate", "specialattention" })
+                if (valueOf(dr, key) != null) { cols.Add(key); prms.Add(new SqlParameter("@" + key, CF.getBoolValue(valueOf(dr, key)))); }
+            foreach (string key in new string[] { "ServiceCharge", "SpareEstim" })
+                if (valueOf(dr, key) != null) { cols.Add(key); prms.Add(new SqlParameter("@" + key, CF.CurrencyValue(valueOf(dr, key)))); }
+
+            using (DataLayer dl = new DataLayer(DBConnStr))
+            {
+                DateTime dtUpdated = Convert.ToDateTime(dl.GetScalar("Select getdate()"));
+                dl.beginTran();
+                long jobId = dl.getJobUniqueID(CF.dateTimeOf(valueOf(dr, "jobdate")));
+                prms.Add(new SqlParameter("@JobId", jobId));
+                prms.Add(sqlParam("@NewUpdated", dtUpdated));
+                int res = dl.Execute("INSERT INTO JobRegister (JobId,Updated," + string.Join(",", cols) + ") VALUES(@JobId,@NewUpdated,@" + string.Join(",@", cols) + ")",
+                    prms.ToArray());
+                if (jobId <= 0 || res <= 0
+                    || dl.Execute("INSERT INTO JobStatusTrack (JobId,StatusId) VALUES(@JobId,@StatusId)", new SqlParameter("@JobId", jobId),
+                        new SqlParameter("@StatusId", CF.intOf(valueOf(dr, "jobstatus")))) <= 0)
+                {
+                    dl.rollbackTran();
+                    return RESULTS.INSERTORUPDATEERROR;
+                }
+                dl.commitTran();
+                ResultData["jobcode"] = jobId;
+                ResultData["updated"] = dtUpdated;
+            }
+            return RESULTS.NOERRORS;
+        }
+
         public float getJobTechPoints(long pJobId)
         {
             float pts = 0;
@@ -238,6 +324,28 @@ namespace ServiceCentre
                 }
             }
             return ret;
+        }
+
+        /// <summary>
+        /// Removes the job with its allocations, status track, services and spares, in one
+        /// transaction. False, with nothing removed, when any delete fails.
+        /// </summary>
+        public bool deleteJob(long JobId)
+        {
+            using (DataLayer dl = new DataLayer(DBConnStr))
+            {
+                dl.beginTran();
+                foreach (string table in new string[] { "JobAllocation", "JobStatusTrack", "JobServices", "JobSpares", "JobRegister" })
+                {
+                    if (dl.Execute("DELETE FROM " + table + " WHERE JobId=@JobId", new SqlParameter("@JobId", JobId)) < 0)
+                    {
+                        dl.rollbackTran();
+                        return false;
+                    }
+                }
+                dl.commitTran();
+            }
+            return true;
         }
 
         #endregion Job Admin

@@ -176,6 +176,20 @@ namespace ServiceCentre
             }
         }
         /// <summary>
+        /// As fillDataSet_ForMultipleTablesNew, into the AccDataSet tables HeadName and DetailName.
+        /// </summary>
+        public void fillDataSet_ForMultipleTables(string Headsql, string Detailssql, string HeadName, string DetailName, ref AccDataSet ds)
+        {
+            DataTable dt = ds.Tables[HeadName];
+            DataTable dt1 = ds.Tables[DetailName];
+            using (DataLayer dbConnection = new DataLayer(DBConnStr))
+            {
+                dbConnection.fillDT_ForMultipleTables(Headsql, ref dt);
+                dbConnection.fillDT_ForMultipleTables(Detailssql, ref dt1);
+            }
+        }
+
+        /// <summary>
         /// Renews a contract. It copies the primary contract under a new ContractId, copies its
         /// machine list, then deactivates the primary one. The copy is stored inactive, flagged for
         /// renewal approval, and points back to the primary through PrimaryContractId.
@@ -490,6 +504,28 @@ namespace ServiceCentre
             return dr;
         }
 
+        /// <summary>
+        /// The customer of the job, with the job's JobId and MachineId; null when the job or its
+        /// customer is missing.
+        /// </summary>
+        public DataRow getCustomerByJob(long JobId)
+        {
+            DataTable dt = new DataTable();
+            DataRow dr = null;
+            string sql = "SELECT c.*,jr.JobId,jr.MachineId FROM Customer c(NOLOCK) "
+                        + "\r\n" + "INNER JOIN JobRegister jr(NOLOCK) ON jr.CustomerId = c.CustCode "
+                        + "\r\n" + "WHERE jr.JobId=@JobId";
+            using (DataLayer db = new DataLayer(DBConnStr))
+            {
+                db.fillDT(sql, ref dt, new System.Data.SqlClient.SqlParameter("@JobId", JobId));
+                if (dt.Rows.Count > 0)
+                {
+                    dr = dt.Rows[0];
+                }
+            }
+            return dr;
+        }
+
         public DataTable getGcCont(long ContractId)
         {
             DataTable dt = new DataTable();
@@ -577,6 +613,74 @@ namespace ServiceCentre
             return null;
         }
 
+
+        /// <summary>
+        /// The contract the job was registered under; null when the job has no contract.
+        /// </summary>
+        public DataRow getContractbyJobId(long JobId)
+        {
+            DataTable dt = new DataTable();
+            string sql = "SELECT c.* FROM contracts c(NOLOCK) "
+                        + "\r\n" + "INNER JOIN JobRegister jr(NOLOCK) ON jr.ContractId = c.ContractId "
+                        + "\r\n" + "WHERE jr.JobId=@JobId";
+            using (DataLayer db = new DataLayer(DBConnStr))
+            {
+                db.fillDT(sql, ref dt, new System.Data.SqlClient.SqlParameter("@JobId", JobId));
+            }
+            if (dt.Rows.Count > 0)
+            { return dt.Rows[0]; }
+            return null;
+        }
+
+        /// <summary>
+        /// The newest active contract (Active=1) of the machine that runs today; 0 when none.
+        /// </summary>
+        public long isContractActiveByMachine(long MachineId)
+        {
+            return activeContractOf(MachineId, " AND c.ContStartDate<=@Today AND c.ContEndDate>=@Today");
+        }
+
+        /// <summary>The newest contract of the machine marked active, whatever its dates; 0 when none.</summary>
+        public long isContractActiveByMachineAct(long MachineId)
+        {
+            return activeContractOf(MachineId, "");
+        }
+
+        private long activeContractOf(long MachineId, string pDateFilter)
+        {
+            using (DataLayer db = new DataLayer(DBConnStr))
+            {
+                return CF.longOf(db.GetScalar("SELECT TOP 1 c.ContractId FROM Contracts c(NOLOCK) "
+                    + "INNER JOIN ContractMachines cm(NOLOCK) ON cm.ContractId=c.ContractId "
+                    + "WHERE cm.MachineId=@MachineId AND c.Active=1" + pDateFilter + " ORDER BY c.ContractId DESC",
+                    new System.Data.SqlClient.SqlParameter("@MachineId", MachineId),
+                    new System.Data.SqlClient.SqlParameter("@Today", CF.sqlDateOf(DateTime.Today))));
+            }
+        }
+
+        /// <summary>True when a job of the contract is still open (status below 90, as isJobInProgress).</summary>
+        public bool isContractInProgress(long ContractId)
+        {
+            using (DataLayer db = new DataLayer(DBConnStr))
+            {
+                return CF.longOf(db.GetScalar("SELECT COUNT(*) FROM JobRegister (NOLOCK) WHERE jobstatus<90 AND ContractId=@ContractId",
+                    new System.Data.SqlClient.SqlParameter("@ContractId", ContractId))) > 0;
+            }
+        }
+
+        /// <summary>"Active", "Expired" (past its end date) or "Inactive"; "" when there is no such contract.</summary>
+        public string getContractStatus(long ContractId)
+        {
+            DataRow dr = queryRow("SELECT Active,ContEndDate FROM Contracts (NOLOCK) WHERE ContractId=@ContractId",
+                new System.Data.SqlClient.SqlParameter("@ContractId", ContractId));
+            if (dr == null)
+                return "";
+            if (CF.intOf(dr["Active"]) != 1)
+                return "Inactive";
+            if (CF.dateTimeOf(dr["ContEndDate"]).Date < DateTime.Today)
+                return "Expired";
+            return "Active";
+        }
 
         public DataRow getContractforTech(long ContractId)
         {

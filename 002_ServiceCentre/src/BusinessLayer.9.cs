@@ -135,6 +135,14 @@ namespace ServiceCentre
             return null;
         }
 
+        /// <summary>The material of the code, as getMatName gives it by name; null when none.</summary>
+        public DataTable getMatName11(string MatCode)
+        {
+            DataTable dt = queryTable("select MatCode,Description,HSNCode,SaleRate from Materials where MatCode=@MatCode",
+                new System.Data.SqlClient.SqlParameter("@MatCode", CF.stringOf(MatCode)));
+            return dt.Rows.Count > 0 ? dt : null;
+        }
+
         public DataTable getQuestionsByType2(int pQuestionType)
         {
             DataTable dt = new DataTable();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace ServiceCentre
@@ -135,6 +136,130 @@ namespace ServiceCentre
             {
                 return CF.stringOf(oDb.GetScalar("SELECT AttValue FROM neConfig (NOLOCK) WHERE Attribute=@Attribute",
                     new System.Data.SqlClient.SqlParameter("@Attribute", pAttribute)));
+            }
+        }
+
+        /// <summary>
+        /// The neConfig text pSnippetId (as frmEmailConfig keeps its message texts) with every
+        /// pFind replaced by pReplace; "" when it has none.
+        /// </summary>
+        public string getSnippetReplaced(string pSnippetId, string pFind, string pReplace)
+        {
+            return getConfiguration(pSnippetId).Replace(pFind, pReplace);
+        }
+
+        /// <summary>
+        /// The sending mode kept in neConfig under pAttribute ("Automatic", "Manual" or
+        /// "Enabled"). Anything else, "Disabled" or no setting, gives a value that is none of the
+        /// three, so the screens show no send button and send nothing.
+        /// </summary>
+        public neSettings neGetPermission(string pAttribute)
+        {
+            neSettings setting;
+            if (Enum.TryParse(getConfiguration(pAttribute).Trim(), true, out setting) && Enum.IsDefined(typeof(neSettings), setting))
+                return setting;
+            return (neSettings)(-1);
+        }
+
+        /// <summary>
+        /// As neGetPermission, but only while e-mail is switched on (chkEnableEmail = "1" in
+        /// frmEmailConfig).
+        /// </summary>
+        public neSettings neGetEmailPermission(string pAttribute)
+        {
+            if (getConfiguration("chkEnableEmail").Trim() != "1")
+                return (neSettings)(-1);
+            return neGetPermission(pAttribute);
+        }
+
+        /// <summary>
+        /// No SMS gateway is set up for the program, so the message is not sent: the user is told
+        /// so and false is returned.
+        /// </summary>
+        public bool neSendSMS(string pMessageAttribute, int pRef1, int pRef2, long pAllocationId)
+        {
+            showMessageExclamation("SMS not sent: no SMS gateway is set up.");
+            return false;
+        }
+
+        /// <summary>
+        /// No mail server is set up for the program, so the e-mail is not sent: the user is told
+        /// so and false is returned.
+        /// </summary>
+        public bool neSendEmail(string pMessageAttribute, long pJobId, int pRef, long pAllocationId)
+        {
+            showMessageExclamation("E-mail not sent: no mail server is set up.");
+            return false;
+        }
+
+        /// <summary>
+        /// Loads the material and service masters that getMaterialCost, getServiceCost and the
+        /// name look-ups read (AppValues.MasterMaterials, AppValues.MasterServices).
+        /// </summary>
+        public void initMasters()
+        {
+            using (DataLayer oDb = new DataLayer(DBConnStr))
+            {
+                DataTable dt = new DataTable();
+                if (oDb.fillDT("SELECT MatCode,Description,SaleRate FROM Materials (NOLOCK) Order by MatCode", ref dt))
+                    AppValues.MasterMaterials = dt;
+                dt = new DataTable();
+                if (oDb.fillDT("SELECT ServiceCode,Description,ServiceCost FROM MasterServices (NOLOCK) Order by ServiceCode", ref dt))
+                    AppValues.MasterServices = dt;
+            }
+        }
+
+        /// <summary>The first row the query gives; null when it gives none or fails.</summary>
+        private DataRow queryRow(string sql, params SqlParameter[] parameters)
+        {
+            DataTable dt = queryTable(sql, parameters);
+            return dt.Rows.Count > 0 ? dt.Rows[0] : null;
+        }
+
+        /// <summary>The rows the query gives; an empty table when it fails.</summary>
+        private DataTable queryTable(string sql, params SqlParameter[] parameters)
+        {
+            DataTable dt = new DataTable();
+            using (DataLayer oDb = new DataLayer(DBConnStr))
+            {
+                oDb.fillDT(sql, ref dt, parameters);
+            }
+            return dt ?? new DataTable();
+        }
+
+        /// <summary>The value a screen put under pKey, matched without case; null when absent.</summary>
+        private static object valueOf(Dictionary<string, object> pValues, string pKey)
+        {
+            foreach (KeyValuePair<string, object> kv in pValues)
+                if (string.Equals(kv.Key, pKey, StringComparison.OrdinalIgnoreCase))
+                    return kv.Value;
+            return null;
+        }
+
+        /// <summary>
+        /// A parameter for a value from a screen: a date goes as CF.stringOfDateTime text, as the
+        /// SQL of the siblings writes dates; null as DBNull.
+        /// </summary>
+        private static SqlParameter sqlParam(string pName, object pValue)
+        {
+            if (pValue is DateTime)
+                pValue = CF.stringOfDateTime(pValue);
+            return new SqlParameter(pName, pValue ?? DBNull.Value);
+        }
+
+        /// <summary>
+        /// For each (key, column) pair of pMap whose key pValues holds: the column, and its
+        /// parameter named @column.
+        /// </summary>
+        private static void mapValues(Dictionary<string, object> pValues, string[,] pMap, List<string> pColumns, List<SqlParameter> pParams)
+        {
+            for (int i = 0; i < pMap.GetLength(0); i++)
+            {
+                object v = valueOf(pValues, pMap[i, 0]);
+                if (v == null)
+                    continue;
+                pColumns.Add(pMap[i, 1]);
+                pParams.Add(sqlParam("@" + pMap[i, 1], v));
             }
         }
       
@@ -894,6 +1019,87 @@ namespace ServiceCentre
                 return false;
             }
         }
+        /// <summary>
+        /// The customer with the names of its area, zone and state; null when there is none.
+        /// </summary>
+        public DataRow getCustomer(long CustCode)
+        {
+            return queryRow("SELECT c.*,a.Area,z.Zone,s.State FROM Customer c(nolock) "
+                + " LEFT JOIN Area a(nolock) on a.AreaCode=c.AreaCode "
+                + " LEFT JOIN Zone z(nolock) on z.ZoneCode=c.ZoneCode "
+                + " LEFT JOIN State s(nolock) on s.StateCode=c.StateCode "
+                + " WHERE c.CustCode=@CustCode", new SqlParameter("@CustCode", CustCode));
+        }
+
+        public bool getCustomerDS(ref DataSet ds)
+        {
+            return getMaster("Select CustCode,CustomerName FROM Customer (nolock) Order by CustomerName", ref ds);
+        }
+
+        /// <summary>
+        /// Saves the customer from the screen's values: CustCode 0 or less inserts with a new
+        /// code, otherwise the row is updated if its Updated still equals dr["Updated"]
+        /// (CHANGEDBYOTHERUSER when not). Only the keys given are written. On success ResultData
+        /// holds "custcode" and the new "updated".
+        /// </summary>
+        public RESULTS UpdateCustomer(long CustCode, Dictionary<string, object> dr, ref Dictionary<string, object> ResultData)
+        {
+            string[,] map = {
+                { "CustomerNo", "CustomerNo" }, { "CustomerName", "CustomerName" }, { "CustomerType", "CustomerType" }, { "CustCat", "CustCat" },
+                { "ContactPerson", "ContactPerson" }, { "Mobile1", "Mobile1" }, { "Mobile2", "Mobile2" }, { "Phone1", "Phone1" }, { "email", "email" },
+                { "Zone", "ZoneCode" }, { "Area", "AreaCode" }, { "StateCode", "StateCode" }, { "Address", "Address" }, { "Landmark", "Landmark" },
+                { "City", "City" }, { "PinCode", "pinno" }, { "Zone1", "ZoneCode1" }, { "Area1", "AreaCode1" }, { "Address1", "Address1" },
+                { "Landmark1", "Landmark1" }, { "City1", "City1" }, { "StateCode1", "StateCode1" }, { "PinCode1", "pinno1" },
+                { "relationid", "relationid" }, { "dob", "dob" }, { "detail", "detail" } };
+            List<string> cols = new List<string>();
+            List<SqlParameter> prms = new List<SqlParameter>();
+            mapValues(dr, map, cols, prms);
+
+            RESULTS AppRes;
+            using (DataLayer dLayer = new DataLayer(DBConnStr))
+            {
+                DateTime dtUpdated = Convert.ToDateTime(dLayer.GetScalar("Select getdate()"));
+                prms.Add(sqlParam("@NewUpdated", dtUpdated));
+                dLayer.beginTran();
+                string sql;
+                if (CustCode <= 0)
+                {
+                    CustCode = dLayer.getUniqueID("Customer");
+                    sql = "INSERT INTO Customer (CustCode,BranchId,Updated," + string.Join(",", cols) + ") VALUES(@CustCode,@BranchId,@NewUpdated,@"
+                        + string.Join(",@", cols) + ")";
+                    prms.Add(new SqlParameter("@BranchId", AppValues.BranchID));
+                }
+                else
+                {
+                    List<string> sets = new List<string>();
+                    foreach (string c in cols) sets.Add(c + "=@" + c);
+                    sql = "UPDATE Customer SET " + string.Join(",", sets) + ",Updated=@NewUpdated WHERE CustCode=@CustCode AND Updated=@Updated";
+                    prms.Add(sqlParam("@Updated", valueOf(dr, "Updated")));
+                }
+                prms.Add(new SqlParameter("@CustCode", CustCode));
+
+                int res = dLayer.Execute(sql, prms.ToArray());
+                if (res < 0)
+                {
+                    dLayer.rollbackTran();
+                    AppRes = RESULTS.INSERTORUPDATEERROR;
+                }
+                else if (res == 0)
+                {
+                    dLayer.rollbackTran();
+                    AppRes = RESULTS.CHANGEDBYOTHERUSER;
+                }
+                else
+                {
+                    dLayer.commitTran();
+                    ResultData["custcode"] = CustCode;
+                    ResultData["updated"] = dtUpdated;
+                    AppRes = RESULTS.NOERRORS;
+                }
+            }
+            return AppRes;
+        }
+
         public bool deleteEmpCategory(int code)
         {
             string sqlstr = "DELETE FROM EmpCategory WHERE EmpCatCode=" + code.ToString();
@@ -909,6 +1115,224 @@ namespace ServiceCentre
                 }
                 return false;
             }
+        }
+
+        public int UpdateEmpCategory(int code, string desc, string updated, ref int newCode)
+        {
+            return updateMaster("EmpCategory", "EmpCatCode", "Description", code, desc, ref newCode, null, null);
+        }
+
+        public int UpdateDealerCategory(int code, string desc, string updated, ref int newCode)
+        {
+            return updateMaster("DealerCategory", "DealerCatCode", "Description", code, desc, ref newCode, null, null);
+        }
+
+        public bool deleteDealerCategory(int code)
+        {
+            return deleteMaster("DealerCategory", "DealerCatCode", code);
+        }
+
+        public bool getZone(ref DataSet ds)
+        {
+            return getMaster("Select branchid,ZoneCode as code,Zone as description,updated FROM Zone (nolock) Order by Zone", ref ds);
+        }
+
+        public int UpdateZone(int code, string desc, string updated, ref int newCode)
+        {
+            return updateMaster("Zone", "ZoneCode", "Zone", code, desc, ref newCode, null, null);
+        }
+
+        public bool deleteZone(int code)
+        {
+            return deleteMaster("Zone", "ZoneCode", code);
+        }
+
+        /// <summary>Areas with the ZoneCode of the zone each lies in.</summary>
+        public bool getArea(ref DataSet ds)
+        {
+            return getMaster("Select branchid,AreaCode as code,Area as description,ZoneCode,updated FROM Area (nolock) Order by Area", ref ds);
+        }
+
+        public int UpdateArea(int code, long zoneCode, string desc, string updated, ref int newCode)
+        {
+            return updateMaster("Area", "AreaCode", "Area", code, desc, ref newCode, "ZoneCode", zoneCode);
+        }
+
+        public bool deleteArea(int code)
+        {
+            return deleteMaster("Area", "AreaCode", code);
+        }
+
+        public bool getState(ref DataSet ds)
+        {
+            return getMaster("Select branchid,StateCode as code,State as description,updated FROM State (nolock) Order by State", ref ds);
+        }
+
+        public int UpdateState(int code, string desc, string updated, ref int newCode)
+        {
+            return updateMaster("State", "StateCode", "State", code, desc, ref newCode, null, null);
+        }
+
+        public bool deleteState(int code)
+        {
+            return deleteMaster("State", "StateCode", code);
+        }
+
+        /// <summary>The ZoneCode of the area; 0 when there is no such area.</summary>
+        public int getZoneForArea(int AreaCode)
+        {
+            using (DataLayer oDb = new DataLayer(DBConnStr))
+            {
+                return CF.intOf(oDb.GetScalar("SELECT ZoneCode FROM Area (nolock) WHERE AreaCode=@AreaCode", new SqlParameter("@AreaCode", AreaCode)));
+            }
+        }
+
+        /// <summary>The ZoneCode of the area named pArea (no rows when there is none).</summary>
+        public DataTable getZoneCodeForArea(string pArea)
+        {
+            return queryTable("SELECT ZoneCode FROM Area (nolock) WHERE Area=@Area", new SqlParameter("@Area", CF.stringOf(pArea).Trim()));
+        }
+
+        /// <summary>AreaCode and ZoneCode of the area named pArea (no rows when there is none).</summary>
+        public DataTable getAreaZoneCodeForExel(string pArea)
+        {
+            return queryTable("SELECT AreaCode,ZoneCode FROM Area (nolock) WHERE Area=@Area", new SqlParameter("@Area", CF.stringOf(pArea).Trim()));
+        }
+
+        public bool getJobTypes(ref DataTable dt)
+        {
+            dt = new DataTable();
+            using (DataLayer oDb = new DataLayer(DBConnStr))
+            {
+                return oDb.fillDT("SELECT JobTypeId,JobType FROM JobType (nolock) Order by JobType", ref dt);
+            }
+        }
+
+        /// <summary>
+        /// Adds the first column of every row to the list, after what the caller has put there.
+        /// </summary>
+        public bool fillComboBox(string sql, ComboBox lst)
+        {
+            return fillItems(sql, lst.Items);
+        }
+
+        /// <summary>As fillComboBox, with a blank entry first when pAddBlank is set.</summary>
+        public bool fillComboBox(string sql, ToolStripComboBox lst, bool pAddBlank)
+        {
+            if (pAddBlank) lst.Items.Add("");
+            return fillItems(sql, lst.Items);
+        }
+
+        private bool fillItems(string sql, ComboBox.ObjectCollection items)
+        {
+            DataTable dt = new DataTable();
+            using (DataLayer oDb = new DataLayer(DBConnStr))
+            {
+                if (!oDb.fillDT(sql, ref dt)) return false;
+            }
+            foreach (DataRow dr in dt.Rows)
+                items.Add(CF.stringOf(dr[0]));
+            return true;
+        }
+
+        /// <summary>Machine types named pMacType.</summary>
+        public DataTable getMacType(string pMacType)
+        {
+            return queryTable("SELECT * FROM MacType (nolock) WHERE MacType=@MacType", new SqlParameter("@MacType", CF.stringOf(pMacType)));
+        }
+
+        /// <summary>Adds a machine type, described by its name.</summary>
+        public bool UpdateMacType(string pMacType)
+        {
+            using (DataLayer oDb = new DataLayer(DBConnStr))
+            {
+                long id = oDb.getUniqueID("MacType");
+                return oDb.Execute("INSERT INTO MacType (MacTypeId,MacType,MacDescription) VALUES(@MacTypeId,@MacType,@MacType)",
+                    new SqlParameter("@MacTypeId", id), new SqlParameter("@MacType", CF.stringOf(pMacType))) > 0;
+            }
+        }
+
+        public bool UpdateBrandName(string pBrandName)
+        {
+            using (DataLayer oDb = new DataLayer(DBConnStr))
+            {
+                return oDb.Execute("INSERT INTO BrandNames (Description) VALUES(@Description)", new SqlParameter("@Description", CF.stringOf(pBrandName))) > 0;
+            }
+        }
+
+        public bool UpdateModel(string pModelName)
+        {
+            using (DataLayer oDb = new DataLayer(DBConnStr))
+            {
+                return oDb.Execute("INSERT INTO G_Models (Description) VALUES(@Description)", new SqlParameter("@Description", CF.stringOf(pModelName))) > 0;
+            }
+        }
+
+        private bool getMaster(string sqlstr, ref DataSet ds)
+        {
+            ds = new DataSet();
+            using (DataLayer oDb = new DataLayer(DBConnStr))
+            {
+                return oDb.fillDS(sqlstr, ref ds);
+            }
+        }
+
+        private bool deleteMaster(string pTable, string pCodeColumn, int code)
+        {
+            using (DataLayer oDb = new DataLayer(DBConnStr))
+            {
+                if (oDb.Execute("DELETE FROM " + pTable + " WHERE " + pCodeColumn + "=@Code", new SqlParameter("@Code", code)) > 0) return true;
+                showMessageExclamation("Unable to delete selected record.");
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// As UpdateCustCategory for a code/description master: code 0 or less inserts with a new
+        /// code (pExtraColumn set too when given), otherwise renames. Returns 1 with newCode set,
+        /// or -2000000 when another record already has the description.
+        /// </summary>
+        private int updateMaster(string pTable, string pCodeColumn, string pDescColumn, int code, string desc, ref int newCode,
+            string pExtraColumn, object pExtraValue)
+        {
+            int result = 0;
+            string sqlstr;
+            desc = CF.stringOf(desc).Trim();
+            using (DataLayer oDb = new DataLayer(DBConnStr))
+            {
+                if (CF.longOf(oDb.GetScalar("SELECT COUNT(*) FROM " + pTable + " WHERE " + pDescColumn + "=@Desc AND " + pCodeColumn + "<>@Code",
+                    new SqlParameter("@Desc", desc), new SqlParameter("@Code", code))) > 0)
+                {
+                    newCode = -1;
+                    return -2000000;
+                }
+
+                oDb.beginTran();
+                if (code <= 0)
+                {
+                    code = CF.intOf(oDb.getUniqueID(pTable));
+                    sqlstr = "INSERT INTO " + pTable + " (branchid," + pCodeColumn + "," + pDescColumn + (pExtraColumn == null ? "" : "," + pExtraColumn)
+                        + ",updated) VALUES(@BranchId,@Code,@Desc" + (pExtraColumn == null ? "" : ",@Extra") + ",getdate())";
+                }
+                else
+                {
+                    sqlstr = "UPDATE " + pTable + " SET " + pDescColumn + "=@Desc" + (pExtraColumn == null ? "" : "," + pExtraColumn + "=@Extra")
+                        + ",updated=getdate() WHERE " + pCodeColumn + "=@Code";
+                }
+                if (oDb.Execute(sqlstr, new SqlParameter("@BranchId", AppValues.BranchID), new SqlParameter("@Code", code), new SqlParameter("@Desc", desc),
+                    new SqlParameter("@Extra", pExtraValue ?? DBNull.Value)) <= 0)
+                {
+                    oDb.rollbackTran();
+                    showMessageExclamation("Unable to updated..");
+                }
+                else
+                {
+                    oDb.commitTran();
+                    newCode = code;
+                    result = 1;
+                }
+            }
+            return result;
         }
         #endregion
 

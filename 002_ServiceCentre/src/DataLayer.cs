@@ -485,7 +485,7 @@ namespace ServiceCentre
         /// if 0: No Record(s) affected
         /// if -1: Exception
         /// </returns>
-        public int Execute(string sql)
+        public int Execute(string sql, params SqlParameter[] parameters)
         {
             // Returns the rows affected, or -1 when the connection did not open or a SqlException
             // was caught. Other exceptions are not caught and reach the caller.
@@ -498,6 +498,7 @@ namespace ServiceCentre
                 {
                     using (SqlCommand command = new SqlCommand(sql, cnn, tran))
                     {
+                        command.Parameters.AddRange(parameters);
                         i = command.ExecuteNonQuery();
                     }
                 }
@@ -555,7 +556,7 @@ namespace ServiceCentre
         /// <param name="sql"></param>
         /// <param name="dt"></param>
         /// <returns></returns>
-        public bool fillDT(string sql, ref DataTable dt)
+        public bool fillDT(string sql, ref DataTable dt, params SqlParameter[] parameters)
         {
             bool isFilled = false;
             dbError = "";
@@ -566,6 +567,7 @@ namespace ServiceCentre
                 if (OpenCnn())
                 {
                     SqlCommand command = new SqlCommand(sql, cnn, tran);
+                    command.Parameters.AddRange(parameters);
                     SqlDataAdapter adapter1 = new SqlDataAdapter(command);
                     adapter1.Fill(ds);
                     adapter1 = null;

@@ -73,6 +73,7 @@ namespace ServiceCentre
                         if (company != null) defaultCity = CF.stringOf(company["City"]);
                         AppValues.InvoicePrefix = bl.getConfiguration("InvoicePrefix");
                         AppValues.JobIdPrefix = bl.getConfiguration("JobIdPrefix");
+                        bl.initMasters();
                         return true;
                     }
                     BusinessLayer.showMessageExclamation("Invalid user id or password.");

@@ -1,5 +1,6 @@
 // Runs T-SQL batches and stored procedures on SQLite for the SQL Server stand-in: statements,
-// DECLARE/SET/IF/BEGIN..END/RETURN/EXEC, transactions in text, and the schema of a new database.
+// DECLARE/SET/IF/BEGIN..END/RETURN/EXEC, transactions in text, the schema of a new database, and the
+// scalar functions it creates (kept per database; the translator inlines their calls).
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
 
@@ -40,7 +41,7 @@ sealed class BlockSt : St { public List<St> Body = new(); }
 sealed class ReturnSt : St { public List<Tok> Expr; }
 sealed class ExecSt : St { public string Name, RetVar; public List<(string Name, List<Tok> Expr)> Args = new(); }
 sealed class TranSt : St { public string Kind; }
-sealed class ProcSt : St { public string Name, Text; }
+sealed class ProcSt : St { public string Name, Text; public bool Function; }
 sealed class NoopSt : St { }
 
 sealed class Parser
@@ -57,6 +58,12 @@ sealed class Parser
     public List<St> All()
     {
         var r = new List<St>();
+        // A batch that starts with a name followed by nothing or by arguments runs that procedure.
+        int n = 1;
+        while (n + 1 < t.Count && t[n].IsOp(".") && t[n + 1].K is TK.Word or TK.QId) n += 2;
+        if (t.Count > 0 && (t[0].K == TK.QId || (t[0].K == TK.Word && !Starters.Contains(t[0].S)))
+            && (n == t.Count || t[n].K is TK.Num or TK.Str or TK.Var or TK.Semi || t[n].IsOp("-")))
+            t.Insert(0, new Tok(TK.Word, "EXEC"));
         while (i < t.Count) { var s = One(); if (s != null) r.Add(s); }
         return r;
     }
@@ -134,13 +141,14 @@ sealed class Parser
         }
         if (k.Is("RETURN")) { i++; return new ReturnSt { Expr = Until(null) }; }
         if (k.Is("PRINT") || k.Is("USE") || k.Is("GO")) { i++; Until(null); return new NoopSt(); }
-        if ((k.Is("CREATE") || k.Is("ALTER")) && (P(1).Is("PROCEDURE") || P(1).Is("PROC")))
+        if ((k.Is("CREATE") || k.Is("ALTER")) && (P(1).Is("PROCEDURE") || P(1).Is("PROC") || P(1).Is("FUNCTION")))
         {
             var name = P(2).S;
             if (P(3).IsOp(".")) name = P(4).S;
             var text = Lexer.Emit(t.Skip(i));
+            bool fn = P(1).Is("FUNCTION");
             i = t.Count;
-            return new ProcSt { Name = name, Text = text };
+            return new ProcSt { Name = name, Text = text, Function = fn };
         }
         if (k.Is("TRUNCATE") && P(1).Is("TABLE"))
         {
@@ -224,9 +232,10 @@ sealed class Database : ISchemaInfo
     readonly object sync = new();
     Dictionary<string, char> kinds;
     Dictionary<string, string> types;   // "table.column" -> declared type
+    Dictionary<string, string> functions;   // name -> CREATE FUNCTION text
     public Database(string name, string path) { Name = name; Path = path; }
 
-    public void Invalidate() { lock (sync) { kinds = null; types = null; } }
+    public void Invalidate() { lock (sync) { kinds = null; types = null; functions = null; } }
 
     void Load()
     {
@@ -258,8 +267,21 @@ sealed class Database : ISchemaInfo
                     if (k.TryGetValue(col, out var old) && old != kd) k[col] = '\0'; else k[col] = kd;
                 }
             }
-            kinds = k; types = ty;
+            var fn = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            using (var cmd = c.CreateCommand())
+            {
+                cmd.CommandText = "SELECT name, body FROM __functions";
+                try { using var r = cmd.ExecuteReader(); while (r.Read()) fn[r.GetString(0)] = r.GetString(1); }
+                catch (SqliteException) { }   // a database of no function yet
+            }
+            kinds = k; types = ty; functions = fn;
         }
+    }
+
+    public string Function(string name)
+    {
+        Load();
+        lock (sync) return functions.TryGetValue(name, out var f) ? f : null;
     }
 
     public char ColumnKind(string name)
@@ -358,9 +380,10 @@ sealed class Engine : IDisposable
         conn.Open();
         Exec("PRAGMA journal_mode=WAL; PRAGMA busy_timeout=30000;" +
              "CREATE TABLE IF NOT EXISTS __procedures(name TEXT PRIMARY KEY COLLATE NOCASE, body TEXT);" +
+             "CREATE TABLE IF NOT EXISTS __functions(name TEXT PRIMARY KEY COLLATE NOCASE, body TEXT);" +
              "CREATE TABLE IF NOT EXISTS __identity(tbl TEXT PRIMARY KEY COLLATE NOCASE, col TEXT, last INTEGER, inc INTEGER);" +
              "CREATE TEMP VIEW sysobjects AS SELECT name COLLATE NOCASE AS name, (CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'X' END) COLLATE NOCASE AS type, rowid AS id " +
-             "FROM main.sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite%' UNION ALL SELECT name, 'P', 0 FROM main.__procedures;");
+             "FROM main.sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite%' UNION ALL SELECT name, 'P', 0 FROM main.__procedures UNION ALL SELECT name, 'FN', 0 FROM main.__functions;");
         Funcs.Register(conn, () => lastIdentity, () => tranCount);
     }
 
@@ -475,14 +498,15 @@ sealed class Engine : IDisposable
                 }
             case TranSt t: Tran(t.Kind, c.Outs); break;
             case ProcSt p:
-                Log($"stored procedure {p.Name}");
+                Log((p.Function ? "function " : "stored procedure ") + p.Name);
                 using (var cmd = conn.CreateCommand())
                 {
-                    cmd.CommandText = "INSERT OR REPLACE INTO __procedures(name, body) VALUES ($n, $b)";
+                    cmd.CommandText = "INSERT OR REPLACE INTO " + (p.Function ? "__functions" : "__procedures") + "(name, body) VALUES ($n, $b)";
                     cmd.Parameters.AddWithValue("$n", p.Name);
                     cmd.Parameters.AddWithValue("$b", p.Text);
                     cmd.ExecuteNonQuery();
                 }
+                if (p.Function) Db.Invalidate();
                 break;
             case SqlSt q: RunSql(q.T, c); break;
         }

@@ -168,6 +168,8 @@ interface ISchemaInfo
     char ColumnKind(string name);
     /// <summary>Whether that table (or view) has that column.</summary>
     bool HasColumn(string table, string col);
+    /// <summary>The CREATE FUNCTION text of a kept function of that name, or null.</summary>
+    string Function(string name);
 }
 
 static class Translator
@@ -225,11 +227,12 @@ static class Translator
     public static string Emit(List<Node> l) { var o = new List<Tok>(); Flat(l, o); return Lexer.Emit(o); }
 
     // ---------- expressions ----------
-    /// <summary>Translates a list of nodes (one level) in place, children first.</summary>
-    public static List<Node> Expr(List<Node> l, ISchemaInfo db)
+    /// <summary>Translates a list of nodes (one level) in place, children first. scope: the tables of
+    /// the nearest FROM around, that a bare column in a function's argument belongs to.</summary>
+    public static List<Node> Expr(List<Node> l, ISchemaInfo db, List<(string Table, string Alias)> scope = null)
     {
-        foreach (var n in l) if (n.G != null) { var g = Expr(n.G, db); n.G.Clear(); n.G.AddRange(g); }
-        l = ForXml(l);
+        if (l.Any(n => n.Is("FROM"))) scope = Sources(l, null);
+        foreach (var n in l) if (n.G != null) { var g = Expr(n.G, db, scope); n.G.Clear(); n.G.AddRange(g); }
         if (db != null) QualifyOn(l, db);
         var r = new List<Node>();
         for (int i = 0; i < l.Count; i++)
@@ -244,6 +247,12 @@ static class Translator
                 if (f != null) { r.Add(W(f, n.T.Sp)); continue; }
             }
             if (n.T != null && n.T.K == TK.Str) { var c = CanonDate(n.T.S); if (c != null) n.T.S = c; }
+            if (n.T != null && n.T.K == TK.Word && call && db?.Function(n.T.S) is string fn)
+            {
+                r.Add(Inline(fn, next.G, db, scope, n.T.Sp));
+                i++;
+                continue;
+            }
             if (n.T != null && n.T.K == TK.Word && call)
             {
                 string name = n.T.S.ToLowerInvariant();
@@ -285,11 +294,61 @@ static class Translator
         }
         r = Top(r);
         r = Plus(r, db);
+        r = ForXml(r);
         return r;
     }
 
     static Node W(string s, bool sp = true) => new(new Tok(TK.Word, s, sp));
     static Node Str(string s) => new(new Tok(TK.Str, s, false));
+
+    /// <summary>
+    /// A call of a kept scalar function (CREATE FUNCTION name (@p type, ...) RETURNS type AS [BEGIN] RETURN
+    /// expr [END]) becomes (expr), translated, with each @p replaced by its (argument). A bare column in an
+    /// argument is qualified with the table of the caller's FROM that has it, so that a table of the
+    /// function's own SELECT does not take it over.
+    /// </summary>
+    static Node Inline(string text, List<Node> argNodes, ISchemaInfo db, List<(string Table, string Alias)> scope, bool sp)
+    {
+        var t = Tree(Lexer.Clean(Lexer.Lex(text)).Where(x => x.K != TK.Semi).ToList());
+        int ps = t.FindIndex(x => x.IsParen), ret = t.FindIndex(x => x.Is("RETURN"));
+        var names = ps >= 0 && ps < ret ? Split(t[ps].G).Where(p => p.Count > 0 && p[0].T?.K == TK.Var).Select(p => p[0].T.S).ToList() : new List<string>();
+        var body = t.Skip(ret + 1).ToList();
+        if (t.Any(x => x.Is("BEGIN")) && body.Count > 0 && body[^1].Is("END")) body.RemoveAt(body.Count - 1);
+        body = Expr(body, db);
+        var args = argNodes.Count == 0 ? new List<List<Node>>() : Split(argNodes);
+        for (int k = 0; k < args.Count; k++)
+        {
+            var a = args[k];
+            for (int j = a.Count - 1; j >= 0; j--)
+            {
+                var n = a[j];
+                if (scope == null || n.T == null || n.T.K is not (TK.Word or TK.QId) || Bound.Contains(n.T.S) || n.Is("NULL")) continue;
+                if ((j > 0 && a[j - 1].IsOp(".")) || (j + 1 < a.Count && (a[j + 1].IsOp(".") || a[j + 1].IsParen))) continue;
+                var has = scope.Where(x => x.Table != null && db.HasColumn(x.Table, n.T.S)).ToList();
+                if (has.Count != 1) continue;
+                string al = has[0].Alias;
+                a.Insert(j, new Node(new Tok(TK.Op, ".", false)));
+                a.Insert(j, new Node(new Tok(Regex.IsMatch(al, "^[A-Za-z_][A-Za-z0-9_]*$") ? TK.Word : TK.QId, al, n.T.Sp)));
+                n.T.Sp = false;
+            }
+        }
+        Bind(body, names, args);
+        return new Node(body) { Sp = sp };
+    }
+
+    static void Bind(List<Node> l, List<string> names, List<List<Node>> args)
+    {
+        for (int j = 0; j < l.Count; j++)
+        {
+            if (l[j].G != null) { Bind(l[j].G, names, args); continue; }
+            int k = l[j].T.K == TK.Var ? names.FindIndex(x => x.Equals(l[j].T.S, StringComparison.OrdinalIgnoreCase)) : -1;
+            if (k < 0) continue;
+            if (k >= args.Count) throw new SqlError(313, "An insufficient number of arguments were supplied for the procedure or function.");
+            l[j] = new Node(args[k].Select(Clone).ToList()) { Sp = l[j].T.Sp };
+        }
+    }
+
+    static Node Clone(Node n) => n.T != null ? new Node(new Tok(n.T.K, n.T.S, n.T.Sp)) : new Node(n.G.Select(Clone).ToList(), n.IsCase) { Sp = n.Sp };
 
     /// <summary>Splits a level at its commas.</summary>
     public static List<List<Node>> Split(List<Node> l)
@@ -352,8 +411,18 @@ static class Translator
     {
         int from = l.FindIndex(n => n.Is("FROM"));
         if (from < 0 || !l.Skip(from).Any(n => n.Is("ON"))) return;
-        var sources = new List<(string Table, string Alias)>();
         var ons = new List<(int Start, int End, int Visible)>();
+        var sources = Sources(l, ons);
+        for (int k = ons.Count - 1; k >= 0; k--)
+            QualifyRange(l, ons[k].Start, ons[k].End, sources.Take(ons[k].Visible).ToList(), sources, db);
+    }
+
+    /// <summary>The tables (with their aliases) of the level's FROM, and where its ON clauses lie.</summary>
+    static List<(string Table, string Alias)> Sources(List<Node> l, List<(int Start, int End, int Visible)> ons)
+    {
+        var sources = new List<(string Table, string Alias)>();
+        int from = l.FindIndex(n => n.Is("FROM"));
+        if (from < 0) return sources;
         int i = from + 1;
         while (i < l.Count)
         {
@@ -364,7 +433,7 @@ static class Translator
             {
                 int s = ++i;
                 while (i < l.Count && !JoinWords.Contains(l[i].T?.S ?? "") && !FromEnd.Contains(l[i].T?.S ?? "") && l[i].T?.K != TK.Comma) i++;
-                ons.Add((s, i, sources.Count));
+                ons?.Add((s, i, sources.Count));
                 continue;
             }
             string table = n.T?.S;
@@ -376,8 +445,7 @@ static class Translator
                 alias = l[i++].T.S;
             sources.Add((table, alias));
         }
-        for (int k = ons.Count - 1; k >= 0; k--)
-            QualifyRange(l, ons[k].Start, ons[k].End, sources.Take(ons[k].Visible).ToList(), sources, db);
+        return sources;
     }
 
     static void QualifyRange(List<Node> l, int s, int e, List<(string Table, string Alias)> visible, List<(string Table, string Alias)> all, ISchemaInfo db)
