@@ -22,7 +22,8 @@ CREATE TABLE AccEmpExpTransactions (
     Narration nvarchar(max),
     TechId bigint,
     ToLedger bigint,
-    Updated datetime
+    Updated datetime,
+    UpdatedBy bigint
 )
 GO
 CREATE TABLE AccLedger (
@@ -81,7 +82,10 @@ CREATE TABLE AppointmentDetails (
 GO
 CREATE TABLE Area (
     Area nvarchar(255),
-    AreaCode bigint
+    AreaCode bigint,
+    ZoneCode bigint,
+    BranchId bigint,
+    Updated datetime
 )
 GO
 CREATE TABLE BrandNames (
@@ -112,7 +116,10 @@ CREATE TABLE ClientReceipts (
     Description nvarchar(255),
     InvoiceId bigint,
     ReceiptDate datetime,
-    ReceiptMode nvarchar(255)
+    ReceiptMode nvarchar(255),
+    Discount decimal(18,2),
+    Updated datetime,
+    UpdatedBy bigint
 )
 GO
 CREATE TABLE Company (
@@ -228,7 +235,15 @@ CREATE TABLE Customer (
     Relationid bigint,
     Statecode bigint,
     Updated datetime,
-    ZoneCode bigint
+    ZoneCode bigint,
+    BranchId bigint,
+    Address1 nvarchar(max),
+    AreaCode1 bigint,
+    City1 nvarchar(255),
+    Landmark1 nvarchar(255),
+    Pinno1 bigint,
+    StateCode1 bigint,
+    ZoneCode1 bigint
 )
 GO
 CREATE TABLE CustomerFeedback (
@@ -248,7 +263,10 @@ CREATE TABLE CustomerReceipts (
     Discount decimal(18,2),
     InvoiceId bigint,
     ReceiptDate datetime,
-    ReceiptMode nvarchar(255)
+    ReceiptMode nvarchar(255),
+    ReceiptId bigint,
+    Updated datetime,
+    UpdatedBy bigint
 )
 GO
 CREATE TABLE Custominvoice (
@@ -1048,6 +1066,14 @@ CREATE TABLE Receiptscustominvoice (
     UpdatedBy bigint
 )
 GO
+CREATE TABLE State (
+    StateCode bigint,
+    State nvarchar(255),
+    BranchId bigint,
+    Updated datetime
+)
+GO
+
 CREATE TABLE SecLevel (
     BranchID bigint,
     Description nvarchar(255),
@@ -1113,7 +1139,9 @@ CREATE TABLE Tonne (
 GO
 CREATE TABLE Zone (
     Zone nvarchar(255),
-    ZoneCode bigint
+    ZoneCode bigint,
+    BranchId bigint,
+    Updated datetime
 )
 GO
 -- The list of services is read once under the name MasterService (BusinessLayer.3.cs); it is the same list.

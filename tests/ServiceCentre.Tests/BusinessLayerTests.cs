@@ -13,8 +13,7 @@ namespace ServiceCentre.Tests
         /// <summary>Runs SQL on the test database, to set up rows no BusinessLayer member writes.</summary>
         static void Exec(BusinessLayer bl, string sql)
         {
-            string cnn = (string)typeof(BusinessLayer).GetField("DBConnStr", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bl);
-            using (DataLayer dl = new DataLayer(cnn))
+            using (DataLayer dl = TestDb.NewDataLayer())
                 Assert.True(dl.Execute(sql) > 0, dl.dbError);
         }
 

@@ -20,5 +20,16 @@ namespace ServiceCentre.Tests
             AppValues.BranchID = 1;
             AppValues.LoginId = 1;
         }
+
+        /// <summary>A DataLayer on the connection string that BusinessLayer builds from Config.xml.</summary>
+        public static DataLayer NewDataLayer()
+        {
+            using (BusinessLayer bl = new BusinessLayer())
+            {
+                string cnn = (string)typeof(BusinessLayer).GetField("DBConnStr",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(bl);
+                return new DataLayer(cnn);
+            }
+        }
     }
 }
