@@ -512,8 +512,10 @@ namespace ServiceCentre
         {
             DataTable dt = new DataTable();
             DataRow dr = null;
-            string sql = "SELECT c.*,jr.JobId,jr.MachineId FROM Customer c(NOLOCK) "
+            string sql = "SELECT c.*,a.Area,z.Zone,jr.JobId,jr.MachineId FROM Customer c(NOLOCK) "
                         + "\r\n" + "INNER JOIN JobRegister jr(NOLOCK) ON jr.CustomerId = c.CustCode "
+                        + "\r\n" + "LEFT JOIN Area a(NOLOCK) ON a.AreaCode = c.AreaCode "
+                        + "\r\n" + "LEFT JOIN Zone z(NOLOCK) ON z.ZoneCode = c.ZoneCode "
                         + "\r\n" + "WHERE jr.JobId=@JobId";
             using (DataLayer db = new DataLayer(DBConnStr))
             {

@@ -206,6 +206,15 @@ namespace ServiceCentre
                 dt = new DataTable();
                 if (oDb.fillDT("SELECT ServiceCode,Description,ServiceCost FROM MasterServices (NOLOCK) Order by ServiceCode", ref dt))
                     AppValues.MasterServices = dt;
+
+                // The lookup lists that JobType, Priority, MacType, ContractType, ContractScheme
+                // and Users read.
+                oDb.fillList("SELECT JobType AS name,JobTypeId AS id FROM JobType (NOLOCK) Order by JobTypeId", ref JobType.lstJobType);
+                oDb.fillList("SELECT Description AS name,Priority AS id FROM Priority (NOLOCK) Order by Priority", ref Priority.lstPriority);
+                oDb.fillList("SELECT MacType AS name,MacTypeId AS id FROM MacType (NOLOCK) Order by MacType", ref MacType.lstMacType);
+                oDb.fillList("SELECT ConType AS name,ConTypeId AS id FROM G_ContractType (NOLOCK) Order by ConTypeId", ref ContractType.lstConType);
+                oDb.fillList("SELECT ConScheme AS name,ConSchemeId AS id FROM G_ContractScheme (NOLOCK) Order by ConSchemeId", ref ContractScheme.lstConScheme);
+                oDb.fillList("SELECT UserId AS name,LoginId AS id FROM Logins (NOLOCK) Order by UserId", ref Users.lstUser);
             }
         }
 

@@ -21,6 +21,11 @@ namespace ServiceCentre
             IsMdiContainer = true;
             WindowState = FormWindowState.Maximized;
             Text = Program.AppTitleName != "" ? Program.AppTitleName : AppValues.msgCaption;
+            // The material screens take their kind from the opener and have no way to change it.
+            foreach (frmMaterialTransNew.FormType t in Enum.GetValues(typeof(frmMaterialTransNew.FormType)))
+                addScreen("Material " + t, () => new frmMaterialTransNew(t));
+            foreach (frmMaterialBeforeTax.FormType t in Enum.GetValues(typeof(frmMaterialBeforeTax.FormType)))
+                addScreen("Material " + t + " (before tax)", () => new frmMaterialBeforeTax(t));
         }
 
         /// <summary>Adds a menu item that opens a new screen as an MDI child.</summary>

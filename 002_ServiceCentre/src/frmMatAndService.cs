@@ -4,6 +4,7 @@ using System.Data;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using renlaTra;
 
 namespace ServiceCentre
 {

@@ -653,7 +653,7 @@ namespace ServiceCentre
                             // The material name is looked up by code in the loaded list, so codes
                             // missing from that list show no name.
                             dgItems["MatName", i].Value = CF.getValueFromListBox(lstMaterial, CF.stringOf(dr["MatCode"]));
-                            dgItems["MatCode", i].Value = CF.stringOf(dr["MatCode"]);
+                            dgItems["matcode", i].Value = CF.stringOf(dr["MatCode"]);
                             float rate = CF.CurrencyValue(dr["Rate"]);
                             dgItems["Rate", i].Value = CF.CurrencyString(rate);
                             float qty;

@@ -1757,7 +1757,7 @@ namespace ServiceCentre
                         {
                             i = dgItems.Rows.Add();
                             dgItems["MatName", i].Value = CF.getValueFromListBox(lstMaterial, CF.stringOf(Dr["MatCode"]));
-                            dgItems["MatCode", i].Value = CF.stringOf(Dr["MatCode"]);
+                            dgItems["matcode", i].Value = CF.stringOf(Dr["MatCode"]);
                             float val = CF.CurrencyValue(Dr["Rate"]);
                             dgItems["Rate", i].Value = CF.CurrencyString(val);
                             // Purchase and Receipt bring stock in and read QtyIN; Issue reads
