@@ -5,7 +5,7 @@ cd "$(dirname "$0")"
 dotnet build ServiceCentre.slnx -c Release -v q -nologo || exit 1
 . stubs/services.sh
 start_services
-export SC_DATA
+export SC_DATA SC_PORT
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: *//')
 MONO_IOMAP=all timeout 1500 mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
   tests/ServiceCentre.Tests/bin/Release/net48/ServiceCentre.Tests.dll -parallel none | tee "$SC_DATA/tests.log"

@@ -16,6 +16,19 @@ namespace ServiceCentre.Tests
             string dir = Path.Combine(Path.GetTempPath(), "sc-tests");
             Directory.CreateDirectory(dir);
             AppValues.AppPath = dir;
+            // SC_DIRECT=1 (several runs on one machine) reaches the stand-in on its TCP port
+            // instead of through the SQL Server Browser port, which only one stand-in can hold.
+            if (Environment.GetEnvironmentVariable("SC_DIRECT") == "1")
+            {
+                dir = Path.Combine(dir, "direct" + Environment.GetEnvironmentVariable("SC_PORT"));
+                Directory.CreateDirectory(dir);
+                AppValues.AppPath = dir;
+                System.Data.DataTable config = new System.Data.DataTable("Configuration");
+                foreach (string c in new[] { "Server", "instance", "dbusername", "dbpassword" })
+                    config.Columns.Add(c);
+                config.Rows.Add("127.0.0.1," + Environment.GetEnvironmentVariable("SC_PORT"), "", "sa", "x");
+                config.WriteXml(dir + "\\Config.xml");
+            }
             ClientConfiguration.SelectedDB = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
             AppValues.BranchID = 1;
             AppValues.LoginId = 1;
