@@ -26,6 +26,13 @@ namespace ServiceCentre
                 addScreen("Material " + t, () => new frmMaterialTransNew(t));
             foreach (frmMaterialBeforeTax.FormType t in Enum.GetValues(typeof(frmMaterialBeforeTax.FormType)))
                 addScreen("Material " + t + " (before tax)", () => new frmMaterialBeforeTax(t));
+            // [menu: jobs]
+            // [menu: job views and contracts]
+            // [menu: invoices]
+            // [menu: quotations]
+            // [menu: receipts, material issue and receipt, advances]
+            // [menu: date-wise reports]
+            // [menu: administration]
         }
 
         /// <summary>Adds a menu item that opens a new screen as an MDI child.</summary>
