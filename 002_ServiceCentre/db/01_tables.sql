@@ -1,8 +1,8 @@
 -- 01_tables.sql: the tables (and the one view) that the program's SQL reads and writes.
 -- Columns and types come from the statements in src/: ids are bigint, money and quantities decimal(18,2),
 -- dates datetime, flags bit, text nvarchar. Keys and identities only where the code relies on them:
--- id_dispenser keeps one row per table name for the id procedures (02_procedures.sql); AccLedger and
--- AccEmpExpTransactions get their ids from the table, since their INSERTs name no id column.
+-- id_dispenser keeps one row per table name for the id procedures (02_procedures.sql); AccLedger gets
+-- its ids from the table, since its INSERTs name no id column.
 
 CREATE TABLE AccAdvanceExpenses (
     AdvExpId bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -10,7 +10,7 @@ CREATE TABLE AccAdvanceExpenses (
 )
 GO
 CREATE TABLE AccEmpExpTransactions (
-    AdvExpId bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AdvExpId bigint,
     AdvAvlBalance decimal(18,2),
     AdvCreditor decimal(18,2),
     AdvDebitor decimal(18,2),
@@ -243,7 +243,9 @@ CREATE TABLE Customer (
     Landmark1 nvarchar(255),
     Pinno1 bigint,
     StateCode1 bigint,
-    ZoneCode1 bigint
+    ZoneCode1 bigint,
+    ServiceTax nvarchar(255),
+    VAT nvarchar(255)
 )
 GO
 CREATE TABLE CustomerFeedback (
@@ -839,7 +841,8 @@ CREATE TABLE neEmails (
     Message nvarchar(255),
     Response nvarchar(255),
     Sent nvarchar(255),
-    Sentat nvarchar(255)
+    Sentat nvarchar(255),
+    Inserted datetime
 )
 GO
 CREATE TABLE neMessages (
@@ -848,7 +851,8 @@ CREATE TABLE neMessages (
     MobileNumber nvarchar(255),
     Sent nvarchar(255),
     Sentat nvarchar(255),
-    SMSResponse nvarchar(255)
+    SMSResponse nvarchar(255),
+    Inserted datetime
 )
 GO
 CREATE TABLE NumberSettings (

@@ -442,3 +442,8 @@ INSERT INTO NumberSettingsCtwo (CID, Module, Prefix, Suffix, Prefill, StartFrom,
 GO
 INSERT INTO NumberSettingsCtwo (CID, Module, Prefix, Suffix, Prefill, StartFrom, CurrentNumber, Example) VALUES (2, 'SparesInvoice', '', '', 1, 1, 0, '00001')
 GO
+
+-- The notes printed under every spares invoice (frmInvoiceSparesNew / BeforeTax read the row); empty until
+-- set in the e-mail and settings screen.
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('InvoiceNotes', '')
+GO

@@ -200,3 +200,15 @@ BEGIN
         WHERE f_a.MappingType2 = 2 AND f_a.MappingId2 = @JobId AND f_a.Question2Id = @Question2Id)
 END
 GO
+
+-- The state of a contract, as BusinessLayer.getContractStatus gives it: 'Inactive', 'Expired' (past its end
+-- date) or 'Active'.
+CREATE FUNCTION dbo.getContractStatus (@ContractId bigint)
+RETURNS nvarchar(20)
+AS
+BEGIN
+    RETURN (SELECT CASE WHEN isnull(f_c.Active, 0) <> 1 THEN 'Inactive'
+            WHEN f_c.ContEndDate < CONVERT(date, getdate()) THEN 'Expired' ELSE 'Active' END
+        FROM Contracts f_c WHERE f_c.ContractId = @ContractId)
+END
+GO

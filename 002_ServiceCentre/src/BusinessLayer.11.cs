@@ -98,10 +98,10 @@ namespace ServiceCentre
 						{
 						if(CF.CurrencyValue(dr.Cells["Amount"].Value) > 0)
 							{
-							strSQL = "INSERT INTO QuotationDetail(QuotationId,Description,matcode,HSNCode,Qty,Rate,Discount,TaxableValue,Tax,ServTax,IGSTTax,Amount,unit) VALUES( '" +
-								CF.sqlStringOf(pQuotationId) + "','" +CF.sqlStringOf(dr.Cells["Product"].Value) + "','" + CF.sqlStringOf(dr.Cells["MatCode"].Value) + "','" + CF.sqlStringOf(dr.Cells["HSNCode"].Value) + "'," +
+							strSQL = "INSERT INTO QuotationDetail(QuotationId,Product,Description,matcode,HSNCode,Qty,Rate,Discount,TaxableValue,Tax,ServTax,IGSTTax,Amount,unit) VALUES( '" +
+								CF.sqlStringOf(pQuotationId) + "','" +CF.sqlStringOf(dr.Cells["Product"].Value) + "','" + CF.sqlStringOf(dr.Cells["Description"].Value) + "','" + CF.sqlStringOf(dr.Cells["MatCode"].Value) + "','" + CF.sqlStringOf(dr.Cells["HSNCode"].Value) + "'," +
 								CF.CurrencyValue(dr.Cells["Qty"].Value).ToString() + "," + CF.CurrencyValue(dr.Cells["Rate"].Value).ToString() + "," +
-								CF.CurrencyValue(dr.Cells["Discount"].Value).ToString() + "," + CF.CurrencyValue(dr.Cells["TaxableValue"].Value).ToString() + "," + CF.CurrencyValue(dr.Cells["Tax"].Value).ToString() + "," + CF.CurrencyValue(dr.Cells["CGSTTax"].Value).ToString() + "," +
+								CF.CurrencyValue(dr.Cells["Discount"].Value).ToString() + "," + CF.CurrencyValue(dr.Cells["TaxableValue"].Value).ToString() + "," + CF.CurrencyValue(dr.Cells["Tax"].Value).ToString() + "," + CF.CurrencyValue(dr.Cells["ServTax"].Value).ToString() + "," +
 								 CF.CurrencyValue(dr.Cells["IGSTTax"].Value).ToString() + "," + 
 								CF.CurrencyValue(dr.Cells["Amount"].Value).ToString() + ",'" + CF.sqlStringOf(dr.Cells["Unit"].Value).ToString() + "')";
 

@@ -100,7 +100,7 @@ namespace ServiceCentre
                                 ",'", CF.sqlStringOf(matCode), "',", CF.CurrencyValue(row.Cells["Qty"].Value), ",'", CF.sqlStringOf(CF.stringOf(row.Cells["Remarks"].Value)), "',", (0).ToString(), ",", value
                              });
                             // A grid without a unit column stores an empty string as the unit.
-                            if (dgv.Columns.Contains("unit"))
+                            if (dgv.Columns.Contains("Unit"))
                             {
                                 strB = strB + ",'" + CF.sqlStringOf(CF.stringOf(row.Cells["Unit"].Value)) + "'";
                             }
@@ -128,7 +128,7 @@ namespace ServiceCentre
                                 strB, RecordId.ToString(), ",", (2).ToString(), 
                                 ",'", CF.sqlStringOf(matCode), "',", CF.CurrencyValue(row.Cells["Qty"].Value), ",", (0).ToString(), ",", value
                              });
-                            if (dgv.Columns.Contains("unit"))
+                            if (dgv.Columns.Contains("Unit"))
                             {
                                 strB = strB + ",'" + CF.sqlStringOf(CF.stringOf(row.Cells["Unit"].Value)) + "'";
                             }
@@ -657,6 +657,55 @@ namespace ServiceCentre
                     + "WHERE cm.MachineId=@MachineId AND c.Active=1" + pDateFilter + " ORDER BY c.ContractId DESC",
                     new System.Data.SqlClient.SqlParameter("@MachineId", MachineId),
                     new System.Data.SqlClient.SqlParameter("@Today", CF.sqlDateOf(DateTime.Today))));
+            }
+        }
+
+        /// <summary>
+        /// The job's services as updateFeedbacks reads them back from a grid: SerCode, SerQty and
+        /// SerBillable ("Yes"/"No").
+        /// </summary>
+        public DataTable getJobServices(long JobId)
+        {
+            return queryTable("SELECT ServiceCode as SerCode,Qty as SerQty,CASE WHEN Billable=1 THEN 'Yes' ELSE 'No' END as SerBillable "
+                + "FROM JobServices (NOLOCK) WHERE JobId=@JobId", new System.Data.SqlClient.SqlParameter("@JobId", JobId));
+        }
+
+        /// <summary>
+        /// The job's spares as updateFeedbacks reads them back from a grid: MatCode, MatQty,
+        /// MatBillable ("Yes"/"No") and Serials ("serial,old serial|..." from the job's customer
+        /// material track).
+        /// </summary>
+        public DataTable getJobSpares(long JobId)
+        {
+            DataTable dt = queryTable("SELECT MatCode,Qty as MatQty,CASE WHEN Billable=1 THEN 'Yes' ELSE 'No' END as MatBillable,'' as Serials "
+                + "FROM JobSpares (NOLOCK) WHERE JobId=@JobId", new System.Data.SqlClient.SqlParameter("@JobId", JobId));
+            DataTable track = queryTable("SELECT MatCode,MatSerial,OldSerial FROM MaterialTrack (NOLOCK) WHERE TrackType=@TrackType AND JobId=@JobId",
+                new System.Data.SqlClient.SqlParameter("@TrackType", CF.intOf(MaterialTrackingType.Customer)), new System.Data.SqlClient.SqlParameter("@JobId", JobId));
+            dt.Columns["Serials"].ReadOnly = false;
+            dt.Columns["Serials"].MaxLength = -1;
+            foreach (DataRow dr in dt.Rows)
+                foreach (DataRow t in track.Rows)
+                    if (CF.stringOf(t["MatCode"]) == CF.stringOf(dr["MatCode"]))
+                        dr["Serials"] = CF.stringOf(dr["Serials"]) + CF.stringOf(t["MatSerial"]) + "," + CF.stringOf(t["OldSerial"]) + "|";
+            return dt;
+        }
+
+        /// <summary>The job's customer name and service charge, and the TCR receipts paid against it; null when there is no such job.</summary>
+        public DataRow getJobTCRAmounts(long JobId)
+        {
+            return queryRow("SELECT c.CustomerName,isnull(jr.ServiceCharge,0) as ServiceCharge,"
+                + "(SELECT isnull(SUM(TCRAmount),0) FROM TCRReceipts (NOLOCK) WHERE JobId=jr.JobId) as PaidAmount "
+                + "FROM JobRegister jr(NOLOCK) INNER JOIN Customer c(NOLOCK) ON c.CustCode=jr.CustomerId WHERE jr.JobId=@JobId",
+                new System.Data.SqlClient.SqlParameter("@JobId", JobId));
+        }
+
+        /// <summary>Records a TCR receipt of pAmount against the job.</summary>
+        public bool updateTCRReceipt(long JobId, float pAmount)
+        {
+            using (DataLayer db = new DataLayer(DBConnStr))
+            {
+                return db.Execute("INSERT INTO TCRReceipts (JobId,TCRAmount) VALUES(@JobId,@TCRAmount)",
+                    new System.Data.SqlClient.SqlParameter("@JobId", JobId), new System.Data.SqlClient.SqlParameter("@TCRAmount", pAmount)) > 0;
             }
         }
 

@@ -215,6 +215,9 @@ namespace ServiceCentre
                 oDb.fillList("SELECT ConType AS name,ConTypeId AS id FROM G_ContractType (NOLOCK) Order by ConTypeId", ref ContractType.lstConType);
                 oDb.fillList("SELECT ConScheme AS name,ConSchemeId AS id FROM G_ContractScheme (NOLOCK) Order by ConSchemeId", ref ContractScheme.lstConScheme);
                 oDb.fillList("SELECT UserId AS name,LoginId AS id FROM Logins (NOLOCK) Order by UserId", ref Users.lstUser);
+                // The job status names and the reasons (G_Reason has no id) that the report screens list.
+                oDb.fillDictionary("SELECT JobStatusId,DESCRIPTION FROM JobStatus (nolock) Order by JobStatusId", ref AppValues.dicJobStatus);
+                oDb.fillList("SELECT Reason AS name,0 AS id FROM G_Reason (NOLOCK) Order by Reason", ref Reasons.lstReason);
             }
         }
 

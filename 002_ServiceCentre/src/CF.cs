@@ -14,6 +14,7 @@ namespace ServiceCentre
     public static class CF
     {
         private static readonly CultureInfo inv = CultureInfo.InvariantCulture;
+        private static readonly DateTime noDate = new DateTime(1900, 1, 1);
 
         #region Conversions
         public static string stringOf(object value)
@@ -70,14 +71,18 @@ namespace ServiceCentre
             return boolOf(value) ? 1 : 0;
         }
 
+        /// <summary>
+        /// An empty or unreadable value gives 1900-01-01, SQL Server's zero date, which a date
+        /// picker also accepts.
+        /// </summary>
         public static DateTime dateTimeOf(object value)
         {
-            if (isNull(value)) return DateTime.MinValue;
+            if (isNull(value)) return noDate;
             if (value is DateTime) return (DateTime)value;
             DateTime dt;
             if (DateTime.TryParse(stringOf(value), inv, DateTimeStyles.None, out dt)) return dt;
             if (DateTime.TryParse(stringOf(value), out dt)) return dt;
-            return DateTime.MinValue;
+            return noDate;
         }
         #endregion
 

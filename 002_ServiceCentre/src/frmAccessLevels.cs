@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
+using renlaTra;
 namespace ServiceCentre
 {
     public partial class frmAccessLevels : Form
@@ -17,14 +18,14 @@ namespace ServiceCentre
 
         private void AddAccessLevel_Click(object sender, EventArgs e)
         {
-            frmInputBox fb1 = new frmInputBox("Access Level", "Enter the name of new Access Level.", 20);
-            if (fb1.InputValue == "")
+            string name = InputBoxDialog.InputBox("Enter the name of new Access Level.", "Access Level", "");
+            if (name == "")
             {
                 return;
             }
             // The upper-cased input is checked against the names cached by the last
             // loadAccessLevel call.
-            if (dicAccessLevel.ContainsValue(fb1.InputValue.ToUpper()))
+            if (dicAccessLevel.ContainsValue(name.ToUpper()))
             {
                 BusinessLayer.showMessageExclamation("Access Level Name already exists..");
                 return;
@@ -33,7 +34,7 @@ namespace ServiceCentre
             {
                 // Reloading keeps dicAccessLevel and the list in step, so the new level can be
                 // selected at once.
-                if (bl.createAccessLevel(fb1.InputValue))
+                if (bl.createAccessLevel(name))
                     loadAccessLevel();
                 else
                     BusinessLayer.showMessageExclamation("Unable to add new Access Level..");

@@ -199,7 +199,7 @@ namespace ServiceCentre
             // service, paid and balance amounts.
             long jobId = CF.longOf(dgHelperEfficiency.Rows[e.RowIndex].Cells[2].Value);
             string jobNo = CF.stringOf(dgHelperEfficiency.Rows[e.RowIndex].Cells[3].Value);
-            string CustomerName = CF.stringOf(dgHelperEfficiency.Rows[e.RowIndex].Cells[5].Value);
+            string CustomerName = CF.stringOf(dgHelperEfficiency.Rows[e.RowIndex].Cells[4].Value);
             float ServiceCharge = CF.CurrencyValue(dgHelperEfficiency.Rows[e.RowIndex].Cells[6].Value);
             float PaidAmt = CF.CurrencyValue(dgHelperEfficiency.Rows[e.RowIndex].Cells[7].Value);
             float BalAmt = CF.CurrencyValue(dgHelperEfficiency.Rows[e.RowIndex].Cells[8].Value);

@@ -70,7 +70,7 @@ namespace ServiceCentre
 
             if (customer > 0 && contractId > 0)
             {
-                frmJobRegister frm = new frmJobRegister(customer, 0, machineId);
+                frmJobRegister2 frm = new frmJobRegister2(customer, 0, machineId);
                 frm.ShowDialog();
                 loadContracts();
             }

@@ -123,7 +123,8 @@ namespace ServiceCentre
             dgItems.Columns["Unit"].Width = (lstUnit.Width - 2);
             dgItems.Columns["Qty"].Width = (txtQty.Width - 1);
             dgItems.Columns["Rate"].Width = (txtRate.Width - 1);
-            dgItems.Columns["Tax"].Width = (0);
+            // Kept but not shown (a width of 0 is below the column's minimum and throws).
+            dgItems.Columns["Tax"].Visible = false;
             dgItems.Columns["Amount"].Width = (txtAmount.Width - 2);
             dgItems.Columns["Product"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dgItems.Columns["Unit"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;

@@ -840,7 +840,7 @@ namespace ServiceCentre
                         }
                         if (dtOutDoorSerial.Rows.Count > 0)
                         {
-                            dgItems["OutdoorSerialsCount", r].Value = CF.stringOf(dtOutDoorSerial.Rows.Count);
+                            dgItems["OutDoorSerialsCount", r].Value = CF.stringOf(dtOutDoorSerial.Rows.Count);
                         }
                         
                     }
@@ -1192,7 +1192,7 @@ MessageBoxButtons.YesNoCancel);
             dgItems["Serials", CurRow].Value = txtSerials.Text;
             dgItems["OutdoorSerials", CurRow].Value = txtOutdoorSerial.Text;
             dgItems["SerialsCount", CurRow].Value = txtSerialCount.Text;
-            dgItems["OutdoorSerialsCount", CurRow].Value = txtOutdoorSerialCount.Text;
+            dgItems["OutDoorSerialsCount", CurRow].Value = txtOutdoorSerialCount.Text;
             dgItems["unit", CurRow].Value = CF.stringOf(lstUnit.Text);
 
             // Editing the last row, or the row whose index is in r, appends a fresh blank row and

@@ -1912,7 +1912,7 @@ namespace ServiceCentre
             // Owning the price list keeps it above this form and closes it with this form.
             PriceListForm.Owner = this;
             PriceListForm.Show();
-            long showInv = PriceListForm.SelectedValue1;
+            long showInv = CF.longOf(PriceListForm.SelectedValue1);
            
         }
 

@@ -259,7 +259,12 @@ namespace ServiceCentre
             using (BusinessLayer myBL = new BusinessLayer())
             {
                 Dictionary<string, object> retValue = null;
-                RESULTS result = RESULTS.NOERRORS;
+                // The first selected entry is the technician, the others its helpers.
+                List<int> ids = new List<int>();
+                foreach (ListBoxVal v in lstTechnician.SelectedItems) ids.Add(v.ID);
+                while (ids.Count < 5) ids.Add(0);
+                RESULTS result = myBL.UpdateAllocations(AllocationID, CF.longOf(lblJobId.Text), CF.intOf(lblVisit.Text), ids[0], ids[1], ids[2], ids[3], ids[4],
+                    CF.dateTimeOf(dateTarget.Value.ToShortDateString() + " " + timeTarget.Value.ToLongTimeString()), CF.dateTimeOf(lblAllocDate.Text), Updated, false, ref retValue, (int)AppValues.LoginId);
 
                 if (result == RESULTS.NOERRORS)
                 {

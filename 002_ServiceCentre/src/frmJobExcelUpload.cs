@@ -204,7 +204,7 @@ namespace ServiceCentre
 
                             DataRow drjobreopen = null;
                             string cmdtext = "";
-                            cmdtext = "SELECT * from jobregister Where customjobid ='" + SqlText(CF.stringOf(dr[""])) + "'";
+                            cmdtext = "SELECT * from jobregister Where customjobid ='" + SqlText(CF.stringOf(dr["CustomerId"])) + "'";
 
 
                             drjobreopen = bl1.fillDataRow(cmdtext);

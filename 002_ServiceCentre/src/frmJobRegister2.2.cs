@@ -3,10 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing.Printing;
-using eClosure;
-using Microsoft.Reporting.WinForms;
 
-using WELNEVIKCustomUIControls;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;

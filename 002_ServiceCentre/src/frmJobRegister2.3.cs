@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using ServiceCentre.CrystalReport;
-using CF = ServiceCentre.CommonFunctions;
-using Prints = ServiceCentre.PrintDocuments.PrintDocument;
-using NorleZa_MathLib;
 using System.Xml.Serialization;
 
 
@@ -715,6 +712,8 @@ namespace ServiceCentre
 
 			f.ShowDialog();
 
+			// MacType.fillListBox reads the list loaded at sign-in, so it is loaded again first.
+			using (BusinessLayer bl = new BusinessLayer()) bl.initMasters();
 			lstMacType.Items.Clear();
 			MacType.fillListBox(ref lstMacType, false);
 

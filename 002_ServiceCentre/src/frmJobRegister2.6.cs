@@ -22,6 +22,7 @@ namespace ServiceCentre
 
         public enum FormType
         {
+            NONE,
             Area,
             State,
             MachineType

@@ -11,8 +11,6 @@ namespace ServiceCentre
 {
 	public partial class frmJobRegister2 : Form
 	{
-		public static bool isClosed;
-
 		private long mId;
 
 		private DateTime Updated;

@@ -185,7 +185,7 @@ namespace ServiceCentre
             long jobId = CF.longOf(dgAllocated.CurrentRow.Cells[0].Value);
             // Rows without a positive job id are ignored, so no register form opens for them.
             if (jobId <= 0) return;
-            frmJobRegister frm = new frmJobRegister(0, jobId);
+            frmJobRegister2 frm = new frmJobRegister2(0, jobId);
             frm.ShowDialog();
             loadAllocatedJobs();
         }
@@ -194,7 +194,7 @@ namespace ServiceCentre
         {
             long jobId = CF.longOf(dgOpenJobs.CurrentRow.Cells[0].Value);
             if (jobId <= 0) return;
-            frmJobRegister frm = new frmJobRegister(0, jobId);
+            frmJobRegister2 frm = new frmJobRegister2(0, jobId);
             frm.ShowDialog();
             loadOpenJobs();
         }

@@ -45,7 +45,7 @@ namespace ServiceCentre
             i = 0; 
             foreach (object item in lstSerials.CheckedItems)
             {
-                SelectedSerial += item + "|" ;
+                SelectedSerial += item + "," ;
                 i++; 
             }
 

@@ -174,7 +174,7 @@ namespace ServiceCentre
             
             dgItems.Columns["MatName"].Width = lstMaterial.Width - 2;
             dgItems.Columns["MatCode"].Width = txtMatCode.Width - 1;
-            dgItems.Columns["unit"].Width = lstUnit.Width - 1;
+            dgItems.Columns["Unit"].Width = lstUnit.Width - 1;
             dgItems.Columns["Qty"].Width = txtQty.Width -1;
             dgItems.Columns["SerialsCount"].Width = txtSerialCount.Width-1;
             dgItems.Columns["Remarks"].Width = txtRemarks.Width + 10;
@@ -592,7 +592,7 @@ namespace ServiceCentre
             dgItems["Qty", CurRow].Value = CF.CurrencyString(txtQty.Text);
             // Grid column lookup by name ignores case, so this overwrites MatCode with the code
             // from the material list, replacing the text box value written above.
-            dgItems["matcode", CurRow].Value = CF.getCodeFromListBox(lstMaterial); ;
+            dgItems["MatCode", CurRow].Value = CF.getCodeFromListBox(lstMaterial); ;
             dgItems["Unit", CurRow].Value = CF.stringOf(lstUnit.Text);
             dgItems["Serials", CurRow].Value = txtSerials.Text;
             dgItems["SerialsCount", CurRow].Value = txtSerialCount.Text;

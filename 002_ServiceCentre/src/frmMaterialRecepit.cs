@@ -7,11 +7,8 @@ using System.Data.SqlClient;
 using System.IO.Ports;
 using ServiceCentre.Properties;
 using System.Data;
-using ServiceCentre.Base;
-using LicenceValidation;
 using System.Drawing.Printing;
 using Microsoft.Win32;
-using Config;
 
 namespace ServiceCentre
 {
@@ -194,7 +191,7 @@ namespace ServiceCentre
             dgItems.Columns["MatName"].Width = lstMaterial.Width - 2;
             dgItems.Columns["MatCode"].Width = txtMatCode.Width - 1;
             // Column lookup by name ignores case, so "unit" finds the Unit column.
-            dgItems.Columns["unit"].Width = lstUnit.Width - 1;
+            dgItems.Columns["Unit"].Width = lstUnit.Width - 1;
             dgItems.Columns["Qty"].Width = txtQty.Width - 1;
             dgItems.Columns["SerialsCount"].Width = txtSerialCount.Width - 1;
             // Serials is kept hidden. It carries the serial text for the row, and only the count
@@ -623,7 +620,7 @@ namespace ServiceCentre
             dgItems["Qty", CurRow].Value = CF.CurrencyString(txtQty.Text);
             // Overwrites the MatCode set two lines above with the code of the selected list item,
             // since the name lookup ignores case.
-            dgItems["matcode", CurRow].Value = CF.getCodeFromListBox(lstMaterial);
+            dgItems["MatCode", CurRow].Value = CF.getCodeFromListBox(lstMaterial);
             dgItems["Unit", CurRow].Value = CF.stringOf(lstUnit.Text);
             dgItems["Serials", CurRow].Value = txtSerials.Text;
             dgItems["SerialsCount", CurRow].Value = txtSerialCount.Text;

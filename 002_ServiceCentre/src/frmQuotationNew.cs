@@ -244,6 +244,9 @@ namespace ServiceCentre
             dgItems.Columns["Tax"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             dgItems.Columns["ServTax"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             dgItems.Columns["Amount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            // The save (updateQuotationNew) reads these cells too; this screen has no fields for them.
+            foreach (string name in new[] { "MatCode", "HSNCode", "Discount", "TaxableValue", "IGSTTax" })
+                dgItems.Columns[dgItems.Columns.Add(name, name)].Visible = false;
             CurRow = dgItems.Rows.Add();
         }
         
@@ -496,7 +499,7 @@ namespace ServiceCentre
             
             using (BusinessLayer oBusinessLayer = new BusinessLayer())
             {
-                if (oBusinessLayer.updateQuotationNew(ref QuotationId, acCode, dtpSaleDate.Value, amt, 0, CF.CurrencyValue(txtOpt1Value.Text), 0, 0, 0, 0, CF.CurrencyValue(txtNetAmount.Text), 0, 0, 0, txtRefId.Text, dtpOrderDate.Value, txtOpt1.Text, txtOpt2.Text, CF.CurrencyValue(txtOpt1Value.Text), CF.CurrencyValue(txtOpt2Value.Text), CF.CurrencyValue(txtAdvance.Text), ref dgItems, txtPONumber.Text, txtOpt3.Text, txtOpt4.Text, CF.CurrencyValue(lstOpt1Rate.Text), CF.CurrencyValue(lstOpt3Rate.Text), CF.CurrencyValue(lstOpt4Rate.Text), CF.CurrencyValue(txtOpt3Value.Text), CF.CurrencyValue(txtOpt4Value.Text), txtTaxes.Text, txtPayment.Text, txtWarranty.Text, txtOrder.Text, txtDelivery.Text, txtSubject.Text, txtEmp.Text, txtEmpContNo.Text, 0L))
+                if (oBusinessLayer.updateQuotationNew(ref QuotationId, acCode, dtpSaleDate.Value, amt, 0, CF.CurrencyValue(txtOpt1Value.Text), 0, 0, 0, 0, CF.CurrencyValue(txtNetAmount.Text), 0, 0, 0, txtRefId.Text, dtpOrderDate.Value, txtOpt1.Text, txtOpt2.Text, CF.CurrencyValue(txtOpt1Value.Text), CF.CurrencyValue(txtOpt2Value.Text), CF.CurrencyValue(txtAdvance.Text), ref dgItems, txtPONumber.Text, txtOpt3.Text, txtOpt4.Text, CF.CurrencyValue(lstOpt1Rate.Text), CF.CurrencyValue(lstOpt3Rate.Text), CF.CurrencyValue(lstOpt4Rate.Text), CF.CurrencyValue(txtOpt3Value.Text), CF.CurrencyValue(txtOpt4Value.Text), txtTaxes.Text, txtWarranty.Text, txtPayment.Text, txtDelivery.Text, txtOrder.Text, txtSubject.Text, txtEmp.Text, txtEmpContNo.Text, 0L))
                 {
                     txtQuotationId.Text = QuotationId.ToString();
                     panel1.Enabled = false;
@@ -596,8 +599,9 @@ namespace ServiceCentre
                 string strSQlMaster = "";
                 string strSQlDetail = "";
 
-                strSQlMaster = "P_Report_Quotation_Header " + txtQuotationId.Text;
-                strSQlDetail = "P_Report_Quotation_Details " + txtQuotationId.Text;
+                // The id is passed as a string literal: a bare 00001 would reach the procedure as 1.
+                strSQlMaster = "P_Report_Quotation_Header '" + txtQuotationId.Text.Replace("'", "''") + "'";
+                strSQlDetail = "P_Report_Quotation_Details '" + txtQuotationId.Text.Replace("'", "''") + "'";
 
                 AccDataSet oAccDataSet = new AccDataSet();
                 rptQuotation rptObj;
@@ -671,7 +675,7 @@ namespace ServiceCentre
                     lstOpt4Rate.Text = CF.CurrencyString(dr["Opt4Rate"]);
 
                     txtPayment.Text = CF.stringOf(dr["Payment"]);
-                    txtOrder.Text = CF.stringOf(dr["Orders"]);
+                    txtOrder.Text = CF.stringOf(dr["Validity"]);
                     txtWarranty.Text = CF.stringOf(dr["Warranty"]);
                     txtDelivery.Text = CF.stringOf(dr["Delivery"]);
                     txtTaxes.Text = CF.stringOf(dr["Taxes"]);
@@ -759,8 +763,9 @@ namespace ServiceCentre
                 string strSQlMaster = "";
                 string strSQlDetail = "";
 
-                strSQlMaster = "P_Report_Quotation_Header " + txtQuotationId.Text;
-                strSQlDetail = "P_Report_Quotation_Details " + txtQuotationId.Text;
+                // The id is passed as a string literal: a bare 00001 would reach the procedure as 1.
+                strSQlMaster = "P_Report_Quotation_Header '" + txtQuotationId.Text.Replace("'", "''") + "'";
+                strSQlDetail = "P_Report_Quotation_Details '" + txtQuotationId.Text.Replace("'", "''") + "'";
 
                 AccDataSet oAccDataSet = new AccDataSet();
                 rptQuotation rptObj;

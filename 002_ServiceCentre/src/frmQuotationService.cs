@@ -2515,7 +2515,7 @@ namespace ServiceCentre
                         foreach (DataRow dr in dtCustCodeAndRemarks.Rows)
                         {
                             int r = dgItems.Rows.Add();
-                            dgItems["Matcode", r].Value = CF.stringOf(dr["ModelName"]);
+                            dgItems["MatCode", r].Value = CF.stringOf(dr["ModelName"]);
                             dgItems["Product", r].Value = CF.stringOf(dr["Product"]);
                         }
                         CurRow = dgItems.Rows.Add();

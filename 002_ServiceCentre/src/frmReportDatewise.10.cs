@@ -10,13 +10,6 @@ namespace ServiceCentre
 {
     public partial class frmReportDatewise : Form
     {
-        private CheckBox chkSaveAsCSV;
-        private CheckBox chkThisBranch;
-        private DateTimePicker dateFrom;
-        private DateTimePicker dateTo;
-        private ComboBox lstBrandName;
-        private ComboBox lstMaterials;
-        private string ReportFilter;
 
         /// <summary>
         /// Builds the machine purchase report for the chosen date range. With "Save as CSV" ticked

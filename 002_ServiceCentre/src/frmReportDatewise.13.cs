@@ -14,11 +14,6 @@ namespace ServiceCentre
 {
     public partial class frmReportDatewise : Form
     {
-        private DateTimePicker dateFrom;
-        private DateTimePicker dateTo;
-        private CheckBox chkSaveAsCSV;
-        private ComboBox lstBrandName;
-
         /// <summary>
         /// Builds the machine stock report in two sections, indoor models first and then outdoor
         /// models. The CSV option exports only the indoor-model query. The printed form lays both

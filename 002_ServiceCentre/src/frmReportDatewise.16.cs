@@ -51,9 +51,9 @@ namespace ServiceCentre
                     }
                     this.reportInProgress();
                     this.progressReset(set.Tables[0].Rows.Count);
+                    bool flag;
                     foreach (DataRow dr in set.Tables[0].Rows)
                     {
-                        bool flag;
                         int num6;
                         // A new page header is printed whenever the previous page was closed for
                         // being full, and also before the first row.

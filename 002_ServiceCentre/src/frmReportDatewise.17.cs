@@ -449,7 +449,7 @@ namespace ServiceCentre
 
             // The match is done on the upper-cased display name. A new report name needs a case
             // written in upper case here, or it gets only the defaults set above.
-            switch (CF.stringOf(lstReports.SelectedItem).ToUpper())
+            switch (CF.stringOf(lstReports.SelectedItem).ToUpper().Replace("CD_", "CD "))
             {
                 // "CUSTOMER" is not added to the list at load, so it is reached only through a
                 // custom report with that exact name.
@@ -813,7 +813,7 @@ namespace ServiceCentre
 
             // "QUOTATIONS" is handled only when the client setting is on. Otherwise it gets just
             // the defaults.
-            if (ClientConfiguration.Show_Quotation)
+            if (ClientConfiguration.Show_Quotation!=0)
             {
                 switch (CF.stringOf(lstReports.SelectedItem).ToUpper())
                 {

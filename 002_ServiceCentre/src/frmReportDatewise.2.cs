@@ -139,7 +139,7 @@ namespace ServiceCentre
             // The selected list text is uppercased before matching, so a list entry must equal one
             // of these labels apart from case. An unmatched name runs no report, but the window is
             // still returned to its idle state below.
-            switch (CF.stringOf(lstReports.SelectedItem).ToUpper())
+            switch (CF.stringOf(lstReports.SelectedItem).ToUpper().Replace("CD_", "CD "))
             {
                 case "CUSTOMER": reportCustomer();
                     break;

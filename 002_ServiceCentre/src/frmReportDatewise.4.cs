@@ -10,15 +10,6 @@ namespace ServiceCentre
 {
     public partial class frmReportDatewise : Form
     {
-        DateTimePicker dateFrom;
-        DateTimePicker dateTo;
-        ComboBox lstMacType;
-        System.Windows.Forms.CheckBox chkSaveAsCSV;
-
-        //Job Details
-        private ComboBox lstJobDetails;
-        private TextBox txtJobDetails;
-        private string ReportFilter = "";
 
         #region "Reports"
         /// <summary>

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using Microsoft.Reporting.WinForms;
 using System.Collections.Generic;
 
 namespace ServiceCentre

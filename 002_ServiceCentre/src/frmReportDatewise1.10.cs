@@ -261,7 +261,7 @@ namespace ServiceCentre
             this.chkShowSerials.Checked = false;
             // Cases match the upper-cased item text. So "Job" added in the load handler matches
             // "JOB", and names from dtReports match whatever their casing.
-            switch (CF.stringOf(lstReports.SelectedItem).ToUpper())
+            switch (CF.stringOf(lstReports.SelectedItem).ToUpper().Replace("CD_", "CD "))
             {
                 case "CUSTOMER":
                     this.grpCustomer.Enabled = true;

@@ -10,7 +10,6 @@ namespace ServiceCentre
     {
         public DataTable dtReports;
         private string ReportFilter = "";
-        public static bool isClosed;
         private IContainer components = null;
         private DateTimePicker dateFrom;
         private DateTimePicker dateTo;
@@ -139,7 +138,7 @@ namespace ServiceCentre
             // name added to dtReports only runs if its upper-cased form appears as a case label
             // below. A name with no matching case produces nothing, but the status bar is still
             // reset.
-            string str = CF.stringOf(this.lstReports.SelectedItem).ToUpper();
+            string str = CF.stringOf(this.lstReports.SelectedItem).ToUpper().Replace("CD_", "CD ");
             switch (str)
             {
                 case "CUSTOMER":

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Net.Mail;
-using Microsoft.Reporting.WinForms;
 namespace ServiceCentre
 {
     public partial class frmSerialNumberEntryMachinesODR : Form

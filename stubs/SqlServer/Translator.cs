@@ -135,6 +135,8 @@ static class Lexer
         var r = new List<Tok>();
         for (int i = 0; i < t.Count; i++)
         {
+            // SELECT x AS 'Name': a column alias written as a string (SQLite would read it as an expression's text).
+            if (t[i].K == TK.Str && r.Count > 0 && r[^1].Is("AS")) t[i].K = TK.QId;
             if (t[i].K == TK.LP)
             {
                 int j = i + 1; bool ok = false;

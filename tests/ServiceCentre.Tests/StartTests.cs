@@ -71,6 +71,7 @@ namespace ServiceCentre.Tests
             Assert.Equal("2024-03-09 14:05:07.123", CF.stringOfDateTime(d));
             Assert.Equal(d, CF.dateTimeOf(CF.stringOfDateTime(d)));
             Assert.Equal("", CF.stringOfDateTime(null));
+            Assert.Equal(new DateTime(1900, 1, 1), CF.dateTimeOf(DBNull.Value));
             Assert.Equal("O''Brien", CF.sqlStringOf("O'Brien"));
             Assert.Equal(0, CF.intOf(DBNull.Value));
             Assert.Equal(12L, CF.longOf("12.9"));

@@ -1,0 +1,311 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using ServiceCentre;
+using ServiceCentre.CrystalReport;
+using Xunit;
+
+namespace ServiceCentre.Tests
+{
+    public class InvoiceTests
+    {
+        static T Field<T>(Form f, string name)
+        {
+            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        }
+
+        /// <summary>Answers Yes, as the user would, to the next message box the program asks.</summary>
+        static void AnswerYes()
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms)
+                    if (o.GetType().Name == "MessageBoxForm")
+                    {
+                        t.Stop();
+                        o.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+            };
+            t.Start();
+        }
+
+        /// <summary>Ticks every serial in the next serial picker the program opens and presses OK.</summary>
+        static void PickAllSerials()
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms)
+                    if (o is frmMacSerialSelectForSales)
+                    {
+                        t.Stop();
+                        CheckedListBox list = Field<CheckedListBox>(o, "lstSerials");
+                        for (int i = 0; i < list.Items.Count; i++)
+                            list.SetItemChecked(i, true);
+                        Field<Button>(o, "btnOK").PerformClick();
+                        return;
+                    }
+            };
+            t.Start();
+        }
+
+        static void Select(ComboBox c, string text)
+        {
+            for (int i = 0; i < c.Items.Count; i++)
+                if (c.Items[i].ToString() == text) { c.SelectedIndex = i; return; }
+            throw new InvalidOperationException(text + " is not in " + c.Name);
+        }
+
+        [Fact]
+        public void SparesInvoiceSavedThroughTheScreen_GetsANumberTracksItsSerialsAndPrints()
+        {
+            TestDb.UseNewDatabase();
+            using (BusinessLayer bl = new BusinessLayer())
+            {
+                Assert.Equal(RESULTS.NOERRORS, bl.UpdateMaterial(0, "PUMP", "Pump", "", 50m, "0", DateTime.Now, true));
+                bl.initMasters();
+            }
+            using (DataLayer dl = TestDb.NewDataLayer())
+            {
+                dl.Execute("INSERT INTO Customer (CustCode,CustomerName) VALUES (7,'Ravi Stores')");
+                dl.Execute("UPDATE neConfig SET AttValue='Goods once sold' WHERE Attribute='InvoiceNotes'");
+            }
+
+            using (frmInvoiceSparesNew f = new frmInvoiceSparesNew())
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ToolStripButton>(f, "btnNewInvoice").PerformClick();
+                Select(Field<ComboBox>(f, "cboCustomer"), "Ravi Stores");
+                Field<ComboBox>(f, "cboParty").SelectedIndex = 0;
+                ComboBox product = Field<ComboBox>(f, "cboProduct");
+                product.Focus();
+                Application.DoEvents();
+                Select(product, "Pump");
+                Field<TextBox>(f, "txtQty").Focus();
+                Application.DoEvents();
+                Field<TextBox>(f, "txtQty").Text = "2";
+                Field<TextBox>(f, "txtRate").Text = "50";
+                Field<TextBox>(f, "txtSerials").Text = "P-1|P-2";
+                Field<TextBox>(f, "txtSerialCount").Text = "2";
+                AnswerYes(); // nothing in stock yet
+                Field<Button>(f, "btnUpdateRow").PerformClick();
+                Assert.Equal(2, Field<DataGridView>(f, "dgItems").RowCount);
+                AnswerYes();
+                Field<ToolStripButton>(f, "SaveCustomerInvoice").PerformClick();
+
+                Assert.Equal("00001", Field<TextBox>(f, "txtInvoiceId").Text);
+                using (BusinessLayer bl = new BusinessLayer())
+                {
+                    DataRow inv = bl.fillDataRow("SELECT InvoiceId,CustomerId,InvoiceNumber,NetAmount FROM Invoice");
+                    Assert.Equal(7, CF.longOf(inv["CustomerId"]));
+                    Assert.Equal(100f, CF.CurrencyValue(inv["NetAmount"]));
+                    DataTable serials = bl.fillDataTable("SELECT MatSerial FROM MaterialTrack WHERE MatCode='PUMP' AND TrackType="
+                        + (int)MaterialTrackingType.ProductSale + " AND TransId=" + CF.longOf(inv["InvoiceId"]) + " ORDER BY MatSerial");
+                    Assert.Equal(new[] { "P-1", "P-2" }, new[] { CF.stringOf(serials.Rows[0][0]), CF.stringOf(serials.Rows[1][0]) });
+                }
+
+                Field<ToolStripButton>(f, "printInvoice").PerformClick();
+                CrystalReportViewerNewForm viewer = null;
+                foreach (Form o in Application.OpenForms)
+                    if (o is CrystalReportViewerNewForm) viewer = (CrystalReportViewerNewForm)o;
+                Assert.NotNull(viewer);
+                ReportDocument rpt = (ReportDocument)viewer.crystalReportViewer.ReportSource;
+                DataSet ds = (DataSet)rpt.DataSource;
+                Assert.Equal("00001", CF.stringOf(ds.Tables["P_Invoices_Header"].Rows[0]["InvoiceNumber"]));
+                Assert.Equal(1, ds.Tables["P_InvoicesDetail"].Rows.Count);
+                Assert.Equal("'Goods once sold'", rpt.DataDefinition.FormulaFields["InvoicesNotes"].Text);
+                viewer.Close();
+            }
+        }
+
+        [Fact]
+        public void CustomInvoiceSavedThroughTheScreen_GetsAnIdAndPrintsItsLines()
+        {
+            TestDb.UseNewDatabase();
+            using (DataLayer dl = TestDb.NewDataLayer())
+                dl.Execute("INSERT INTO Customer (CustCode,CustomerName,City) VALUES (9,'Meena Hotels','Kochi')");
+
+            using (frmCustomInvoice f = new frmCustomInvoice())
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ToolStripButton>(f, "AddCustomInvoice").PerformClick();
+                Select(Field<ComboBox>(f, "cboParty"), "Meena Hotels");
+                Field<TextBox>(f, "txtDescription").Text = "Annual upkeep";
+                Field<TextBox>(f, "txtQty").Text = "3";
+                Field<TextBox>(f, "txtRate").Text = "200";
+                Field<Button>(f, "btnUpdateRow").PerformClick();
+                AnswerYes();
+                Field<ToolStripButton>(f, "SaveCustomerInvoice").PerformClick();
+                string id = Field<TextBox>(f, "txtInvoiceId").Text;
+                Assert.NotEqual("", id);
+                Assert.True(Field<ToolStripButton>(f, "printInvoice").Enabled);
+
+                frmReportViewer shown = null;
+                Timer close = new Timer { Interval = 200 };
+                close.Tick += (s, e) =>
+                {
+                    foreach (Form o in Application.OpenForms)
+                        if (o is frmReportViewer) { shown = (frmReportViewer)o; o.Close(); close.Stop(); return; }
+                };
+                close.Start();
+                Field<ToolStripButton>(f, "printInvoice").PerformClick();
+                for (int i = 0; i < 50 && shown == null; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.NotNull(shown);
+                Assert.Equal("AccDataSet_dtCustomInvoiceDetail", shown.DataSourceName);
+                Assert.Equal("Annual upkeep", CF.stringOf(shown.Data.Rows[0]["Description"]));
+                Assert.Equal(600f, CF.CurrencyValue(shown.Data.Rows[0]["Amount"]));
+                Assert.Contains(shown.Parameters, p => p.Key == "Bill" && CF.stringOf(p.Value) == id);
+                Assert.Contains(shown.Parameters, p => p.Key == "Customer" && CF.stringOf(p.Value).Contains("Kochi"));
+            }
+        }
+
+        [Fact]
+        public void SparesInvoiceBeforeTaxSavedThroughTheScreen_GetsANumberAndTracksItsSerials()
+        {
+            TestDb.UseNewDatabase();
+            using (BusinessLayer bl = new BusinessLayer())
+            {
+                Assert.Equal(RESULTS.NOERRORS, bl.UpdateMaterial(0, "VALVE", "Valve", "", 30m, "0", DateTime.Now, true));
+                bl.initMasters();
+            }
+            using (DataLayer dl = TestDb.NewDataLayer())
+                dl.Execute("INSERT INTO Customer (CustCode,CustomerName) VALUES (8,'Lakshmi Mills')");
+
+            using (frmInvoiceSparesBeforeTax f = new frmInvoiceSparesBeforeTax())
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ToolStripButton>(f, "btnNewInvoice").PerformClick();
+                Select(Field<ComboBox>(f, "cboCustomer"), "Lakshmi Mills");
+                Field<ComboBox>(f, "cboParty").SelectedIndex = 0;
+                ComboBox product = Field<ComboBox>(f, "cboProduct");
+                product.Focus();
+                Application.DoEvents();
+                Select(product, "Valve");
+                Field<TextBox>(f, "txtQty").Focus();
+                Application.DoEvents();
+                Field<TextBox>(f, "txtQty").Text = "1";
+                Field<TextBox>(f, "txtRate").Text = "30";
+                Field<TextBox>(f, "txtSerials").Text = "V-9";
+                Field<TextBox>(f, "txtSerialCount").Text = "1";
+                AnswerYes(); // nothing in stock yet
+                Field<Button>(f, "btnUpdateRow").PerformClick();
+                Assert.Equal(2, Field<DataGridView>(f, "dgItems").RowCount);
+                AnswerYes();
+                Field<ToolStripButton>(f, "SaveCustomerInvoice").PerformClick();
+
+                Assert.Equal("00001", Field<TextBox>(f, "txtInvoiceId").Text);
+                using (BusinessLayer bl = new BusinessLayer())
+                {
+                    DataRow inv = bl.fillDataRow("SELECT InvoiceId,CustomerId,NetAmount FROM Invoice");
+                    Assert.Equal(8, CF.longOf(inv["CustomerId"]));
+                    Assert.Equal(30f, CF.CurrencyValue(inv["NetAmount"]));
+                    Assert.Equal("V-9", CF.stringOf(bl.fillDataRow("SELECT MatSerial FROM MaterialTrack WHERE MatCode='VALVE' AND TransId="
+                        + CF.longOf(inv["InvoiceId"]))["MatSerial"]));
+                }
+            }
+        }
+
+        [Fact]
+        public void MachineSaleInvoiceSavedThroughTheScreen_GetsANumberAndTracksIndoorAndOutdoorSerials()
+        {
+            TestDb.UseNewDatabase();
+            using (DataLayer dl = TestDb.NewDataLayer())
+            {
+                dl.Execute("INSERT INTO Customer (CustCode,CustomerName) VALUES (5,'Sunil Traders')");
+                foreach (string n in new[] { "1", "2" })
+                {
+                    dl.Execute("INSERT INTO MachineInDoorModeSerial (InDoorModelNo,MacSerialInDoor,TransId) VALUES ('AC-15','IN-" + n + "',1)");
+                    dl.Execute("INSERT INTO MachineOutDoorModeSerial (OutDoorModelNo,MacSerialOutDoor,TransId) VALUES ('OD-15','OUT-" + n + "',1)");
+                }
+                dl.Execute("INSERT INTO GroupingMachines (Id,Brand,HasSerial,Model,OutDoorModel,Star,Tonne,Type) VALUES (3,'Cool',1,'AC-15','OD-15','3','1.5','Split')");
+            }
+
+            using (frmInvoiceRental f = new frmInvoiceRental())
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ToolStripButton>(f, "btnNewInvoiceRental").PerformClick();
+                Select(Field<ComboBox>(f, "cboCustomer"), "Sunil Traders");
+                Field<ComboBox>(f, "cboParty").SelectedIndex = 0;
+                Select(Field<ComboBox>(f, "lstModelNo"), "AC-15");
+                Select(Field<ComboBox>(f, "lstOutdoorModel"), "OD-15");
+                Field<TextBox>(f, "txtQty").Text = "2";
+                Field<TextBox>(f, "txtRate").Text = "25000";
+                // Space in a serial count box opens the picker of the model's unsold serials.
+                MethodInfo keyUp = typeof(frmInvoiceRental).GetMethod("txtSerialCount_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance);
+                PickAllSerials();
+                keyUp.Invoke(f, new object[] { Field<TextBox>(f, "txtSerialCount"), new KeyEventArgs(Keys.Space) });
+                keyUp = typeof(frmInvoiceRental).GetMethod("txtOutdoorSerialCount_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance);
+                PickAllSerials();
+                keyUp.Invoke(f, new object[] { Field<TextBox>(f, "txtOutdoorSerialCount"), new KeyEventArgs(Keys.Space) });
+                Assert.Equal("2", Field<TextBox>(f, "txtOutdoorSerialCount").Text);
+                Field<Button>(f, "btnUpdateRow").PerformClick();
+                Assert.Equal(2, Field<DataGridView>(f, "dgItems").RowCount);
+                AnswerYes();
+                Field<ToolStripButton>(f, "SaveCustomerInvoice").PerformClick();
+
+                Assert.Equal("00001", Field<TextBox>(f, "txtInvoiceId").Text);
+                using (BusinessLayer bl = new BusinessLayer())
+                {
+                    DataRow inv = bl.fillDataRow("SELECT InvoiceId,CustomerId,Amount FROM Invoice");
+                    Assert.Equal(5, CF.longOf(inv["CustomerId"]));
+                    Assert.Equal(50000f, CF.CurrencyValue(inv["Amount"]));
+                    string id = CF.stringOf(inv["InvoiceId"]);
+                    DataTable sold = bl.fillDataTable("SELECT MacInDoorSerial FROM MachineSaleInDoorSerial WHERE CustomerId=5 AND InDoorModelNo='AC-15' AND InvoiceId=" + id + " ORDER BY 1");
+                    Assert.Equal(new[] { "IN-1", "IN-2" }, new[] { CF.stringOf(sold.Rows[0][0]), CF.stringOf(sold.Rows[1][0]) });
+                    Assert.Equal(2, bl.fillDataTable("SELECT * FROM MachineSaleOutDoorSerial WHERE CustomerId=5 AND InvoiceId=" + id).Rows.Count);
+                }
+            }
+        }
+
+        [Fact]
+        public void CustomerAddedFromTheInvoice_IsSavedAndOfferedInTheCustomerList()
+        {
+            TestDb.UseNewDatabase();
+            using (BusinessLayer bl = new BusinessLayer())
+                bl.initMasters();
+            using (frmInvoiceSparesNew f = new frmInvoiceSparesNew())
+            {
+                f.Show();
+                Application.DoEvents();
+                Timer t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form o in Application.OpenForms)
+                        if (o is frmCustomer && o.Visible)
+                        {
+                            t.Stop();
+                            Field<TextBox>(o, "txtName").Text = "Anand Agencies";
+                            Field<TextBox>(o, "txtCity").Text = "Madurai";
+                            Field<TextBox>(o, "txtPinNo").Text = "625001";
+                            Field<Button>(o, "btnSave").PerformClick();
+                            return;
+                        }
+                };
+                t.Start();
+                Field<Button>(f, "btnCustomer").PerformClick();
+
+                Select(Field<ComboBox>(f, "cboCustomer"), "Anand Agencies");
+                long code = CF.getBigIdFromListBox(Field<ComboBox>(f, "cboCustomer"));
+                Assert.True(code > 0);
+                using (BusinessLayer bl = new BusinessLayer())
+                {
+                    DataRow c = bl.getCustomer(code);
+                    Assert.Equal("Madurai", CF.stringOf(c["City"]));
+                    Assert.Equal(625001, CF.longOf(c["Pinno"]));
+                }
+            }
+        }
+    }
+}

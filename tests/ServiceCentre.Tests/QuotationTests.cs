@@ -1,0 +1,152 @@
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using ServiceCentre;
+using ServiceCentre.CrystalReport;
+using Xunit;
+
+namespace ServiceCentre.Tests
+{
+    public class QuotationTests
+    {
+        static T Field<T>(Form f, string name)
+        {
+            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        }
+
+        /// <summary>Answers Yes, as the user would, to the next message box the program asks.</summary>
+        static void AnswerYes()
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms)
+                    if (o.GetType().Name == "MessageBoxForm")
+                    {
+                        t.Stop();
+                        o.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+            };
+            t.Start();
+        }
+
+        static void NewDatabaseWithCustomer()
+        {
+            TestDb.UseNewDatabase();
+            using (DataLayer dl = TestDb.NewDataLayer())
+                dl.Execute("INSERT INTO Customer (CustCode,CustomerName,Address,City) VALUES (41,'Asha Traders','12 Hill St','Pune')");
+        }
+
+        /// <summary>Fills the line fields, writes the line into the grid and saves with Yes to the question.</summary>
+        static string SaveOneLine(Form f, params string[] fieldsAndTexts)
+        {
+            f.Show();
+            Application.DoEvents();
+            Field<ToolStripButton>(f, "AddQuotation").PerformClick();
+            Field<ComboBox>(f, "cboParty").SelectedIndex = 1;
+            for (int i = 0; i < fieldsAndTexts.Length; i += 2)
+                Field<Control>(f, fieldsAndTexts[i]).Text = fieldsAndTexts[i + 1];
+            Field<TextBox>(f, "txtQty").Text = "2";
+            Field<TextBox>(f, "txtRate").Text = "150";
+            Field<Button>(f, "btnUpdateRow").PerformClick();
+            AnswerYes();
+            Field<ToolStripButton>(f, "SaveCustomerInvoice").PerformClick();
+            return Field<TextBox>(f, "txtQuotationId").Text;
+        }
+
+        static void AssertSaved(string id, string column, string text)
+        {
+            Assert.NotEqual("", id);
+            using (BusinessLayer bl = new BusinessLayer())
+            {
+                DataRow q = bl.getQuotation(id);
+                Assert.NotNull(q);
+                Assert.Equal(41, CF.longOf(q["CustomerId"]));
+                DataTable lines = bl.getQuotationDetail(id);
+                Assert.Single(lines.Rows);
+                Assert.Equal(text, CF.stringOf(lines.Rows[0][column]));
+                Assert.Equal(2f, CF.CurrencyValue(lines.Rows[0]["Qty"]));
+                Assert.Equal(300f, CF.CurrencyValue(lines.Rows[0]["Amount"]));
+            }
+        }
+
+        [Fact]
+        public void QuotationSavedThroughTheScreen_HasItsNumberAndLine()
+        {
+            NewDatabaseWithCustomer();
+            using (frmQuotation f = new frmQuotation())
+                AssertSaved(SaveOneLine(f, "txtDescription", "Pump service"), "Description", "Pump service");
+        }
+
+        [Fact]
+        public void QuotationNewSavedThroughTheScreen_HasItsNumberAndLine()
+        {
+            NewDatabaseWithCustomer();
+            using (frmQuotationNew f = new frmQuotationNew())
+            {
+                string id = SaveOneLine(f, "txtProduct", "Pump", "txtDescription", "1 HP mono-block");
+                AssertSaved(id, "Product", "Pump");
+                AssertSaved(id, "Description", "1 HP mono-block");
+            }
+        }
+
+        [Fact]
+        public void QuotationServiceSavedThroughTheScreen_HasItsNumberAndLine()
+        {
+            NewDatabaseWithCustomer();
+            using (frmQuotationService f = new frmQuotationService())
+                AssertSaved(SaveOneLine(f, "cboProduct", "Pump"), "Description", "Pump");
+        }
+
+        [Fact]
+        public void SavedQuotationFoundAgain_ShowsItsNumberTermsAndLine()
+        {
+            NewDatabaseWithCustomer();
+            using (frmQuotationNew f = new frmQuotationNew())
+                SaveOneLine(f, "txtProduct", "Pump", "txtDescription", "1 HP mono-block", "txtPayment", "30 days", "txtWarranty", "1 year", "txtOrder", "By phone");
+            using (frmQuotationNew f = new frmQuotationNew())
+            {
+                f.Show();
+                Application.DoEvents();
+                // Picks the first row of the browser the find button opens with ShowDialog.
+                Timer pick = new Timer { Interval = 200 };
+                pick.Tick += (s, e) =>
+                {
+                    foreach (Form o in Application.OpenForms)
+                        if (o is mtDynamicBrowser) { pick.Stop(); ((Button)o.Controls["btnOk"]).PerformClick(); return; }
+                };
+                pick.Start();
+                Field<ToolStripButton>(f, "findInvoice").PerformClick();
+                Assert.Equal("00001", Field<TextBox>(f, "txtQuotationId").Text);
+                Assert.Equal("30 days", Field<TextBox>(f, "txtPayment").Text);
+                Assert.Equal("1 year", Field<TextBox>(f, "txtWarranty").Text);
+                Assert.Equal("By phone", Field<TextBox>(f, "txtOrder").Text);
+                DataGridView dg = Field<DataGridView>(f, "dgItems");
+                Assert.Equal("Pump", dg["Product", 1].Value);
+                Assert.Equal("1 HP mono-block", dg["Description", 1].Value);
+            }
+        }
+
+        [Fact]
+        public void SavedQuotationPrintsWithItsHeaderAndLines()
+        {
+            NewDatabaseWithCustomer();
+            CrystalReportViewerNewForm shown = null;
+            using (frmQuotationNew f = new frmQuotationNew())
+            {
+                SaveOneLine(f, "txtProduct", "Pump");
+                Field<TextBox>(f, "txtEmp").Text = "Ravi";
+                Field<ToolStripButton>(f, "printInvoice").PerformClick();
+                foreach (Form o in Application.OpenForms)
+                    if (o is CrystalReportViewerNewForm) shown = (CrystalReportViewerNewForm)o;
+                Assert.NotNull(shown);
+                rptQuotation rpt = (rptQuotation)shown.crystalReportViewer.ReportSource;
+                AccDataSet ds = (AccDataSet)rpt.DataSource;
+                Assert.Equal("Asha Traders", CF.stringOf(ds.Tables["P_Report_Quotation_Header"].Rows[0]["CustomerName"]));
+                Assert.Equal(300f, CF.CurrencyValue(ds.Tables["P_Report_Quotation_Details"].Rows[0]["ProAmount"]));
+                shown.Close();
+            }
+        }
+    }
+}

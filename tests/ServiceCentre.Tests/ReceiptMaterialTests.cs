@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using ServiceCentre;
+using ServiceCentre.CrystalReport;
+using Xunit;
+
+namespace ServiceCentre.Tests
+{
+    public class ReceiptMaterialTests
+    {
+        static T Field<T>(Form f, string name)
+        {
+            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        }
+
+        /// <summary>
+        /// Drives the dialogs the screen opens while it waits in ShowDialog: each tick hands every
+        /// open form to act once (those it acted on are kept in done, to be disposed while their
+        /// owner still stands), and answers Yes to a message box.
+        /// </summary>
+        static Timer Drive(Func<Form, bool> act, List<Form> done)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form o in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    if (o.GetType().Name == "MessageBoxForm")
+                        o.DialogResult = DialogResult.Yes;
+                    else if (!done.Contains(o) && act(o))
+                        done.Add(o);
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        static void Technician(DataLayer dl)
+        {
+            dl.Execute("INSERT INTO EmpCategory (Empcatcode,Description) VALUES (2,'TECHNICIAN')");
+            dl.Execute("INSERT INTO Employee (EmpId,Empcatcode,EmpName,Suspended) VALUES (7,2,'Ravi',0)");
+        }
+
+        [Fact]
+        public void ReceiptAgainstAnInvoice_IsSavedForThatInvoice()
+        {
+            TestDb.UseNewDatabase();
+            using (DataLayer dl = TestDb.NewDataLayer())
+            {
+                dl.Execute("INSERT INTO Customer (CustCode,CustomerName) VALUES (41,'Asha Traders')");
+                dl.Execute("INSERT INTO Invoice (InvoiceId,InvoiceType,CustomerId,InvoiceDate,NetAmount) VALUES (101,3,41,'2024-03-09',1000)");
+            }
+            List<Form> dialogs = new List<Form>();
+            Timer t = Drive(o =>
+            {
+                if (!(o is frmReceipts)) return false;
+                Field<TextBox>(o, "txtAmount").Text = "600";
+                // Clicked after the tick, so that the message box it asks is answered by the next one.
+                o.BeginInvoke((Action)(() => Field<Button>(o, "btnSave").PerformClick()));
+                return true;
+            }, dialogs);
+            try
+            {
+                using (frmSelectInvReceipt f = new frmSelectInvReceipt(41, 0))
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    DataGridView dg = Field<DataGridView>(f, "dgInvoices");
+                    Assert.Equal(1, dg.RowCount);
+                    dg.Rows[0].Cells[0].Value = true;
+                    dg.Rows[0].Selected = true;
+                    Field<Button>(f, "button1").PerformClick();
+                    Assert.Single(dialogs);
+                    dialogs[0].Dispose();
+                }
+            }
+            finally
+            {
+                t.Stop();
+            }
+            using (BusinessLayer bl = new BusinessLayer())
+            {
+                DataTable r = bl.getReceiptByInvoiceId(101);
+                Assert.NotNull(r);
+                Assert.Single(r.Rows);
+                Assert.Equal(600f, CF.CurrencyValue(r.Rows[0]["Amount"]));
+                Assert.Equal("CASH", CF.stringOf(r.Rows[0]["ReceiptMode"]));
+            }
+        }
+
+        [Fact]
+        public void MaterialIssueToATechnician_LowersStockAndPrintsItsChallan()
+        {
+            TestDb.UseNewDatabase();
+            using (DataLayer dl = TestDb.NewDataLayer())
+            {
+                Technician(dl);
+                dl.Execute("INSERT INTO Customer (CustCode,CustomerName,BranchId) VALUES (41,'Asha Traders',1)");
+                dl.Execute("INSERT INTO Materials (MatCode,Description,IsProduct,StockQty) VALUES ('BOLT','Bolt',0,10)");
+                dl.Execute("INSERT INTO MaterialTransDetail (TranId,TranType,MatCode,QtyIn) VALUES (90,0,'BOLT',10)");
+                dl.Execute("INSERT INTO G_Units (Description) VALUES ('Nos')");
+            }
+            List<Form> dialogs = new List<Form>();
+            Timer t = Drive(o =>
+            {
+                if (!(o is frmItemBrowser)) return false;
+                Field<Button>(o, "btnOk").PerformClick();
+                return true;
+            }, dialogs);
+            CrystalReportViewerNewForm viewer = null;
+            try
+            {
+                using (frmMaterialIssue f = new frmMaterialIssue())
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Field<ToolStripTextBox>(f, "txtSearchText").Text = "Asha";
+                    Field<ToolStripButton>(f, "CustomerSearch").PerformClick();
+                    Assert.Equal("Asha Traders", Field<Label>(f, "lblName").Text);
+                    dialogs[0].Dispose();
+                    Field<ComboBox>(f, "lstTech").SelectedIndex = 0;
+                    Field<ComboBox>(f, "lstMaterial").SelectedIndex = 1;
+                    Field<TextBox>(f, "txtQty").Text = "4";
+                    Field<ComboBox>(f, "lstUnit").SelectedIndex = 1;
+                    Field<Button>(f, "btnUpdateRow").PerformClick();
+                    Field<ToolStripButton>(f, "Save").PerformClick();
+                    Assert.NotEqual("", Field<TextBox>(f, "txtTransId").Text);
+                    Field<ToolStripButton>(f, "btnPrint").PerformClick();
+                    foreach (Form o in Application.OpenForms)
+                        if (o is CrystalReportViewerNewForm) viewer = (CrystalReportViewerNewForm)o;
+                }
+            }
+            finally
+            {
+                t.Stop();
+            }
+            using (BusinessLayer bl = new BusinessLayer())
+            {
+                Assert.Equal(6f, CF.CurrencyValue(bl.fillDataRow("SELECT StockQty FROM Materials WHERE MatCode='BOLT'")["StockQty"]));
+                Assert.Equal(6f, bl.getMaterialQtyInStore("BOLT"));
+                DataRow tran = bl.fillDataRow("SELECT TranType,TechId,CustomerId,DCNumber FROM MaterialTrans");
+                Assert.Equal(1, CF.intOf(tran["TranType"]));
+                Assert.Equal(7, CF.longOf(tran["TechId"]));
+                Assert.Equal(41, CF.longOf(tran["CustomerId"]));
+            }
+            Assert.NotNull(viewer);
+            rptDataSet ds = (rptDataSet)((ReportDocument)viewer.crystalReportViewer.ReportSource).DataSource;
+            Assert.Equal("Ravi", CF.stringOf(ds.Tables["P_Materials_Header"].Rows[0]["EmpName"]));
+            DataRow line = ds.Tables["P_Materials_Detail"].Rows[0];
+            Assert.Equal("BOLT", CF.stringOf(line["MatCode"]));
+            Assert.Equal(4f, CF.CurrencyValue(line["QtyOUT"]));
+            Assert.Equal("Nos", CF.stringOf(line["unit"]));
+            viewer.Close();
+        }
+
+        [Fact]
+        public void AdvanceGivenToATechnician_ShowsInHisAdvanceAmount()
+        {
+            TestDb.UseNewDatabase();
+            using (DataLayer dl = TestDb.NewDataLayer())
+            {
+                Technician(dl);
+                dl.Execute("INSERT INTO AccLedger (LedgerId,LedgerName) VALUES (1,'Cash')");
+                dl.Execute("INSERT INTO AccUnderLedger (UnderLedgerId,UnderLedger) VALUES (1,'Advances')");
+            }
+            Timer t = Drive(o => false, new List<Form>());
+            try
+            {
+                using (frmEmpAdvanceTransaction f = new frmEmpAdvanceTransaction())
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Field<ToolStripButton>(f, "AddTransaction").PerformClick();
+                    Field<ComboBox>(f, "lstEmployee").SelectedIndex = 1;
+                    Field<ComboBox>(f, "cboBy").SelectedIndex = 1;
+                    Field<ComboBox>(f, "cboUnderLedger").SelectedIndex = 1;
+                    Field<ComboBox>(f, "lstTransType").SelectedIndex = 2;
+                    Field<TextBox>(f, "txtAdvDebtorAmt").Text = "500";
+                    Field<ToolStripButton>(f, "tlSave").PerformClick();
+                    Assert.False(Field<ToolStripButton>(f, "tlSave").Enabled);
+                }
+            }
+            finally
+            {
+                t.Stop();
+            }
+            using (BusinessLayer bl = new BusinessLayer())
+                Assert.Equal(500f, CF.CurrencyValue(bl.fillDataRow("exec sp_get_tech_advance_amount 7")[0]));
+        }
+    }
+}
