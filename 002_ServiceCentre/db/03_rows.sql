@@ -447,3 +447,38 @@ GO
 -- set in the e-mail and settings screen.
 INSERT INTO neConfig (Attribute, AttValue) VALUES ('InvoiceNotes', '')
 GO
+
+-- The e-mail settings that frmEmailConfig shows and saves (it updates the rows it finds): e-mail off,
+-- every sending mode Disabled, no message texts.
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('chkEnableEmail', '0')
+GO
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('lstJobRegEmailMode', 'Disabled')
+GO
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('lstJobComplEmailMode', 'Disabled')
+GO
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('lstContractEmailMode', 'Disabled')
+GO
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('txtEmailJobRegistered', '')
+GO
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('txtEmailJobCompleted', '')
+GO
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('txtEmailContractSendAt', '')
+GO
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('txtEmailContractSendAfter', '')
+GO
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('txtEmailContractSendBefore', '')
+GO
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('txtEmailContractMessage', '')
+GO
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('txtEmailContractMessageSendIn', '')
+GO
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('txtEmailContractMessageSendOn', '')
+GO
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('txtEmailContractSendOn', '')
+GO
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('txtEmailContractSendIn', '')
+GO
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('txtEmailContractMessageBefore', '')
+GO
+INSERT INTO neConfig (Attribute, AttValue) VALUES ('txtEmailContractMessageAfter', '')
+GO

@@ -19,6 +19,7 @@ namespace ServiceCentre
             MainMenuStrip = menuMain;
             Controls.Add(menuMain);
             IsMdiContainer = true;
+            Size = new System.Drawing.Size(1024, 740);
             WindowState = FormWindowState.Maximized;
             Text = Program.AppTitleName != "" ? Program.AppTitleName : AppValues.msgCaption;
             // The material screens take their kind from the opener and have no way to change it.

@@ -143,12 +143,6 @@ namespace ServiceCentre.Tests
         public void EmailSettingsSavedThroughTheScreen_AreReadBackByGetConfiguration()
         {
             TestDb.UseNewDatabase();
-            using (DataLayer dl = TestDb.NewDataLayer())
-            {
-                dl.Execute("INSERT INTO neConfig (Attribute,AttValue) VALUES ('chkEnableEmail','0')");
-                dl.Execute("INSERT INTO neConfig (Attribute,AttValue) VALUES ('lstJobRegEmailMode','Disabled')");
-                dl.Execute("INSERT INTO neConfig (Attribute,AttValue) VALUES ('txtEmailJobRegistered','')");
-            }
             using (frmEmailConfig f = new frmEmailConfig())
             {
                 f.Show();
