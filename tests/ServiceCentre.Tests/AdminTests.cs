@@ -6,15 +6,12 @@ using System.Reflection;
 using System.Windows.Forms;
 using ServiceCentre;
 using Xunit;
+using static ServiceCentre.Tests.TestDb;
 
 namespace ServiceCentre.Tests
 {
     public class AdminTests
     {
-        static T Field<T>(Form f, string name)
-        {
-            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
 
         /// <summary>Answers the next dialog of the given kind, as the user would, with the given action.</summary>
         static void Answer(string formType, Action<Form> act)
@@ -31,11 +28,6 @@ namespace ServiceCentre.Tests
                     }
             };
             t.Start();
-        }
-
-        static void AnswerYes()
-        {
-            Answer("MessageBoxForm", o => o.DialogResult = DialogResult.Yes);
         }
 
         [Fact]

@@ -6,32 +6,13 @@ using CrystalDecisions.CrystalReports.Engine;
 using ServiceCentre;
 using ServiceCentre.CrystalReport;
 using Xunit;
+using static ServiceCentre.Tests.TestDb;
 
 namespace ServiceCentre.Tests
 {
     public class InvoiceTests
     {
-        static T Field<T>(Form f, string name)
-        {
-            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
 
-        /// <summary>Answers Yes, as the user would, to the next message box the program asks.</summary>
-        static void AnswerYes()
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form o in Application.OpenForms)
-                    if (o.GetType().Name == "MessageBoxForm")
-                    {
-                        t.Stop();
-                        o.DialogResult = DialogResult.Yes;
-                        return;
-                    }
-            };
-            t.Start();
-        }
 
         /// <summary>Ticks every serial in the next serial picker the program opens and presses OK.</summary>
         static void PickAllSerials()

@@ -6,15 +6,12 @@ using System.Reflection;
 using System.Windows.Forms;
 using ServiceCentre;
 using Xunit;
+using static ServiceCentre.Tests.TestDb;
 
 namespace ServiceCentre.Tests
 {
     public class JobTests
     {
-        static T Field<T>(Form f, string name)
-        {
-            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(f);
-        }
 
         /// <summary>Answers the next message box the program asks: Yes to a question, OK to a warning.</summary>
         static void Answer()

@@ -5,32 +5,13 @@ using System.Reflection;
 using System.Windows.Forms;
 using ServiceCentre;
 using Xunit;
+using static ServiceCentre.Tests.TestDb;
 
 namespace ServiceCentre.Tests
 {
     public class MaterialTests
     {
-        static T Field<T>(Form f, string name)
-        {
-            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
 
-        /// <summary>Answers Yes, as the user would, to the next message box the program asks.</summary>
-        static void AnswerYes()
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form o in Application.OpenForms)
-                    if (o.GetType().Name == "MessageBoxForm")
-                    {
-                        t.Stop();
-                        o.DialogResult = DialogResult.Yes;
-                        return;
-                    }
-            };
-            t.Start();
-        }
 
         [Fact]
         public void PurchaseSavedThroughTheScreen_RaisesStock()

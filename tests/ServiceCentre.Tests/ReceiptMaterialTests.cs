@@ -7,15 +7,12 @@ using CrystalDecisions.CrystalReports.Engine;
 using ServiceCentre;
 using ServiceCentre.CrystalReport;
 using Xunit;
+using static ServiceCentre.Tests.TestDb;
 
 namespace ServiceCentre.Tests
 {
     public class ReceiptMaterialTests
     {
-        static T Field<T>(Form f, string name)
-        {
-            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
 
         /// <summary>
         /// Drives the dialogs the screen opens while it waits in ShowDialog: each tick hands every

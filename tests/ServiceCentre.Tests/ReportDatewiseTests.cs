@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ServiceCentre;
 using Xunit;
+using static ServiceCentre.Tests.TestDb;
 
 namespace ServiceCentre.Tests
 {
@@ -41,10 +42,6 @@ namespace ServiceCentre.Tests
             "INSERT INTO Quotation (QuotationId,QuotationDate,CustomerId,NetAmount) VALUES ('Q-5','2024-03-04',41,944)",
         };
 
-        static T Field<T>(Form f, string name)
-        {
-            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
 
         static IEnumerable<Control> All(Control c)
         {

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using ServiceCentre;
 
 namespace ServiceCentre.Tests
@@ -32,6 +34,29 @@ namespace ServiceCentre.Tests
             ClientConfiguration.SelectedDB = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
             AppValues.BranchID = 1;
             AppValues.LoginId = 1;
+        }
+
+        /// <summary>A control or field of a screen, as the screen's own code reaches it.</summary>
+        public static T Field<T>(Form f, string name)
+        {
+            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(f);
+        }
+
+        /// <summary>Answers Yes, as the user would, to the next message box the program asks.</summary>
+        public static void AnswerYes()
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms)
+                    if (o.GetType().Name == "MessageBoxForm")
+                    {
+                        t.Stop();
+                        o.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+            };
+            t.Start();
         }
 
         /// <summary>A DataLayer on the connection string that BusinessLayer builds from Config.xml.</summary>
