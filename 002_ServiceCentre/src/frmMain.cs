@@ -31,7 +31,6 @@ namespace ServiceCentre
             addScreen("Job allocation", () => new frmJobAllocation(CF.longOf(renlaTra.InputBoxDialog.InputBox("Job number", "Job allocation", "")), "", ""));
             addScreen("Job upload (Excel)", () => new frmJobExcelUpload());
             addScreen("Machine upload (Excel)", () => new frmMachineUpload());
-            // [menu: jobs]
             addScreen("Job view", () => new frmJobView());
             foreach (frmContractView.FormType t in Enum.GetValues(typeof(frmContractView.FormType)))
                 addScreen("Contract view (" + t + ")", () => new frmContractView(t));
@@ -40,20 +39,17 @@ namespace ServiceCentre
             addScreen("Contract invoices", () => new frmContractInvoices(CF.longOf(renlaTra.InputBoxDialog.InputBox("Customer Id", "Contract invoices", "")), CF.longOf(renlaTra.InputBoxDialog.InputBox("Contract Id", "Contract invoices", "")), DateTime.Today, 12));
             addScreen("Select machines", () => new frmMachineSelect(CF.longOf(renlaTra.InputBoxDialog.InputBox("Contract Id", "Machines", "")), CF.longOf(renlaTra.InputBoxDialog.InputBox("Customer Id", "Machines", ""))));
             addScreen("Select machines for contract", () => new frmMachineSelectForContract(CF.longOf(renlaTra.InputBoxDialog.InputBox("Contract Id", "Machines", "")), CF.longOf(renlaTra.InputBoxDialog.InputBox("Customer Id", "Machines", ""))));
-            // [menu: job views and contracts]
             addScreen("Spares invoice", () => new frmInvoiceSparesNew());
             addScreen("Spares invoice (before tax)", () => new frmInvoiceSparesBeforeTax());
             addScreen("Spares invoice (company)", () => new frmInvoiceSparesCompany());
             addScreen("Machine sales invoice", () => new frmInvoiceRental());
             addScreen("Custom invoice", () => new frmCustomInvoice());
-            // [menu: invoices]
             addScreen("Quotation", () => new frmQuotation());
             addScreen("Quotation (product and description)", () => new frmQuotationNew());
             addScreen("Quotation (materials, GST)", () => new frmQuotationService());
             // The appointment quotation and the services list take the appointment or job they are for.
             addScreen("Quotation for an appointment", () => new frmQuotationService(CF.longOf(renlaTra.InputBoxDialog.InputBox("Appointment Id", "Quotation", "")), renlaTra.InputBoxDialog.InputBox("Customer name", "Quotation", "")));
             addScreen("Services rendered on a job", () => new frmServicesEditor(CF.longOf(renlaTra.InputBoxDialog.InputBox("Job Id", "Services", ""))));
-            // [menu: quotations]
             addScreen("Company receipts", () => new frmClientReceipts());
             // The invoice pickers take the customer and machine (and contract) they list invoices for.
             addScreen("Receipt against invoices", () => new frmSelectInvReceipt(CF.longOf(renlaTra.InputBoxDialog.InputBox("Customer Id", "Receipt", "")), CF.longOf(renlaTra.InputBoxDialog.InputBox("Machine Id", "Receipt", ""))));
@@ -63,10 +59,8 @@ namespace ServiceCentre
             addScreen("Material receipt from technician", () => new frmMaterialRecepit());
             addScreen("Material grouping", () => new frmMatreialGrouping());
             addScreen("Employee advances", () => new frmEmpAdvanceTransaction());
-            // [menu: receipts, material issue and receipt, advances]
             addScreen("Date-wise reports", () => new frmReportDatewise());
             addScreen("Date-wise reports (custom)", () => new frmReportDatewise1());
-            // [menu: date-wise reports]
             addScreen("Access levels", () => new frmAccessLevels());
             addScreen("E-mail settings", () => new frmEmailConfig());
             // The masters that no other screen opens (areas and states are opened from the job register).
@@ -74,7 +68,6 @@ namespace ServiceCentre
             addScreen("Employee categories", () => new frmCategory(frmCategory.EmployeeCategory, "Employee Category"));
             addScreen("Dealer categories", () => new frmCategory(frmCategory.DealerCategory, "Dealer Category"));
             addScreen("Zones", () => new frmCategory(frmCategory.Zone, "Zone"));
-            // [menu: administration]
         }
 
         /// <summary>Adds a menu item that opens a new screen as an MDI child.</summary>
