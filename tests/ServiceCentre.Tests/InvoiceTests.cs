@@ -41,6 +41,32 @@ namespace ServiceCentre.Tests
             throw new InvalidOperationException(text + " is not in " + c.Name);
         }
 
+        /// <summary>
+        /// On a spares invoice screen: a new invoice for the customer with one line of the product
+        /// and its serials, saved as the user saves it.
+        /// </summary>
+        static void SaveOneLine(Form f, string customer, string productName, string qty, string rate, string serials, string serialCount)
+        {
+            Field<ToolStripButton>(f, "btnNewInvoice").PerformClick();
+            Select(Field<ComboBox>(f, "cboCustomer"), customer);
+            Field<ComboBox>(f, "cboParty").SelectedIndex = 0;
+            ComboBox product = Field<ComboBox>(f, "cboProduct");
+            product.Focus();
+            Application.DoEvents();
+            Select(product, productName);
+            Field<TextBox>(f, "txtQty").Focus();
+            Application.DoEvents();
+            Field<TextBox>(f, "txtQty").Text = qty;
+            Field<TextBox>(f, "txtRate").Text = rate;
+            Field<TextBox>(f, "txtSerials").Text = serials;
+            Field<TextBox>(f, "txtSerialCount").Text = serialCount;
+            AnswerYes(); // nothing in stock yet
+            Field<Button>(f, "btnUpdateRow").PerformClick();
+            Assert.Equal(2, Field<DataGridView>(f, "dgItems").RowCount);
+            AnswerYes();
+            Field<ToolStripButton>(f, "SaveCustomerInvoice").PerformClick();
+        }
+
         [Fact]
         public void SparesInvoiceSavedThroughTheScreen_GetsANumberTracksItsSerialsAndPrints()
         {
@@ -60,24 +86,7 @@ namespace ServiceCentre.Tests
             {
                 f.Show();
                 Application.DoEvents();
-                Field<ToolStripButton>(f, "btnNewInvoice").PerformClick();
-                Select(Field<ComboBox>(f, "cboCustomer"), "Ravi Stores");
-                Field<ComboBox>(f, "cboParty").SelectedIndex = 0;
-                ComboBox product = Field<ComboBox>(f, "cboProduct");
-                product.Focus();
-                Application.DoEvents();
-                Select(product, "Pump");
-                Field<TextBox>(f, "txtQty").Focus();
-                Application.DoEvents();
-                Field<TextBox>(f, "txtQty").Text = "2";
-                Field<TextBox>(f, "txtRate").Text = "50";
-                Field<TextBox>(f, "txtSerials").Text = "P-1|P-2";
-                Field<TextBox>(f, "txtSerialCount").Text = "2";
-                AnswerYes(); // nothing in stock yet
-                Field<Button>(f, "btnUpdateRow").PerformClick();
-                Assert.Equal(2, Field<DataGridView>(f, "dgItems").RowCount);
-                AnswerYes();
-                Field<ToolStripButton>(f, "SaveCustomerInvoice").PerformClick();
+                SaveOneLine(f, "Ravi Stores", "Pump", "2", "50", "P-1|P-2", "2");
 
                 Assert.Equal("00001", Field<TextBox>(f, "txtInvoiceId").Text);
                 using (BusinessLayer bl = new BusinessLayer())
@@ -166,24 +175,7 @@ namespace ServiceCentre.Tests
             {
                 f.Show();
                 Application.DoEvents();
-                Field<ToolStripButton>(f, "btnNewInvoice").PerformClick();
-                Select(Field<ComboBox>(f, "cboCustomer"), "Lakshmi Mills");
-                Field<ComboBox>(f, "cboParty").SelectedIndex = 0;
-                ComboBox product = Field<ComboBox>(f, "cboProduct");
-                product.Focus();
-                Application.DoEvents();
-                Select(product, "Valve");
-                Field<TextBox>(f, "txtQty").Focus();
-                Application.DoEvents();
-                Field<TextBox>(f, "txtQty").Text = "1";
-                Field<TextBox>(f, "txtRate").Text = "30";
-                Field<TextBox>(f, "txtSerials").Text = "V-9";
-                Field<TextBox>(f, "txtSerialCount").Text = "1";
-                AnswerYes(); // nothing in stock yet
-                Field<Button>(f, "btnUpdateRow").PerformClick();
-                Assert.Equal(2, Field<DataGridView>(f, "dgItems").RowCount);
-                AnswerYes();
-                Field<ToolStripButton>(f, "SaveCustomerInvoice").PerformClick();
+                SaveOneLine(f, "Lakshmi Mills", "Valve", "1", "30", "V-9", "1");
 
                 Assert.Equal("00001", Field<TextBox>(f, "txtInvoiceId").Text);
                 using (BusinessLayer bl = new BusinessLayer())
