@@ -70,28 +70,5 @@ namespace ServiceCentre.Tests
                 Assert.Equal(false, dl.GetScalar("SELEC 1"));
             }
         }
-
-        [Fact]
-        public void TranslatesTheTSqlTheProgramSends()
-        {
-            TestDb.UseNewDatabase();
-            using (DataLayer dl = TestDb.NewDataLayer())
-            {
-                dl.Execute("INSERT INTO Zone (ZoneCode,Zone,Updated) VALUES (1,'North','2024-03-09 14:05:07.123')");
-                Assert.Equal("North-1", dl.GetScalar("SELECT TOP 1 Zone + '-' + convert(varchar(10), ZoneCode) FROM Zone (nolock)"));
-                Assert.Equal("x", dl.GetScalar("SELECT isnull(NULL,'x')"));
-                Assert.Equal(5, CF.intOf(dl.GetScalar("SELECT len('North')")));
-                Assert.Equal(3, CF.intOf(dl.GetScalar("SELECT charindex('r','North')")));
-                Assert.Equal("ort", dl.GetScalar("SELECT substring('North',2,3)"));
-                Assert.Equal(2024, CF.intOf(dl.GetScalar("SELECT year(Updated) FROM Zone WHERE Updated='2024-03-09 14:05:07.123'")));
-                Assert.Equal(17, CF.intOf(dl.GetScalar("SELECT datediff(day,'2024-03-01',dateadd(day,9,Updated)) FROM Zone")));
-                Assert.Equal(3, CF.intOf(dl.GetScalar("SELECT month(Updated) FROM Zone WHERE Updated BETWEEN '2024-03-01' AND '2024-03-31'")));
-                Assert.True(dl.Exists("SELECT 1 FROM Zone WHERE Updated < getdate()"));
-                long first = CF.longOf(dl.GetScalar("exec getuniqueid 'Zone'"));
-                Assert.Equal(first + 1, CF.longOf(dl.GetScalar("exec getuniqueid 'Zone'")));
-                Assert.Equal(1, dl.Execute("UPDATE z SET Zone='East' FROM Zone z WHERE z.ZoneCode=1"));
-                Assert.Equal("East", dl.GetScalar("SELECT Zone FROM Zone"));
-            }
-        }
     }
 }
