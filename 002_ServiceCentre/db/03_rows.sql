@@ -1,7 +1,7 @@
 -- 03_rows.sql: the rows the program cannot start or work without; no business data.
 -- First sign-in: user id admin, password admin (security level 1, which holds every function the
--- program asks isFunctionAllowed / buttonControl about: 90 names, listed below). Change the password
--- after the first sign-in.
+-- program asks isFunctionAllowed / buttonControl about, 90 names listed below, but the three that
+-- narrow a screen rather than allow something). Change the password after the first sign-in.
 
 -- The company that invoices, quotations and job sheets print (edited in the company screen).
 INSERT INTO Company (Id, Company, Address, Area, City, Zone, Phones, email, web, Profile, BranchId, TaxInfo1, TaxInfo2, TaxInfo3, GSTINNo)
@@ -19,7 +19,9 @@ GO
 INSERT INTO id_dispenser (TableName, LastId) VALUES ('Logins', 1)
 GO
 
--- The functions the program checks with isFunctionAllowed / buttonControl, all granted to security level 1.
+-- The functions the program checks with isFunctionAllowed / buttonControl, granted to security level 1 but
+-- for 1, 3 and 4 (Job Feedback Only, Show WithOut Tax, ContractBy Day), which switch a screen into a
+-- narrower mode; they are granted in Access levels.
 -- ModuleName is the name asked for (getAllowedFunctions matches it upper-cased); Description is what the
 -- access-level screen lists (getAllFunctions, ordered by it), so each is distinct. The names:
 --   1-5   the literal names (frmJobView, frmReportDatewise, frmSelectReceipt, frmSelectInvReceipt,
@@ -210,13 +212,7 @@ INSERT INTO Functions (FunctionId, ModuleName, Description) VALUES (89, 'CD_AMC 
 GO
 INSERT INTO Functions (FunctionId, ModuleName, Description) VALUES (90, 'CD_Routine Service', 'Report: CD_Routine Service')
 GO
-INSERT INTO SecLevel_Function (SecLevel, FunctionId, BranchId, UID, Updated) VALUES (1, 1, 1, 0, getdate())
-GO
 INSERT INTO SecLevel_Function (SecLevel, FunctionId, BranchId, UID, Updated) VALUES (1, 2, 1, 0, getdate())
-GO
-INSERT INTO SecLevel_Function (SecLevel, FunctionId, BranchId, UID, Updated) VALUES (1, 3, 1, 0, getdate())
-GO
-INSERT INTO SecLevel_Function (SecLevel, FunctionId, BranchId, UID, Updated) VALUES (1, 4, 1, 0, getdate())
 GO
 INSERT INTO SecLevel_Function (SecLevel, FunctionId, BranchId, UID, Updated) VALUES (1, 5, 1, 0, getdate())
 GO

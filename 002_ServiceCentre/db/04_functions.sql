@@ -43,11 +43,13 @@ GO
 
 -- Material transactions (MaterialTransDetail.TranType): 0 purchase (QtyIN), 1 issue to a technician
 -- (QtyOUT), 2 receipt back from a technician (QtyIN), 3 production of a product (QtyIN of the product).
+-- Brought into the store: purchased and produced (the materials production uses up are counted by
+-- fnMaterialUsedForProductionQty).
 CREATE FUNCTION dbo.fnPurchasedqty (@MatCode nvarchar(255))
 RETURNS decimal(18,2)
 AS
 BEGIN
-    RETURN (SELECT isnull(SUM(f_d.QtyIn), 0) FROM MaterialTransDetail f_d WHERE f_d.MatCode = @MatCode AND f_d.TranType = 0)
+    RETURN (SELECT isnull(SUM(f_d.QtyIn), 0) FROM MaterialTransDetail f_d WHERE f_d.MatCode = @MatCode AND f_d.TranType IN (0, 3))
 END
 GO
 

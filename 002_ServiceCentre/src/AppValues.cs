@@ -62,10 +62,18 @@ namespace ServiceCentre
 
     public enum RESULTS { NOERRORS, INSERTORUPDATEERROR, CHANGEDBYOTHERUSER }
 
-    /// <summary>MaterialTrack.TrackType of a serial's movement.</summary>
-    public enum MaterialTrackingType { Purchase = 1, Damage = 2, Technician = 3, Customer = 4, ProductSale = 5 }
+    /// <summary>
+    /// MaterialTrack.TrackType of a serial's movement, as the serial queries read them: 1, 3 and 5
+    /// (production) are receipts into stock, 4 a replacement at a customer, 6 a sale.
+    /// </summary>
+    public enum MaterialTrackingType { Purchase = 1, Damage = 2, Technician = 3, Customer = 4, Production = 5, ProductSale = 6 }
 
-    public enum eInvoiceType { Customer = 1, CustomerSpares = 2, CustomerSparesNoJob = 3, SparesInvoice = 4, SalesDirectInvoice = 5 }
+    /// <summary>
+    /// Invoice.InvoiceType as the screens' SQL writes and reads it: 0 job and contract invoices,
+    /// 2 spares sold on a job or contract, 3 spares sold with neither (1 is a client invoice, 5 a
+    /// machine sale; both are written by number).
+    /// </summary>
+    public enum eInvoiceType { Customer = 0, CustomerSpares = 2, SparesInvoice = 2, CustomerSparesNoJob = 3, SalesDirectInvoice = 3 }
 
     /// <summary>JobRegister.JobStatus ids that BusinessLayer's setJob... methods write.</summary>
     public enum JobStatusTypes { Reopen = 2, InProgess = 12, Order = 31, Cancel = 98, Close = 99 }

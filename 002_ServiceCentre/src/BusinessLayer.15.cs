@@ -207,11 +207,16 @@ namespace ServiceCentre
 
         }
 
-        /// <summary>The invoice of this id and type; null when there is none.</summary>
+        /// <summary>
+        /// The customer invoice of this id, of whatever type: the print routines ask with
+        /// eInvoiceType.Customer for job, spares and machine invoices alike, whose ids come from one
+        /// dispenser. Client invoices (type 1) have ids of their own and are left out. Null when
+        /// there is none.
+        /// </summary>
         public DataRow getCustomerInvoice(long pInvoiceId, eInvoiceType pInvType)
         {
-            return queryRow("SELECT * FROM Invoice (NOLOCK) WHERE InvoiceId=@InvoiceId AND InvoiceType=@InvoiceType",
-                new SqlParameter("@InvoiceId", pInvoiceId), new SqlParameter("@InvoiceType", CF.intOf(pInvType)));
+            return queryRow("SELECT * FROM Invoice (NOLOCK) WHERE InvoiceId=@InvoiceId AND InvoiceType<>1",
+                new SqlParameter("@InvoiceId", pInvoiceId));
         }
 
         /// <summary>The job's invoice of this type; null when there is none.</summary>
@@ -262,11 +267,15 @@ namespace ServiceCentre
             return dt.Rows.Count > 0 ? dt : null;
         }
 
-        /// <summary>The invoice's lines of this type.</summary>
+        /// <summary>
+        /// The invoice's lines, by its id alone: the callers name one type for invoices of
+        /// several (the machine sales invoice reads its type 5 lines as CustomerSpares), and job
+        /// and contract invoices write their lines with no type.
+        /// </summary>
         public DataTable getInvoiceDetail(long pInvoiceId, eInvoiceType pInvType)
         {
-            return queryTable("SELECT * FROM InvoiceDetail (NOLOCK) WHERE InvoiceId=@InvoiceId AND InvoiceType=@InvoiceType",
-                new SqlParameter("@InvoiceId", pInvoiceId), new SqlParameter("@InvoiceType", CF.intOf(pInvType)));
+            return queryTable("SELECT * FROM InvoiceDetail (NOLOCK) WHERE InvoiceId=@InvoiceId",
+                new SqlParameter("@InvoiceId", pInvoiceId));
         }
 
         /// <summary>

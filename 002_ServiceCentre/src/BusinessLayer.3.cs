@@ -622,12 +622,12 @@ from machines m(nolock)
         }
 
         /// <summary>
-        /// Serials made by production pTranId: they come into stock as TrackType ProductSale rows,
+        /// Serials made by production pTranId: they come into stock as TrackType Production rows,
         /// found by the in-stock readers (TrackType 1, 3, 5 with Receipt=1).
         /// </summary>
         public bool updateMaterialTrackProduction(long pTranId, string pMatCode, string pSerials, bool pIsReceipt, ref DataLayer dl)
         {
-            return updateMaterialTrack(MaterialTrackingType.ProductSale, "InvoiceId", pTranId, pMatCode, pSerials, pIsReceipt, null, null, null, ref dl);
+            return updateMaterialTrack(MaterialTrackingType.Production, "InvoiceId", pTranId, pMatCode, pSerials, pIsReceipt, null, null, null, ref dl);
         }
 
         /// <summary>

@@ -635,11 +635,12 @@ namespace ServiceCentre
         }
 
         /// <summary>
-        /// The newest active contract (Active=1) of the machine that runs today; 0 when none.
+        /// The newest active contract (Active=1) of the machine that runs today, its first and last
+        /// days counted by date (the start is stored with the time it was entered); 0 when none.
         /// </summary>
         public long isContractActiveByMachine(long MachineId)
         {
-            return activeContractOf(MachineId, " AND c.ContStartDate<=@Today AND c.ContEndDate>=@Today");
+            return activeContractOf(MachineId, " AND datediff(d,c.ContStartDate,@Today)>=0 AND datediff(d,@Today,c.ContEndDate)>=0");
         }
 
         /// <summary>The newest contract of the machine marked active, whatever its dates; 0 when none.</summary>
@@ -656,7 +657,7 @@ namespace ServiceCentre
                     + "INNER JOIN ContractMachines cm(NOLOCK) ON cm.ContractId=c.ContractId "
                     + "WHERE cm.MachineId=@MachineId AND c.Active=1" + pDateFilter + " ORDER BY c.ContractId DESC",
                     new System.Data.SqlClient.SqlParameter("@MachineId", MachineId),
-                    new System.Data.SqlClient.SqlParameter("@Today", CF.sqlDateOf(DateTime.Today))));
+                    new System.Data.SqlClient.SqlParameter("@Today", DateTime.Today)));
             }
         }
 

@@ -344,14 +344,14 @@ namespace ServiceCentre
             float tax = 0;
             for (i = 0; i < dgItems.Rows.Count; i++)
             {
-                rate += CF.CurrencyValue(dgItems["Rate", i].Value);
                 float taxRate = CF.CurrencyValue(dgItems["Tax", i].Value);
-                float rowRate = CF.CurrencyValue(dgItems["Rate", i].Value);
+                float rowRate = CF.CurrencyValue(dgItems["Rate", i].Value) * CF.CurrencyValue(dgItems["Qty", i].Value);
+                rate += rowRate;
 
                 if (taxRate > 0)
                 {
-                    // Row tax is the Rate column times the tax percentage over 100. Rows at rates
-                    // 500 and 200, both at 18%, add 90 and 36, so key 18 holds 126.
+                    // Row tax is Rate times Qty times the tax percentage over 100. Rows of 500
+                    // and 200 (rate times quantity), both at 18%, add 90 and 36, so key 18 holds 126.
                     tax += ((rowRate * taxRate) / 100);
                     if (dicTaxSplitUp.ContainsKey(taxRate))
                         dicTaxSplitUp[taxRate] = dicTaxSplitUp[taxRate] + ((rowRate * taxRate) / 100);
@@ -647,7 +647,7 @@ namespace ServiceCentre
                     {
                         row = dgItems.Rows.Add();
                         dgItems["Product", row].Value = CF.stringOf(dr["Description"]);
-                        dgItems["Prodcode", row].Value = CF.stringOf(dr["ItemCode"]);
+                        dgItems["prodcode", row].Value = CF.stringOf(dr["ItemCode"]);
                         dgItems["Qty", row].Value = CF.CurrencyString(dr["Qty"].ToString());
                         dgItems["Rate", row].Value = CF.CurrencyString(dr["Rate"].ToString());
                         dgItems["Amount", row].Value = CF.CurrencyString(dr["Amount"].ToString());

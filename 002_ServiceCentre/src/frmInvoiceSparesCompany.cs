@@ -1567,7 +1567,7 @@ namespace ServiceCentre
 				if(dr != null) {
 					InvoiceId = CF.longOf(dr["InvoiceId"]);
 					string sinvoiceId = CF.stringOf(dr["InvoiceNumber"]);
-					dtpSaleDate.Text= CF.stringOfDateTime(dr["InvoiceDate"]);
+					dtpSaleDate.Value= CF.dateTimeOf(dr["InvoiceDate"]);
 					if (sinvoiceId != "")
 						txtInvoiceId.Text = sinvoiceId;
 					else
@@ -1605,7 +1605,7 @@ namespace ServiceCentre
 					foreach (DataRow dr1 in dtDetail.Rows) {
 						i = dgItems.Rows.Add(1);
 						dgItems["Product",i].Value 	= CF.stringOf(dr1["Description"]);
-						dgItems["Prodcode",i].Value	= CF.stringOf(dr1["ItemCode"]);
+						dgItems["prodcode",i].Value	= CF.stringOf(dr1["ItemCode"]);
 						dgItems["Qty",i].Value  	= CF.CurrencyString(dr1["Qty"].ToString());
 						dgItems["Rate",i].Value  	= CF.CurrencyString(dr1["Rate"].ToString());
 						dgItems["Amount",i].Value  	= CF.CurrencyString(dr1["Amount"].ToString());

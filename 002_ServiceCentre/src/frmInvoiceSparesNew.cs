@@ -2159,7 +2159,7 @@ namespace ServiceCentre
                         cboCustomer.Text = CF.stringOf(dr["CustomerName"]);
                     }
                     txtGrossAmt.Text = CF.CurrencyString(drInvoice["Amount"]);
-                    dtpSaleDate.Text = CF.stringOfDateTime(drInvoice["InvoiceDate"]);
+                    dtpSaleDate.Value = CF.dateTimeOf(drInvoice["InvoiceDate"]);
                     txtDisc.Text = CF.CurrencyString(drInvoice["Discount"]);
                     txtOther.Text = CF.CurrencyString(drInvoice["Others"]);
                     if (txtVAT.Visible)
@@ -2194,7 +2194,7 @@ namespace ServiceCentre
                     {
                         i2 = dgItems.Rows.Add();
                         dgItems["Product", i2].Value = CF.stringOf(dr["Description"]);
-                        dgItems["Prodcode", i2].Value = CF.stringOf(dr["ItemCode"]);
+                        dgItems["prodcode", i2].Value = CF.stringOf(dr["ItemCode"]);
                         dgItems["Qty", i2].Value = CF.CurrencyString(dr["Qty"].ToString());
                         dgItems["Rate", i2].Value = CF.CurrencyString(dr["Rate"].ToString());
                         dgItems["Amount", i2].Value = CF.CurrencyString(dr["Amount"].ToString());

@@ -68,6 +68,7 @@ namespace ServiceCentre
             addScreen("Employee categories", () => new frmCategory(frmCategory.EmployeeCategory, "Employee Category"));
             addScreen("Dealer categories", () => new frmCategory(frmCategory.DealerCategory, "Dealer Category"));
             addScreen("Zones", () => new frmCategory(frmCategory.Zone, "Zone"));
+            addScreen("Services", () => new frmMatAndService(frmMatAndService.formType.Service));
         }
 
         /// <summary>Adds a menu item that opens a new screen as an MDI child.</summary>

@@ -1958,8 +1958,8 @@ namespace ServiceCentre
 
         private void btnMaterials_Click(object sender, EventArgs e)
         {
-            frmMatAndService medFrm = new frmMatAndService(frmMatAndService.formType.Material);
-            medFrm.ShowDialog(this);
+            using (frmMatAndService medFrm = new frmMatAndService(frmMatAndService.formType.Material))
+                medFrm.ShowDialog(this);
             if (CurrentType == FormType.Purchase)
             {
                 DataSet MdecDs = new DataSet();

@@ -432,8 +432,7 @@ namespace ServiceCentre
             txtOpt1Value.Text = CF.CurrencyString(amtTotal * CF.CurrencyValue(lstOpt1Rate.Text) / 100);
             txtOpt3Value.Text = CF.CurrencyString(amtTotal * CF.CurrencyValue(lstOpt3Rate.Text) / 100);
             txtOpt4Value.Text = CF.CurrencyString(amtTotal * CF.CurrencyValue(lstOpt4Rate.Text) / 100);
-            // Net amount is the line sum plus the number in lstTax's text, minus txtAdvance.
-            amtTotal = amtTotal + CF.CurrencyValue(lstTax.Text);
+            // Net amount is the line sum (each line holds its tax), minus txtAdvance.
             amtTotal = amtTotal - CF.CurrencyValue(txtAdvance.Text);
             txtNetAmount.Text = CF.CurrencyString(amtTotal);
         }

@@ -116,7 +116,9 @@ namespace ServiceCentre.Tests
                 try
                 {
                     AppValues.AllowedFunctions = bl.getAllowedFunctions(1);
-                    Assert.True(BusinessLayer.isFunctionAllowed("Job Feedback Only"));
+                    // The functions that narrow a screen are left to Access levels.
+                    Assert.False(BusinessLayer.isFunctionAllowed("Job Feedback Only"));
+                    Assert.False(BusinessLayer.isFunctionAllowed("ContractBy Day"));
                     Assert.True(BusinessLayer.isFunctionAllowed("scan"));
                     Assert.False(BusinessLayer.isFunctionAllowed("Delete Everything"));
                     AppValues.AllowedFunctions = bl.getAllowedFunctions(99);
@@ -159,6 +161,22 @@ namespace ServiceCentre.Tests
                 Assert.Null(bl.getCustomerByJob(302));
                 Assert.Equal(9L, CF.longOf(bl.getContractbyJobId(300)["ContractId"]));
                 Assert.Null(bl.getContractbyJobId(301));
+            }
+        }
+
+        [Fact]
+        public void ContractRunsForItsMachineFromItsFirstDay()
+        {
+            TestDb.UseNewDatabase();
+            using (BusinessLayer bl = new BusinessLayer())
+            {
+                // The start as the contract screen saves it: with the time it was entered.
+                Exec(bl, "INSERT INTO Contracts (ContractId,CustomerId,Active,ContStartDate,ContEndDate) VALUES (9,41,1,'"
+                    + CF.strdbSmallDateTime(DateTime.Now) + "','" + CF.strdbSmallDateTime(DateTime.Today.AddYears(1)) + "')");
+                Exec(bl, "INSERT INTO ContractMachines (ContractId,MachineId) VALUES (9,12)");
+                Assert.Equal(9L, bl.isContractActiveByMachine(12));
+                Exec(bl, "UPDATE Contracts SET ContStartDate='" + CF.strdbSmallDateTime(DateTime.Today.AddDays(1)) + "'");
+                Assert.Equal(0L, bl.isContractActiveByMachine(12));
             }
         }
     }

@@ -42,14 +42,11 @@ namespace ServiceCentre.Tests
         }
 
         /// <summary>
-        /// On a spares invoice screen: a new invoice for the customer with one line of the product
-        /// and its serials, saved as the user saves it.
+        /// On a spares invoice screen: a line of the product with its quantity, the other entry
+        /// boxes given (box name, text), and its serials, written into the grid.
         /// </summary>
-        static void SaveOneLine(Form f, string customer, string productName, string qty, string rate, string serials, string serialCount)
+        static void AddLine(Form f, string productName, string qty, string serials, string serialCount, params string[] boxesAndTexts)
         {
-            Field<ToolStripButton>(f, "btnNewInvoice").PerformClick();
-            Select(Field<ComboBox>(f, "cboCustomer"), customer);
-            Field<ComboBox>(f, "cboParty").SelectedIndex = 0;
             ComboBox product = Field<ComboBox>(f, "cboProduct");
             product.Focus();
             Application.DoEvents();
@@ -57,18 +54,36 @@ namespace ServiceCentre.Tests
             Field<TextBox>(f, "txtQty").Focus();
             Application.DoEvents();
             Field<TextBox>(f, "txtQty").Text = qty;
-            Field<TextBox>(f, "txtRate").Text = rate;
+            for (int i = 0; i < boxesAndTexts.Length; i += 2)
+                Field<Control>(f, boxesAndTexts[i]).Text = boxesAndTexts[i + 1];
             Field<TextBox>(f, "txtSerials").Text = serials;
             Field<TextBox>(f, "txtSerialCount").Text = serialCount;
             AnswerYes(); // nothing in stock yet
             Field<Button>(f, "btnUpdateRow").PerformClick();
-            Assert.Equal(2, Field<DataGridView>(f, "dgItems").RowCount);
+        }
+
+        /// <summary>A new spares invoice for the customer, of the lines that addLines writes, saved as the user saves it.</summary>
+        static void SaveNew(Form f, string customer, Action addLines)
+        {
+            Field<ToolStripButton>(f, "btnNewInvoice").PerformClick();
+            Select(Field<ComboBox>(f, "cboCustomer"), customer);
+            Field<ComboBox>(f, "cboParty").SelectedIndex = 0;
+            addLines();
             AnswerYes();
             Field<ToolStripButton>(f, "SaveCustomerInvoice").PerformClick();
         }
 
-        [Fact]
-        public void SparesInvoiceSavedThroughTheScreen_GetsANumberTracksItsSerialsAndPrints()
+        /// <summary>A new spares invoice for the customer with one line of the product and its serials.</summary>
+        static void SaveOneLine(Form f, string customer, string productName, string qty, string rate, string serials, string serialCount)
+        {
+            SaveNew(f, customer, () =>
+            {
+                AddLine(f, productName, qty, serials, serialCount, "txtRate", rate);
+                Assert.Equal(2, Field<DataGridView>(f, "dgItems").RowCount);
+            });
+        }
+
+        static void NewDatabaseWithPump()
         {
             TestDb.UseNewDatabase();
             using (BusinessLayer bl = new BusinessLayer())
@@ -76,10 +91,18 @@ namespace ServiceCentre.Tests
                 Assert.Equal(RESULTS.NOERRORS, bl.UpdateMaterial(0, "PUMP", "Pump", "", 50m, "0", DateTime.Now, true));
                 bl.initMasters();
             }
+        }
+
+        [Fact]
+        public void SparesInvoiceSavedThroughTheScreen_GetsANumberSellsItsSerialsPrintsAndIsFoundAgain()
+        {
+            NewDatabaseWithPump();
             using (DataLayer dl = TestDb.NewDataLayer())
             {
                 dl.Execute("INSERT INTO Customer (CustCode,CustomerName) VALUES (7,'Ravi Stores')");
                 dl.Execute("UPDATE neConfig SET AttValue='Goods once sold' WHERE Attribute='InvoiceNotes'");
+                foreach (string serial in new[] { "P-1", "P-2" })
+                    dl.Execute("INSERT INTO MaterialTrack (MatCode,MatSerial,TrackType,Issue,Receipt,InvoiceId,Updated) VALUES ('PUMP','" + serial + "',1,0,1,3,'2024-01-05 10:00:00')");
             }
 
             using (frmInvoiceSparesNew f = new frmInvoiceSparesNew())
@@ -94,9 +117,9 @@ namespace ServiceCentre.Tests
                     DataRow inv = bl.fillDataRow("SELECT InvoiceId,CustomerId,InvoiceNumber,NetAmount FROM Invoice");
                     Assert.Equal(7, CF.longOf(inv["CustomerId"]));
                     Assert.Equal(100f, CF.CurrencyValue(inv["NetAmount"]));
-                    DataTable serials = bl.fillDataTable("SELECT MatSerial FROM MaterialTrack WHERE MatCode='PUMP' AND TrackType="
-                        + (int)MaterialTrackingType.ProductSale + " AND TransId=" + CF.longOf(inv["InvoiceId"]) + " ORDER BY MatSerial");
-                    Assert.Equal(new[] { "P-1", "P-2" }, new[] { CF.stringOf(serials.Rows[0][0]), CF.stringOf(serials.Rows[1][0]) });
+                    // Sold: no longer in the store, and listed among the sold serials.
+                    Assert.Empty(bl.getMaterialSerialsInHouse("PUMP").Rows);
+                    Assert.Equal(2, bl.getMaterialSales("PUMP").Rows.Count);
                 }
 
                 Field<ToolStripButton>(f, "printInvoice").PerformClick();
@@ -110,6 +133,35 @@ namespace ServiceCentre.Tests
                 Assert.Equal(1, ds.Tables["P_InvoicesDetail"].Rows.Count);
                 Assert.Equal("'Goods once sold'", rpt.DataDefinition.FormulaFields["InvoicesNotes"].Text);
                 viewer.Close();
+            }
+            using (frmInvoiceSparesNew f = new frmInvoiceSparesNew())
+            {
+                f.Show();
+                Application.DoEvents();
+                PickFirstFound();
+                Field<ToolStripButton>(f, "btnFindInvoice").PerformClick();
+                Assert.Equal("00001", Field<TextBox>(f, "txtInvoiceId").Text);
+                DataGridView dg = Field<DataGridView>(f, "dgItems");
+                Assert.Equal("Pump", CF.stringOf(dg["Product", 1].Value));
+                Assert.Equal("2.00", CF.stringOf(dg["Qty", 1].Value));
+            }
+        }
+
+        [Fact]
+        public void CompanySparesInvoicePrintsTheInvoiceItSaved()
+        {
+            NewDatabaseWithPump();
+            using (DataLayer dl = TestDb.NewDataLayer())
+                dl.Execute("INSERT INTO Customer (CustCode,CustomerName) VALUES (7,'Ravi Stores')");
+            using (frmInvoiceSparesCompany f = new frmInvoiceSparesCompany())
+            {
+                f.Show();
+                Application.DoEvents();
+                SaveOneLine(f, "Ravi Stores", "Pump", "3", "50", "P-1|P-2|P-3", "3");
+                frmRepoViewer shown = ShownBy<frmRepoViewer>(() => Field<ToolStripButton>(f, "printInvoice").PerformClick());
+                Assert.NotNull(shown);
+                Assert.Contains("Ravi Stores", shown.sHtml);
+                Assert.Contains("150.00", shown.sHtml);
             }
         }
 
@@ -136,20 +188,7 @@ namespace ServiceCentre.Tests
                 Assert.NotEqual("", id);
                 Assert.True(Field<ToolStripButton>(f, "printInvoice").Enabled);
 
-                frmReportViewer shown = null;
-                Timer close = new Timer { Interval = 200 };
-                close.Tick += (s, e) =>
-                {
-                    foreach (Form o in Application.OpenForms)
-                        if (o is frmReportViewer) { shown = (frmReportViewer)o; o.Close(); close.Stop(); return; }
-                };
-                close.Start();
-                Field<ToolStripButton>(f, "printInvoice").PerformClick();
-                for (int i = 0; i < 50 && shown == null; i++)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
+                frmReportViewer shown = ShownBy<frmReportViewer>(() => Field<ToolStripButton>(f, "printInvoice").PerformClick());
                 Assert.NotNull(shown);
                 Assert.Equal("AccDataSet_dtCustomInvoiceDetail", shown.DataSourceName);
                 Assert.Equal("Annual upkeep", CF.stringOf(shown.Data.Rows[0]["Description"]));
@@ -160,31 +199,45 @@ namespace ServiceCentre.Tests
         }
 
         [Fact]
-        public void SparesInvoiceBeforeTaxSavedThroughTheScreen_GetsANumberAndTracksItsSerials()
+        public void SparesInvoiceBeforeTaxSavedThroughTheScreen_TotalsItsLinesAndTracksItsSerials()
         {
             TestDb.UseNewDatabase();
             using (BusinessLayer bl = new BusinessLayer())
             {
-                Assert.Equal(RESULTS.NOERRORS, bl.UpdateMaterial(0, "VALVE", "Valve", "", 30m, "0", DateTime.Now, true));
+                Assert.Equal(RESULTS.NOERRORS, bl.UpdateMaterial(0, "FILTER", "Air filter", "", 250m, "0", DateTime.Now, true));
+                Assert.Equal(RESULTS.NOERRORS, bl.UpdateMaterial(0, "BELT", "Fan belt", "", 120m, "0", DateTime.Now, false));
                 bl.initMasters();
             }
             using (DataLayer dl = TestDb.NewDataLayer())
+            {
                 dl.Execute("INSERT INTO Customer (CustCode,CustomerName) VALUES (8,'Lakshmi Mills')");
+                dl.Execute("INSERT INTO MasterTax (Rate,TaxCode) VALUES (5,'GST5')");
+                dl.Execute("INSERT INTO MasterTax (Rate,TaxCode) VALUES (18,'GST18')");
+            }
 
             using (frmInvoiceSparesBeforeTax f = new frmInvoiceSparesBeforeTax())
             {
                 f.Show();
                 Application.DoEvents();
-                SaveOneLine(f, "Lakshmi Mills", "Valve", "1", "30", "V-9", "1");
+                // The amount of each line holds its tax: 2 x 250 at 18% and 3 x 120 at 5%.
+                SaveNew(f, "Lakshmi Mills", () =>
+                {
+                    AddLine(f, "Air filter", "2", "F-1|F-2", "2", "lstTax", "18.00", "txtAmount", "590");
+                    AddLine(f, "Fan belt", "3", "", "", "lstTax", "5.00", "txtAmount", "378");
+                    Field<TextBox>(f, "txtDisc").Text = "5";
+                    Assert.Equal("108.00", Field<TextBox>(f, "txtTax").Text);
+                    Assert.Equal("963.00", Field<TextBox>(f, "txtNetAmount").Text);
+                });
 
                 Assert.Equal("00001", Field<TextBox>(f, "txtInvoiceId").Text);
                 using (BusinessLayer bl = new BusinessLayer())
                 {
-                    DataRow inv = bl.fillDataRow("SELECT InvoiceId,CustomerId,NetAmount FROM Invoice");
+                    DataRow inv = bl.fillDataRow("SELECT InvoiceId,CustomerId,Tax,NetAmount FROM Invoice");
                     Assert.Equal(8, CF.longOf(inv["CustomerId"]));
-                    Assert.Equal(30f, CF.CurrencyValue(inv["NetAmount"]));
-                    Assert.Equal("V-9", CF.stringOf(bl.fillDataRow("SELECT MatSerial FROM MaterialTrack WHERE MatCode='VALVE' AND TransId="
-                        + CF.longOf(inv["InvoiceId"]))["MatSerial"]));
+                    Assert.Equal(108f, CF.CurrencyValue(inv["Tax"]));
+                    Assert.Equal(963f, CF.CurrencyValue(inv["NetAmount"]));
+                    Assert.Equal("F-1", CF.stringOf(bl.fillDataRow("SELECT MatSerial FROM MaterialTrack WHERE MatCode='FILTER' AND TransId="
+                        + CF.longOf(inv["InvoiceId"]) + " ORDER BY MatSerial")["MatSerial"]));
                 }
             }
         }
@@ -239,6 +292,17 @@ namespace ServiceCentre.Tests
                     Assert.Equal(new[] { "IN-1", "IN-2" }, new[] { CF.stringOf(sold.Rows[0][0]), CF.stringOf(sold.Rows[1][0]) });
                     Assert.Equal(2, bl.fillDataTable("SELECT * FROM MachineSaleOutDoorSerial WHERE CustomerId=5 AND InvoiceId=" + id).Rows.Count);
                 }
+            }
+            using (frmInvoiceRental f = new frmInvoiceRental())
+            {
+                f.Show();
+                Application.DoEvents();
+                PickFirstFound();
+                Field<ToolStripButton>(f, "btnFindInvoiceRental").PerformClick();
+                DataGridView dg = Field<DataGridView>(f, "dgItems");
+                Assert.Equal("AC-15", CF.stringOf(dg["ModelNo", 0].Value));
+                Assert.Equal("2.00", CF.stringOf(dg["Qty", 0].Value));
+                Assert.Equal("50000.00", Field<TextBox>(f, "txtNetAmount").Text);
             }
         }
 

@@ -34,6 +34,8 @@ namespace ServiceCentre.Tests
                 Assert.Equal(RESULTS.NOERRORS, bl.updateMaterialTransNew(frmMaterialTransNew.FormType.Production, ref id, m, grid, DateTime.Now));
                 Assert.Equal(5f, Stock(dl, "P1"));
                 Assert.Equal(10f, Stock(dl, "M1"));
+                // What the issue screens check counts the produced pumps as in the store.
+                Assert.Equal(5f, bl.getMaterialQtyInStore("P1"));
 
                 grid.Rows.Clear();
                 grid.Rows.Add("M1", "4", "10", "0", "40", "");

@@ -73,6 +73,35 @@ namespace ServiceCentre.Tests
         }
 
         [Fact]
+        public void QuotationNewNetIsTheSumOfItsLinesWithTheirTax()
+        {
+            NewDatabaseWithCustomer();
+            using (DataLayer dl = TestDb.NewDataLayer())
+                dl.Execute("INSERT INTO MasterTax (Rate,TaxCode) VALUES (18,'GST18')");
+            using (frmQuotationNew f = new frmQuotationNew())
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<ToolStripButton>(f, "AddQuotation").PerformClick();
+                Field<ComboBox>(f, "cboParty").SelectedIndex = 1;
+                foreach (string[] qtyRate in new[] { new[] { "2", "330" }, new[] { "3", "200" } })
+                {
+                    Field<TextBox>(f, "txtProduct").Text = "Pump";
+                    Field<Control>(f, "lstTax").Text = "18.00";
+                    Field<TextBox>(f, "txtQty").Text = qtyRate[0];
+                    Field<TextBox>(f, "txtRate").Text = qtyRate[1];
+                    Field<Button>(f, "btnUpdateRow").PerformClick();
+                }
+                // 778.80 + 708.00
+                Assert.Equal("1486.80", Field<TextBox>(f, "txtNetAmount").Text);
+                AnswerYes();
+                Field<ToolStripButton>(f, "SaveCustomerInvoice").PerformClick();
+                using (BusinessLayer bl = new BusinessLayer())
+                    Assert.Equal(1486.8f, CF.CurrencyValue(bl.getQuotation(Field<TextBox>(f, "txtQuotationId").Text)["NetAmount"]));
+            }
+        }
+
+        [Fact]
         public void QuotationServiceSavedThroughTheScreen_HasItsNumberAndLine()
         {
             NewDatabaseWithCustomer();
@@ -90,14 +119,7 @@ namespace ServiceCentre.Tests
             {
                 f.Show();
                 Application.DoEvents();
-                // Picks the first row of the browser the find button opens with ShowDialog.
-                Timer pick = new Timer { Interval = 200 };
-                pick.Tick += (s, e) =>
-                {
-                    foreach (Form o in Application.OpenForms)
-                        if (o is mtDynamicBrowser) { pick.Stop(); ((Button)o.Controls["btnOk"]).PerformClick(); return; }
-                };
-                pick.Start();
+                PickFirstFound();
                 Field<ToolStripButton>(f, "findInvoice").PerformClick();
                 Assert.Equal("00001", Field<TextBox>(f, "txtQuotationId").Text);
                 Assert.Equal("30 days", Field<TextBox>(f, "txtPayment").Text);

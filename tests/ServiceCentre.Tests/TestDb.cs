@@ -59,6 +59,39 @@ namespace ServiceCentre.Tests
             t.Start();
         }
 
+        /// <summary>Runs open and returns the form of type T that it shows, closed again (as a modal one is).</summary>
+        public static T ShownBy<T>(Action open) where T : Form
+        {
+            T shown = null;
+            Timer close = new Timer { Interval = 200 };
+            close.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms)
+                    if (o is T) { shown = (T)o; o.Close(); close.Stop(); return; }
+            };
+            close.Start();
+            open();
+            for (int i = 0; i < 50 && shown == null; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            close.Stop();
+            return shown;
+        }
+
+        /// <summary>Picks the first row of the next mtDynamicBrowser (a screen's Find) and presses OK.</summary>
+        public static void PickFirstFound()
+        {
+            Timer pick = new Timer { Interval = 200 };
+            pick.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms)
+                    if (o is mtDynamicBrowser) { pick.Stop(); ((Button)o.Controls["btnOk"]).PerformClick(); return; }
+            };
+            pick.Start();
+        }
+
         /// <summary>A DataLayer on the connection string that BusinessLayer builds from Config.xml.</summary>
         public static DataLayer NewDataLayer()
         {
