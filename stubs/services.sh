@@ -1,7 +1,9 @@
 # Sourced by test.sh and run.sh: starts what the program needs here and stops it again.
 # - Xvfb on :99 when no DISPLAY is set (a screen for Windows Forms under Mono);
 # - the SQL Server stand-in (stubs/SqlServer) on loopback, answering for localhost\sqlexpress,
-#   with its databases in $SC_DATA (made from 002_ServiceCentre/db on first use).
+#   with its databases in $SC_DATA (made from 002_ServiceCentre/db on first use);
+# - the Excel ODBC driver stand-in (stubs/ExcelOdbc), built and registered for unixODBC in its own
+#   odbcinst.ini, which ODBCSYSINI names.
 SC_ROOT=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
 SC_DATA=${SC_DATA:-$SC_ROOT/.data}
 SC_PORT=${SC_PORT:-14330}
@@ -13,6 +15,8 @@ start_services() {
     SC_PIDS="$SC_PIDS $!"
     export DISPLAY=:99
   fi
+  make -s -C "$SC_ROOT/stubs/ExcelOdbc"
+  export ODBCSYSINI=$SC_ROOT/stubs/ExcelOdbc/bin
   mkdir -p "$SC_DATA"
   dotnet "$SC_ROOT/stubs/SqlServer/bin/Release/net10.0/SqlServerStandIn.dll" --port "$SC_PORT" \
     --data "$SC_DATA" --schema "$SC_ROOT/002_ServiceCentre/db" > "$SC_DATA/sqlserver.log" 2>&1 &

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -76,13 +78,6 @@ namespace ServiceCentre.Tests
             }
         }
 
-        static void Sheet(Form f, string name, string columns, params object[][] rows)
-        {
-            DataTable dt = Field<DataTable>(f, name);
-            foreach (string c in columns.Split(',')) dt.Columns.Add(c);
-            foreach (object[] r in rows) dt.Rows.Add(r);
-        }
-
         [Fact]
         public void JobAllocatedThroughTheScreen_SavesTechnicianAndHelperAndMarksTheJobAllocated()
         {
@@ -118,19 +113,58 @@ namespace ServiceCentre.Tests
             }
         }
 
+        /// <summary>
+        /// The rows, under a first row of column names, as sheet Sheet1 of a new .xls file that Debian's
+        /// python3-xlwt writes: a string is text, a number a number, a DateTime a date, a TimeSpan a time
+        /// of day, and null an empty cell.
+        /// </summary>
+        static string Xls(string columns, params object[][] rows)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "sc-" + Guid.NewGuid().ToString("N") + ".xls");
+            Func<object, string> py = v =>
+                v == null ? "None"
+                : v is string ? "'" + ((string)v).Replace("\\", "\\\\").Replace("'", "\\'") + "'"
+                : v is DateTime ? string.Format("datetime.date({0:yyyy},{0:%M},{0:%d})", v)
+                : v is TimeSpan ? string.Format("datetime.time({0:%h},{0:%m})", v)
+                : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+            ProcessStartInfo start = new ProcessStartInfo("/usr/bin/python3", "-") { UseShellExecute = false, RedirectStandardInput = true };
+            using (Process p = Process.Start(start))
+            {
+                p.StandardInput.Write("import datetime, xlwt\n"
+                    + "book = xlwt.Workbook()\nsheet = book.add_sheet('Sheet1')\n"
+                    + "styles = {datetime.date: xlwt.easyxf(num_format_str='YYYY-MM-DD'), datetime.time: xlwt.easyxf(num_format_str='HH:MM')}\n"
+                    + "for r, row in enumerate([" + string.Join(",", new[] { columns.Split(',') }.Concat(rows).Select(r => "[" + string.Join(",", r.Select(py)) + "]")) + "]):\n"
+                    + "    for c, v in enumerate(row):\n"
+                    + "        if v is not None: sheet.write(r, c, v, styles.get(type(v), xlwt.Style.default_style))\n"
+                    + "book.save('" + file + "')\n");
+                p.StandardInput.Close();
+                p.WaitForExit();
+            }
+            Assert.True(File.Exists(file), "python3-xlwt wrote no " + file);
+            return file;
+        }
+
+        /// <summary>Loads the sheet as the user does: the file that Browse picks, the sheet's name typed in, Load.</summary>
+        static void Load(Form f, string file)
+        {
+            f.GetType().GetField("filename", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, file);
+            Field<TextBox>(f, "txtfilename").Text = file;
+            Field<TextBox>(f, "txtsheetname").Text = "Sheet1";
+            Field<Button>(f, "btnLoad").PerformClick();
+            File.Delete(file);
+        }
+
         const string JobSheet = "CustomerId,CustomerName,Address,Landmark,Area,City,State,ZoneCode,PinCode,Mobile,Mobile2,Mobile3,TypeofCustomer,Staff,SerialNum,Duration,InstallationDate,jobtype,LastServiceDate,LastServiceTime";
 
         static void UploadJobs(params object[][] rows)
         {
+            string file = Xls(JobSheet, rows);
             using (frmJobExcelUpload f = new frmJobExcelUpload())
             {
                 f.Show();
                 Application.DoEvents();
-                // The sheet as Load reads it (the Excel driver is not had here).
-                Sheet(f, "dt", JobSheet, rows);
-                Sheet(f, "dtArea", "Area,ZoneCode");
-                Sheet(f, "dtState", "State");
-                Sheet(f, "dtZone", "ZoneCode");
+                Load(f, file);
+                Assert.Equal(rows.Length, Field<DataGridView>(f, "dgv").Rows.Count);
                 Answer();
                 Field<Button>(f, "btnSave").PerformClick();
             }
@@ -141,8 +175,8 @@ namespace ServiceCentre.Tests
         {
             TestDb.UseNewDatabase();
             Masters();
-            UploadJobs(new object[] { "C-9", "Asha", "12 Hill St", "", "Market Road", "Pune", "", "2", "411001", "9822012345", "", "", "Regular", "", "SN1", "12",
-                "2024-01-05", "Installation", "2024-03-09", "10:30" });
+            UploadJobs(new object[] { "C-9", "Asha", "12 Hill St", null, "Market Road", "Pune", null, 2, 411001, 9822012345, null, null, "Regular", null, "SN1", 12,
+                new DateTime(2024, 1, 5), "Installation", new DateTime(2024, 3, 9), new TimeSpan(10, 30, 0) });
             using (BusinessLayer bl = new BusinessLayer())
             {
                 DataRow job = bl.fillDataRow("SELECT j.JobType,j.JobStatus,c.CustomerName,c.CustomerNo,c.AreaCode,m.SerialNum FROM JobRegister j, Customer c, Machines m WHERE c.CustCode=j.CustomerId AND m.MachineId=j.MachineId");
@@ -163,8 +197,8 @@ namespace ServiceCentre.Tests
             Masters();
             using (DataLayer dl = TestDb.NewDataLayer())
                 dl.Execute("INSERT INTO JobRegister (JobId,CustomerId,MachineId,JobType,JobDate,JobStatus,CustomJobId) VALUES (300,41,12,1,'2024-03-09',99,'C-9')");
-            UploadJobs(new object[] { "C-9", "Asha", "12 Hill St", "", "Market Road", "Pune", "", "2", "411001", "9822012345", "", "", "Regular", "", "SN1", "12",
-                "2024-01-05", "Installation", "2024-03-09", "10:30" });
+            UploadJobs(new object[] { "C-9", "Asha", "12 Hill St", null, "Market Road", "Pune", null, 2, 411001, 9822012345, null, null, "Regular", null, "SN1", 12,
+                new DateTime(2024, 1, 5), "Installation", new DateTime(2024, 3, 9), new TimeSpan(10, 30, 0) });
             using (BusinessLayer bl = new BusinessLayer())
             {
                 Assert.Equal(1, CF.intOf(bl.fillDataRow("SELECT COUNT(*) AS n FROM JobRegister")["n"]));
@@ -177,15 +211,14 @@ namespace ServiceCentre.Tests
         {
             TestDb.UseNewDatabase();
             Masters();
+            string file = Xls("CustomerId,BrandName,MachineType,Tonne,ModelName,SerialNo,ODUModel,Outdoorserial,IDUModel,Indoorserial,InstallationDate",
+                new object[] { 41, "Coolex", "Split AC", 1.5, "CX15", "SN7", null, null, null, null, new DateTime(2024, 1, 5) });
             using (frmMachineUpload f = new frmMachineUpload())
             {
                 f.Show();
                 Application.DoEvents();
-                Sheet(f, "dt", "CustomerId,BrandName,MachineType,Tonne,ModelName,SerialNo,ODUModel,Outdoorserial,IDUModel,Indoorserial,InstallationDate",
-                    new object[] { "41", "Coolex", "Split AC", "1.5", "CX15", "SN7", "", "", "", "", "2024-01-05" });
-                Sheet(f, "dtMacType", "MachineType", new object[] { "Split AC" });
-                Sheet(f, "dtBrandName", "BrandName", new object[] { "Coolex" });
-                Sheet(f, "dtModelName", "ModelName", new object[] { "CX15" });
+                Load(f, file);
+                Assert.Equal(1, Field<DataGridView>(f, "dgv").Rows.Count);
                 Answer();
                 Field<Button>(f, "btnSave").PerformClick();
             }
