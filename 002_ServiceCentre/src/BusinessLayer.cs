@@ -1302,7 +1302,9 @@ namespace ServiceCentre
         /// <summary>
         /// As UpdateCustCategory for a code/description master: code 0 or less inserts with a new
         /// code (pExtraColumn set too when given), otherwise renames. Returns 1 with newCode set,
-        /// or -2000000 when another record already has the description.
+        /// or -2000000 when the rename takes the description of another record. A new record of a
+        /// description already there is that record (1, its code): the Excel upload sends every
+        /// zone, area and state of its sheet, the areas just when they exist.
         /// </summary>
         private int updateMaster(string pTable, string pCodeColumn, string pDescColumn, int code, string desc, ref int newCode,
             string pExtraColumn, object pExtraValue)
@@ -1312,11 +1314,12 @@ namespace ServiceCentre
             desc = CF.stringOf(desc).Trim();
             using (DataLayer oDb = new DataLayer(DBConnStr))
             {
-                if (CF.longOf(oDb.GetScalar("SELECT COUNT(*) FROM " + pTable + " WHERE " + pDescColumn + "=@Desc AND " + pCodeColumn + "<>@Code",
-                    new SqlParameter("@Desc", desc), new SqlParameter("@Code", code))) > 0)
+                int existing = CF.intOf(oDb.GetScalar("SELECT TOP 1 " + pCodeColumn + " FROM " + pTable + " WHERE " + pDescColumn + "=@Desc AND " + pCodeColumn + "<>@Code",
+                    new SqlParameter("@Desc", desc), new SqlParameter("@Code", code)));
+                if (existing > 0)
                 {
-                    newCode = -1;
-                    return -2000000;
+                    newCode = code <= 0 ? existing : -1;
+                    return code <= 0 ? 1 : -2000000;
                 }
 
                 oDb.beginTran();

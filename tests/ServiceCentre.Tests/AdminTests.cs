@@ -114,7 +114,7 @@ namespace ServiceCentre.Tests
         }
 
         [Fact]
-        public void MasterNameTakenByAnotherRecord_IsRefused_ButARecordMayKeepItsOwn()
+        public void MasterNameTakenByAnotherRecord_IsRefused_ANewOneOfItIsThatRecord()
         {
             TestDb.UseNewDatabase();
             using (BusinessLayer bl = new BusinessLayer())
@@ -123,7 +123,8 @@ namespace ServiceCentre.Tests
                 Assert.Equal(1, bl.UpdateZone(0, "North", "", ref north));
                 Assert.Equal(1, bl.UpdateZone(0, "South", "", ref south));
                 Assert.Equal(-2000000, bl.UpdateZone(south, " North ", "", ref code));
-                Assert.Equal(-2000000, bl.UpdateZone(0, "North", "", ref code));
+                Assert.Equal(1, bl.UpdateZone(0, "North", "", ref code));
+                Assert.Equal(north, code);
                 Assert.Equal(1, bl.UpdateZone(north, "North", "", ref code));
                 DataSet ds = new DataSet();
                 Assert.True(bl.getZone(ref ds));
