@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using ServiceCentre;
-using ServiceCentre.CrystalReport;
 using Xunit;
 using static ServiceCentre.Tests.TestDb;
 
@@ -34,18 +33,11 @@ namespace ServiceCentre.Tests
             t.Start();
         }
 
-        static void Select(ComboBox c, string text)
-        {
-            for (int i = 0; i < c.Items.Count; i++)
-                if (c.Items[i].ToString() == text) { c.SelectedIndex = i; return; }
-            throw new InvalidOperationException(text + " is not in " + c.Name);
-        }
-
         /// <summary>
         /// On a spares invoice screen: a line of the product with its quantity, the other entry
         /// boxes given (box name, text), and its serials, written into the grid.
         /// </summary>
-        static void AddLine(Form f, string productName, string qty, string serials, string serialCount, params string[] boxesAndTexts)
+        internal static void AddLine(Form f, string productName, string qty, string serials, string serialCount, params string[] boxesAndTexts)
         {
             ComboBox product = Field<ComboBox>(f, "cboProduct");
             product.Focus();
@@ -63,7 +55,7 @@ namespace ServiceCentre.Tests
         }
 
         /// <summary>A new spares invoice for the customer, of the lines that addLines writes, saved as the user saves it.</summary>
-        static void SaveNew(Form f, string customer, Action addLines)
+        internal static void SaveNew(Form f, string customer, Action addLines)
         {
             Field<ToolStripButton>(f, "btnNewInvoice").PerformClick();
             Select(Field<ComboBox>(f, "cboCustomer"), customer);
@@ -122,17 +114,11 @@ namespace ServiceCentre.Tests
                     Assert.Equal(2, bl.getMaterialSales("PUMP").Rows.Count);
                 }
 
-                Field<ToolStripButton>(f, "printInvoice").PerformClick();
-                CrystalReportViewerNewForm viewer = null;
-                foreach (Form o in Application.OpenForms)
-                    if (o is CrystalReportViewerNewForm) viewer = (CrystalReportViewerNewForm)o;
-                Assert.NotNull(viewer);
-                ReportDocument rpt = (ReportDocument)viewer.crystalReportViewer.ReportSource;
+                ReportDocument rpt = Printed(Field<ToolStripButton>(f, "printInvoice"));
                 DataSet ds = (DataSet)rpt.DataSource;
                 Assert.Equal("00001", CF.stringOf(ds.Tables["P_Invoices_Header"].Rows[0]["InvoiceNumber"]));
                 Assert.Equal(1, ds.Tables["P_InvoicesDetail"].Rows.Count);
                 Assert.Equal("'Goods once sold'", rpt.DataDefinition.FormulaFields["InvoicesNotes"].Text);
-                viewer.Close();
             }
             using (frmInvoiceSparesNew f = new frmInvoiceSparesNew())
             {

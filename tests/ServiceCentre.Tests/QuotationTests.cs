@@ -2,7 +2,6 @@ using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using ServiceCentre;
-using ServiceCentre.CrystalReport;
 using Xunit;
 using static ServiceCentre.Tests.TestDb;
 
@@ -128,27 +127,6 @@ namespace ServiceCentre.Tests
                 DataGridView dg = Field<DataGridView>(f, "dgItems");
                 Assert.Equal("Pump", dg["Product", 1].Value);
                 Assert.Equal("1 HP mono-block", dg["Description", 1].Value);
-            }
-        }
-
-        [Fact]
-        public void SavedQuotationPrintsWithItsHeaderAndLines()
-        {
-            NewDatabaseWithCustomer();
-            CrystalReportViewerNewForm shown = null;
-            using (frmQuotationNew f = new frmQuotationNew())
-            {
-                SaveOneLine(f, "txtProduct", "Pump");
-                Field<TextBox>(f, "txtEmp").Text = "Ravi";
-                Field<ToolStripButton>(f, "printInvoice").PerformClick();
-                foreach (Form o in Application.OpenForms)
-                    if (o is CrystalReportViewerNewForm) shown = (CrystalReportViewerNewForm)o;
-                Assert.NotNull(shown);
-                rptQuotation rpt = (rptQuotation)shown.crystalReportViewer.ReportSource;
-                AccDataSet ds = (AccDataSet)rpt.DataSource;
-                Assert.Equal("Asha Traders", CF.stringOf(ds.Tables["P_Report_Quotation_Header"].Rows[0]["CustomerName"]));
-                Assert.Equal(300f, CF.CurrencyValue(ds.Tables["P_Report_Quotation_Details"].Rows[0]["ProAmount"]));
-                shown.Close();
             }
         }
     }

@@ -1,8 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
 using ServiceCentre;
+using ServiceCentre.CrystalReport;
+using Xunit;
 
 namespace ServiceCentre.Tests
 {
@@ -78,6 +82,24 @@ namespace ServiceCentre.Tests
             }
             close.Stop();
             return shown;
+        }
+
+        /// <summary>Selects the item of the list that reads text.</summary>
+        public static void Select(ComboBox c, string text)
+        {
+            for (int i = 0; i < c.Items.Count; i++)
+                if (c.Items[i].ToString() == text) { c.SelectedIndex = i; return; }
+            throw new InvalidOperationException(text + " is not in " + c.Name);
+        }
+
+        /// <summary>The report that a Print button showed in the report viewer, the viewer closed again.</summary>
+        public static ReportDocument Printed(ToolStripButton print)
+        {
+            print.PerformClick();
+            CrystalReportViewerNewForm viewer = Application.OpenForms.OfType<CrystalReportViewerNewForm>().LastOrDefault();
+            Assert.NotNull(viewer);
+            viewer.Close();
+            return (ReportDocument)viewer.crystalReportViewer.ReportSource;
         }
 
         /// <summary>Picks the first row of the next mtDynamicBrowser (a screen's Find) and presses OK.</summary>
