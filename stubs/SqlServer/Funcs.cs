@@ -1,5 +1,5 @@
 // The T-SQL functions that SQLite lacks, registered on each connection of the SQL Server stand-in
-// and doing the real work; dates are text 'yyyy-MM-dd HH:mm:ss[.fff]'.
+// and doing the real work; a datetime is text 'yyyy-MM-dd HH:mm:ss.fff' (FormatDate).
 using System.Globalization;
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
@@ -11,8 +11,16 @@ static class Funcs
     static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
     static readonly Regex DateText = new(@"^\d{4}-\d{2}-\d{2}( \d{2}:\d{2}:\d{2}(\.\d{1,7})?)?$", RegexOptions.Compiled);
 
-    public static string FormatDate(DateTime d) =>
-        d.ToString(d.Millisecond == 0 ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd HH:mm:ss.fff", Inv);
+    /// <summary>
+    /// The one text form of every datetime the stand-in stores or compares, so that text order is date
+    /// order: yyyy-MM-dd HH:mm:ss.fff, rounded as SQL Server's datetime is, to 1/300 s, and given in the
+    /// whole milliseconds that SqlClient reads back from it (.000, .003, .007, .010, ...).
+    /// </summary>
+    public static string FormatDate(DateTime d)
+    {
+        long k = (long)(d.TimeOfDay.Ticks * 0.3 / TimeSpan.TicksPerMillisecond + 0.5);
+        return d.Date.AddMilliseconds((long)(k / 0.3 + 0.5)).ToString("yyyy-MM-dd HH:mm:ss.fff", Inv);
+    }
 
     public static bool IsDateText(object v) => v is string s && DateText.IsMatch(s);
 
@@ -216,9 +224,9 @@ static class Funcs
 
     public static void Register(SqliteConnection c, Func<object> lastIdentity, Func<int> tranCount)
     {
-        c.CreateFunction("getdate", () => FormatDate(Trunc(DateTime.Now, TimeSpan.TicksPerSecond)), false);
-        c.CreateFunction("getutcdate", () => FormatDate(Trunc(DateTime.UtcNow, TimeSpan.TicksPerSecond)), false);
-        c.CreateFunction("sysdatetime", () => FormatDate(Trunc(DateTime.Now, TimeSpan.TicksPerSecond)), false);
+        c.CreateFunction("getdate", () => FormatDate(DateTime.Now), false);
+        c.CreateFunction("getutcdate", () => FormatDate(DateTime.UtcNow), false);
+        c.CreateFunction("sysdatetime", () => FormatDate(DateTime.Now), false);
         c.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
         c.CreateFunction("last_identity", () => lastIdentity(), false);
         c.CreateFunction("trancount", () => (long)tranCount(), false);

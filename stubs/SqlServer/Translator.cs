@@ -178,7 +178,7 @@ static class Translator
 {
     static readonly Regex IsoDate = new(@"^(\d{4})-(\d{2})-(\d{2})(?:[ T](\d{2}):(\d{2})(?::(\d{2})(?:\.(\d{1,7}))?)?)?$", RegexOptions.Compiled);
 
-    /// <summary>Canonical stored form of a date-like literal: yyyy-MM-dd HH:mm:ss[.fff].</summary>
+    /// <summary>Canonical stored form of a date-like literal: yyyy-MM-dd HH:mm:ss.fff (Funcs.FormatDate).</summary>
     public static string CanonDate(string s)
     {
         var m = IsoDate.Match(s.Trim());
@@ -297,8 +297,82 @@ static class Translator
         r = Top(r);
         r = Plus(r, db);
         r = ForXml(r);
+        if (db != null) Dates(r, db);
         return r;
     }
+
+    /// <summary>
+    /// A string (parameter, variable or literal) compared with a datetime column, set into one or put
+    /// into one by INSERT ... VALUES is converted to datetime, as SQL Server does: here to the text form
+    /// that every stored datetime has (Funcs.FormatDate), so that comparing the texts compares the dates.
+    /// </summary>
+    static void Dates(List<Node> l, ISchemaInfo db)
+    {
+        for (int i = 1; i < l.Count; i++)
+        {
+            var n = l[i];
+            if (n.T != null && n.T.K == TK.Op && CmpOps.Contains(n.T.S) && n.T.S != "||")
+            {
+                if (DateColumnBefore(l, i, db)) ToDateTime(l, i + 1);
+                else if (DateColumnAfter(l, i, db)) ToDateTime(l, i - 1);
+            }
+            else if (n.Is("BETWEEN") && DateColumnBefore(l, i, db))
+            {
+                ToDateTime(l, i + 1);
+                if (i + 3 < l.Count && l[i + 2].Is("AND")) ToDateTime(l, i + 3);
+            }
+        }
+        // INSERT [INTO] t (columns) VALUES (values)[, (values)...]
+        int v = l.FindIndex(x => x.Is("VALUES"));
+        if (v < 3 || !l[0].Is("INSERT") || !l[v - 1].IsParen) return;
+        var table = l[v - 2].T;
+        if (table == null) return;
+        var cols = Split(l[v - 1].G);
+        for (int j = v + 1; j < l.Count && l[j].IsParen; j += 2)
+        {
+            var vals = Split(l[j].G);
+            for (int k = 0; k < cols.Count && k < vals.Count; k++)
+                if (cols[k].Count == 1 && cols[k][0].T != null && IsDateColumn(cols[k][0].T.S, db) && db.HasColumn(table.S, cols[k][0].T.S)
+                    && vals[k].Count == 1 && vals[k][0].T?.K is TK.Var or TK.Str)
+                    vals[k][0] = Converted(vals[k][0]);
+            var g = new List<Node>();
+            foreach (var x in vals) { if (g.Count > 0) g.Add(new Node(new Tok(TK.Comma, ",", false))); g.AddRange(x); }
+            l[j].G.Clear(); l[j].G.AddRange(g);
+            if (j + 1 >= l.Count || l[j + 1].T?.K != TK.Comma) break;
+        }
+    }
+
+    static bool IsDateColumn(string name, ISchemaInfo db) => db.ColumnKind(name) == 'D';
+
+    /// <summary>Whether a whole operand that is a datetime column ([alias.]column) ends just before i.</summary>
+    static bool DateColumnBefore(List<Node> l, int i, ISchemaInfo db)
+    {
+        int s = i - 1;
+        if (s < 0 || l[s].T == null || l[s].T.K is not (TK.Word or TK.QId) || IsBoundary(l[s]) || !IsDateColumn(l[s].T.S, db)) return false;
+        if (s >= 2 && l[s - 1].IsOp(".")) s -= 2;
+        return s == 0 || IsBoundary(l[s - 1]);
+    }
+
+    /// <summary>Whether a whole operand that is a datetime column ([alias.]column) starts just after i.</summary>
+    static bool DateColumnAfter(List<Node> l, int i, ISchemaInfo db)
+    {
+        int e = i + 1;
+        if (e + 2 < l.Count && l[e + 1].IsOp(".")) e += 2;
+        if (e >= l.Count || l[e].T == null || l[e].T.K is not (TK.Word or TK.QId) || IsBoundary(l[e]) || !IsDateColumn(l[e].T.S, db)) return false;
+        return e + 1 == l.Count || IsBoundary(l[e + 1]);
+    }
+
+    /// <summary>The operand at j, when it is one string or variable alone, becomes tsql_convert('datetime', it).</summary>
+    static void ToDateTime(List<Node> l, int j)
+    {
+        if (j < 0 || j >= l.Count || l[j].T?.K is not (TK.Var or TK.Str)) return;
+        if ((j > 0 && !IsBoundary(l[j - 1])) || (j + 1 < l.Count && !IsBoundary(l[j + 1]))) return;
+        l[j] = Converted(l[j]);
+    }
+
+    /// <summary>(tsql_convert('datetime', n)); a literal that CanonDate already gave its datetime form stays as it is.</summary>
+    static Node Converted(Node n) => n.T.K == TK.Str && CanonDate(n.T.S) == n.T.S ? n
+        : new(new List<Node> { W("tsql_convert", false), new(new List<Node> { Str("datetime"), new(new Tok(TK.Comma, ",", false)), new(n.T) }) { Sp = false } }) { Sp = n.T.Sp };
 
     static Node W(string s, bool sp = true) => new(new Tok(TK.Word, s, sp));
     static Node Str(string s) => new(new Tok(TK.Str, s, false));
@@ -612,7 +686,8 @@ static class Translator
                     if (i + 1 < part.Count && part[i + 1].IsParen && d[0].T != null) d.Add(part[++i]);
                     string dt = Emit(d);
                     o.Add(W("DEFAULT"));
-                    o.Add(W(dt.Contains("getdate", StringComparison.OrdinalIgnoreCase) ? "(datetime('now','localtime'))" : d.Count == 1 && d[0].T == null ? dt : "(" + dt + ")"));
+                    // getdate() as a default: in SQLite's own functions (the file stays usable from sqlite3), whole seconds in FormatDate's form.
+                    o.Add(W(dt.Contains("getdate", StringComparison.OrdinalIgnoreCase) ? "(strftime('%Y-%m-%d %H:%M:%S.000','now','localtime'))" : d.Count == 1 && d[0].T == null ? dt : "(" + dt + ")"));
                     continue;
                 }
                 o.Add(n);

@@ -90,6 +90,54 @@ namespace ServiceCentre.Tests
         }
 
         [Fact]
+        public void CompanyReceiptFoundAgain_IsEditedAndSaved()
+        {
+            TestDb.UseNewDatabase();
+            using (DataLayer dl = TestDb.NewDataLayer())
+            {
+                dl.Execute("INSERT INTO Client (ClientId,ClientName) VALUES (5,'Metro Mills')");
+                dl.Execute("INSERT INTO Invoice (InvoiceId,InvoiceType,ClientId,InvoiceDate,Amount) VALUES (201,1,5,'2024-03-09',5000)");
+            }
+            // The invoice picker and Find each list one row: OK picks it.
+            List<Form> dialogs = new List<Form>();
+            Timer t = Drive(o =>
+            {
+                if (!(o is frmItemBrowser)) return false;
+                Field<Button>(o, "btnOk").PerformClick();
+                return true;
+            }, dialogs);
+            try
+            {
+                using (frmClientReceipts f = new frmClientReceipts())
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Field<ToolStripButton>(f, "AddReceipt").PerformClick();
+                    Field<Button>(f, "btnSelectInvoice").PerformClick();
+                    Assert.Equal("201", Field<TextBox>(f, "txtInvoiceId").Text);
+                    Field<ComboBox>(f, "lstMode").SelectedIndex = 0;
+                    Field<TextBox>(f, "txtAmount").Text = "2000";
+                    Field<ToolStripButton>(f, "SaveReceipt").PerformClick();
+                    Field<ToolStripButton>(f, "findClientReceipt").PerformClick();
+                    Assert.Equal("2000.00", Field<TextBox>(f, "txtAmount").Text);
+                    Field<ToolStripButton>(f, "EditReceipt").PerformClick();
+                    Field<TextBox>(f, "txtAmount").Text = "2500";
+                    Field<ToolStripButton>(f, "SaveReceipt").PerformClick();
+                }
+            }
+            finally
+            {
+                t.Stop();
+            }
+            using (BusinessLayer bl = new BusinessLayer())
+            {
+                DataRow r = bl.fillDataRow("SELECT InvoiceId,Amount FROM ClientReceipts");
+                Assert.Equal(201, CF.longOf(r["InvoiceId"]));
+                Assert.Equal(2500f, CF.CurrencyValue(r["Amount"]));
+            }
+        }
+
+        [Fact]
         public void MaterialIssueToATechnician_LowersStockAndPrintsItsChallan()
         {
             TestDb.UseNewDatabase();
