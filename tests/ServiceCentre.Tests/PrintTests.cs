@@ -123,20 +123,11 @@ namespace ServiceCentre.Tests
             // Quotation of two lines at 18%, saved and printed from frmQuotationNew.
             using (frmQuotationNew f = new frmQuotationNew())
             {
-                f.Show();
-                Application.DoEvents();
-                Field<ToolStripButton>(f, "AddQuotation").PerformClick();
-                Field<ComboBox>(f, "cboParty").SelectedIndex = 1;
-                Field<DateTimePicker>(f, "dtpSaleDate").Value = day;
-                Field<DateTimePicker>(f, "dtpOrderDate").Value = day.AddDays(-2);
-                foreach (string[] qtyRate in new[] { new[] { "2", "330" }, new[] { "3", "200" } })
+                QuotationTests.AddTwoTaxedLines(f, () =>
                 {
-                    Field<TextBox>(f, "txtProduct").Text = "Pump";
-                    Field<Control>(f, "lstTax").Text = "18.00";
-                    Field<TextBox>(f, "txtQty").Text = qtyRate[0];
-                    Field<TextBox>(f, "txtRate").Text = qtyRate[1];
-                    Field<Button>(f, "btnUpdateRow").PerformClick();
-                }
+                    Field<DateTimePicker>(f, "dtpSaleDate").Value = day;
+                    Field<DateTimePicker>(f, "dtpOrderDate").Value = day.AddDays(-2);
+                });
                 AnswerYes();
                 Field<ToolStripButton>(f, "SaveCustomerInvoice").PerformClick();
                 DataSet q = (DataSet)Printed(Field<ToolStripButton>(f, "printInvoice")).DataSource;

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
@@ -71,6 +72,27 @@ namespace ServiceCentre.Tests
             }
         }
 
+        /// <summary>
+        /// On a new product quotation for the customer: 2 x 330 and 3 x 200 at 18% (778.80 and
+        /// 708.00), with the dates that setDates gives the screen.
+        /// </summary>
+        internal static void AddTwoTaxedLines(frmQuotationNew f, Action setDates)
+        {
+            f.Show();
+            Application.DoEvents();
+            Field<ToolStripButton>(f, "AddQuotation").PerformClick();
+            Field<ComboBox>(f, "cboParty").SelectedIndex = 1;
+            setDates();
+            foreach (string[] qtyRate in new[] { new[] { "2", "330" }, new[] { "3", "200" } })
+            {
+                Field<TextBox>(f, "txtProduct").Text = "Pump";
+                Field<Control>(f, "lstTax").Text = "18.00";
+                Field<TextBox>(f, "txtQty").Text = qtyRate[0];
+                Field<TextBox>(f, "txtRate").Text = qtyRate[1];
+                Field<Button>(f, "btnUpdateRow").PerformClick();
+            }
+        }
+
         [Fact]
         public void QuotationNewNetIsTheSumOfItsLinesWithTheirTax()
         {
@@ -79,19 +101,7 @@ namespace ServiceCentre.Tests
                 dl.Execute("INSERT INTO MasterTax (Rate,TaxCode) VALUES (18,'GST18')");
             using (frmQuotationNew f = new frmQuotationNew())
             {
-                f.Show();
-                Application.DoEvents();
-                Field<ToolStripButton>(f, "AddQuotation").PerformClick();
-                Field<ComboBox>(f, "cboParty").SelectedIndex = 1;
-                foreach (string[] qtyRate in new[] { new[] { "2", "330" }, new[] { "3", "200" } })
-                {
-                    Field<TextBox>(f, "txtProduct").Text = "Pump";
-                    Field<Control>(f, "lstTax").Text = "18.00";
-                    Field<TextBox>(f, "txtQty").Text = qtyRate[0];
-                    Field<TextBox>(f, "txtRate").Text = qtyRate[1];
-                    Field<Button>(f, "btnUpdateRow").PerformClick();
-                }
-                // 778.80 + 708.00
+                AddTwoTaxedLines(f, () => { });
                 Assert.Equal("1486.80", Field<TextBox>(f, "txtNetAmount").Text);
                 AnswerYes();
                 Field<ToolStripButton>(f, "SaveCustomerInvoice").PerformClick();
