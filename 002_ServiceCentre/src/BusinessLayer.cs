@@ -1318,8 +1318,13 @@ namespace ServiceCentre
                     new SqlParameter("@Desc", desc), new SqlParameter("@Code", code)));
                 if (existing > 0)
                 {
-                    newCode = code <= 0 ? existing : -1;
-                    return code <= 0 ? 1 : -2000000;
+                    if (code <= 0)
+                    {
+                        newCode = existing;
+                        return 1;
+                    }
+                    newCode = -1;
+                    return -2000000;
                 }
 
                 oDb.beginTran();

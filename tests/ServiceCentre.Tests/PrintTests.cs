@@ -30,17 +30,11 @@ namespace ServiceCentre.Tests
             using (BusinessLayer bl = new BusinessLayer())
                 bl.initMasters();
 
-            frmReportViewer shown = null;
-            Timer close = new Timer { Interval = 200 };
-            close.Tick += (s, e) =>
+            frmReportViewer shown = ShownBy<frmReportViewer>(() =>
             {
-                foreach (Form f in Application.OpenForms)
-                    if (f is frmReportViewer) { shown = (frmReportViewer)f; f.Close(); close.Stop(); return; }
-            };
-            close.Start();
-            using (ReportEngine re = new ReportEngine())
-                re.JobSlip(new List<long> { 300 });
-
+                using (ReportEngine re = new ReportEngine())
+                    re.JobSlip(new List<long> { 300 });
+            });
             Assert.NotNull(shown);
             Assert.Equal("AccDataSet_dtJobReport", shown.DataSourceName);
             DataRow row = shown.Data.Rows[0];
