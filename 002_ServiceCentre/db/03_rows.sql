@@ -405,10 +405,21 @@ INSERT INTO JobStatus (JobStatusId, Description) VALUES (99, 'Closed')
 GO
 
 -- No screen edits the priority and job type lists, and the job lists join both (INNER JOIN), so a job
--- needs one of each.
+-- needs one of each. The job register reads the job types in id order and uses them by place and
+-- name: index 1 for a machine under contract, "None" when no contract can be chosen, index 3
+-- (Regular Service) for a job closed on the spot with its service amount; the Excel upload writes
+-- ids 0 (none), 3 (regular service) and 9 (installation).
 INSERT INTO Priority (Priority, Description) VALUES (1, 'Normal')
 GO
-INSERT INTO JobType (JobTypeId, JobType) VALUES (1, 'Service')
+INSERT INTO JobType (JobTypeId, JobType) VALUES (0, 'None')
+GO
+INSERT INTO JobType (JobTypeId, JobType) VALUES (1, 'Contract')
+GO
+INSERT INTO JobType (JobTypeId, JobType) VALUES (2, 'Breakdown')
+GO
+INSERT INTO JobType (JobTypeId, JobType) VALUES (3, 'Regular Service')
+GO
+INSERT INTO JobType (JobTypeId, JobType) VALUES (9, 'Installation')
 GO
 
 -- The number series DataLayer.getDynamicNumber reads; without its row a module gets an empty number.

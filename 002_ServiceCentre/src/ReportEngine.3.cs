@@ -20,7 +20,7 @@ namespace ServiceCentre
             DataRow r;
             string sql;
             // r1 is created and begun for every layout, but only layout 0 and unmatched settings
-            // reach r1.end() and r1.ShowDialog(). Branches 1 to 7 return before that, so r1 is
+            // reach r1.end() and r1.Show(). Branches 1 to 7 return before that, so r1 is
             // never shown for them.
             frmRepoViewer r1 = new frmRepoViewer();
             r1.MdiParent = this.MdiParent;
@@ -289,7 +289,7 @@ namespace ServiceCentre
                     // "ServiceCentre." namespace prefix.
                     var ff = new frmReportViewer("ServiceCentre.RptIndoorJobReport1.rdlc", "AccDataSet_dtJobReport", rp1, rptParam, true);
                     ff.ShowDialog();
-                    // This return skips r1.end() and r1.ShowDialog(), so only the RDLC viewer
+                    // This return skips r1.end() and r1.Show(), so only the RDLC viewer
                     // appears.
                     return;
                 }
@@ -835,7 +835,7 @@ namespace ServiceCentre
             // This is reached only from layout 0 or an unmatched setting. end() closes the HTML
             // before the viewer shows it.
             r1.end();
-            r1.ShowDialog();
+            r1.Show();
             }
         }
     }

@@ -478,8 +478,8 @@ namespace ServiceCentre
         /// <summary>
         /// Second layout: each line's tax is worked out here from quantity, rate and tax percent
         /// instead of being read from the stored row, and the copy is marked ORIGINAL or DUPLICATE.
-        /// Unlike the first layout, an invoice with no machine ends the whole run. The dialog is
-        /// shown without the Show fallback.
+        /// Unlike the first layout, an invoice with no machine ends the whole run. The viewer is
+        /// shown with Show, as an MDI child cannot be modal.
         /// </summary>
         public void CustomerInvoice2(List<long> pInvoiceIds)
         {
@@ -549,7 +549,7 @@ namespace ServiceCentre
                         cdr = bizLayer.getContract(contractId);
 
                     // With no machine row, from the job or from the contract, the method returns
-                    // before end() and ShowDialog. Nothing is displayed for any invoice in the
+                    // before end() and Show. Nothing is displayed for any invoice in the
                     // list, including ones already laid out.
                     if (drmac == null)
                         return;
@@ -782,7 +782,7 @@ namespace ServiceCentre
 
             }
             htmlv.end();
-            htmlv.ShowDialog();
+            htmlv.Show();
         }
     }
 }

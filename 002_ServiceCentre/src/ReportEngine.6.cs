@@ -332,7 +332,7 @@ namespace ServiceCentre
             // before it is shown.
             frm.sHtml+="<br><br><br><br><br>";
             frm.end();
-            frm.ShowDialog();
+            frm.Show();
         }
 
         /// <summary>
@@ -667,7 +667,7 @@ namespace ServiceCentre
                 }
             }
             frm.end();
-            frm.ShowDialog();
+            frm.Show();
         }
     }
 }

@@ -343,7 +343,7 @@ namespace ServiceCentre
             }
 
             frm.end();
-            frm.ShowDialog();
+            frm.Show();
         }
 
 

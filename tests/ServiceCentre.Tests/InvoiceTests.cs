@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
@@ -86,7 +87,7 @@ namespace ServiceCentre.Tests
         }
 
         [Fact]
-        public void SparesInvoiceSavedThroughTheScreen_GetsANumberSellsItsSerialsPrintsAndIsFoundAgain()
+        public void SparesInvoiceSavedThroughTheScreen_GetsANumberSellsItsSerialsPrintsWithItsChallanAndIsFoundAgain()
         {
             NewDatabaseWithPump();
             using (DataLayer dl = TestDb.NewDataLayer())
@@ -97,8 +98,11 @@ namespace ServiceCentre.Tests
                     dl.Execute("INSERT INTO MaterialTrack (MatCode,MatSerial,TrackType,Issue,Receipt,InvoiceId,Updated) VALUES ('PUMP','" + serial + "',1,0,1,3,'2024-01-05 10:00:00')");
             }
 
-            using (frmInvoiceSparesNew f = new frmInvoiceSparesNew())
+            // A child of the main window, as the Screens menu opens it.
+            using (Form main = new Form { IsMdiContainer = true })
+            using (frmInvoiceSparesNew f = new frmInvoiceSparesNew { MdiParent = main })
             {
+                main.Show();
                 f.Show();
                 Application.DoEvents();
                 SaveOneLine(f, "Ravi Stores", "Pump", "2", "50", "P-1|P-2", "2");
@@ -119,6 +123,12 @@ namespace ServiceCentre.Tests
                 Assert.Equal("00001", CF.stringOf(ds.Tables["P_Invoices_Header"].Rows[0]["InvoiceNumber"]));
                 Assert.Equal(1, ds.Tables["P_InvoicesDetail"].Rows.Count);
                 Assert.Equal("'Goods once sold'", rpt.DataDefinition.FormulaFields["InvoicesNotes"].Text);
+
+                Field<ToolStripButton>(f, "btnPrintDC").PerformClick();
+                frmRepoViewer challan = Application.OpenForms.OfType<frmRepoViewer>().Single();
+                challan.Close();
+                Assert.Contains("Ravi Stores", challan.sHtml);
+                Assert.Contains("Pump", challan.sHtml);
             }
             using (frmInvoiceSparesNew f = new frmInvoiceSparesNew())
             {

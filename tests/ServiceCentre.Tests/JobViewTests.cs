@@ -135,13 +135,12 @@ namespace ServiceCentre.Tests
         }
 
         [Fact]
-        public void JobRegisterOpenedOnAJob_ShowsItsCustomerAndJobCode()
+        public void JobRegisterOpenedOnAJobOfAMachineUnderContract_ShowsItsCustomerJobCodeAndTheContractJobType()
         {
             TestDb.UseNewDatabase();
             Masters();
-            Run("INSERT INTO Customer (CustCode,CustomerName,Address,Mobile1) VALUES (41,'Asha Traders','Main Road','98400')",
-                "INSERT INTO Machines (MachineId,CustomerId,MachineType,BrandName,InstallationDate) VALUES (12,41,1,'Lumo','2023-05-02')",
-                "INSERT INTO JobRegister (JobId,CustomerId,MachineId,JobType,Priority,JobDate,JobStatus) VALUES (300,41,12,1,1,'2024-03-09',1)");
+            Contract(50, 41, 12, "Asha Traders");
+            Run("INSERT INTO JobRegister (JobId,CustomerId,MachineId,JobType,Priority,JobDate,JobStatus) VALUES (300,41,12,1,1,'2024-03-09',1)");
             using (frmJobRegister2 f = new frmJobRegister2(0, 300))
             {
                 f.Show();
@@ -149,6 +148,8 @@ namespace ServiceCentre.Tests
                 Assert.Equal("Asha Traders", Field<TextBox>(f, "txtName").Text);
                 Assert.Equal("98400", Field<TextBox>(f, "txtMobile1").Text);
                 Assert.Equal("300", Field<TextBox>(f, "txtJobCode").Text);
+                Assert.Equal("Contract", Field<ComboBox>(f, "lstJobType").Text);
+                Assert.False(Field<ComboBox>(f, "lstJobType").Enabled);
             }
         }
 
