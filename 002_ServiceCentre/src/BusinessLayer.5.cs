@@ -318,13 +318,13 @@ namespace ServiceCentre
             }
             return drMat;
         }
-        /// <summary>Materials (not products) as Code (MatId) and Description.</summary>
+        /// <summary>Materials (not products) as Code (MatCode) and Description.</summary>
         public bool getMateriallist(ref DataSet ds)
         {
             ds = new DataSet();
             using (DataLayer myDb = new DataLayer(DBConnStr))
             {
-                return myDb.fillDS("Select MatId as Code,Description FROM Materials (nolock) WHERE isProduct=0 Order by Description", ref ds);
+                return myDb.fillDS("Select MatCode as Code,Description FROM Materials (nolock) WHERE isProduct=0 Order by Description", ref ds);
             }
         }
 

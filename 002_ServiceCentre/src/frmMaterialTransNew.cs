@@ -1975,8 +1975,8 @@ namespace ServiceCentre
                     foreach (DataRow Dr in MdecDs.Tables[0].Rows)
                     {
                         lstMaterial.Items.Add(
-                                new ListBoxBigId(CF.stringOf(Dr["Description"]),
-                                                        CF.longOf(Dr["Code"])));
+                                new ListBoxValStr(CF.stringOf(Dr["Description"]),
+                                                        CF.stringOf(Dr["Code"])));
                     }
                 }
             }

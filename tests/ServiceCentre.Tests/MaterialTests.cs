@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ServiceCentre;
@@ -14,16 +15,15 @@ namespace ServiceCentre.Tests
 
 
         [Fact]
-        public void PurchaseSavedThroughTheScreen_RaisesStock()
+        public void MaterialAddedThroughTheMaterialsButton_IsBoughtInTheSameWindowAndRaisesStock()
         {
             TestDb.UseNewDatabase();
             Dictionary<int, string> allowed = AppValues.AllowedFunctions;
-            AppValues.AllowedFunctions = new Dictionary<int, string> { { 1, "ADDPURCHASE" } };
+            AppValues.AllowedFunctions = new Dictionary<int, string> { { 1, "ADDPURCHASE" }, { 2, "EDITMATERIAL" }, { 3, "ADDMATERIAL" } };
             try
             {
                 using (BusinessLayer bl = new BusinessLayer())
                 {
-                    Assert.Equal(RESULTS.NOERRORS, bl.UpdateMaterial(0, "BOLT", "Bolt", "", 10m, "0", DateTime.Now, false));
                     DataTable sup = new DataTable("Suppliers");
                     sup.Columns.Add("SupplierId", typeof(long));
                     sup.Columns.Add("SupplierName", typeof(string));
@@ -37,7 +37,34 @@ namespace ServiceCentre.Tests
                     Field<ToolStripButton>(f, "Add").PerformClick();
                     Field<ComboBox>(f, "lstTransParty").SelectedIndex = 0;
                     Field<TextBox>(f, "txtBillNum").Text = "B-17";
-                    Field<ComboBox>(f, "lstMaterial").SelectedIndex = 0;
+                    // The Materials dialog: Edit, Add (code BOLT), its name and rate, Save.
+                    Timer add = new Timer { Interval = 100 };
+                    add.Tick += (s, e) =>
+                    {
+                        frmGeneralInput code = Application.OpenForms.OfType<frmGeneralInput>().FirstOrDefault();
+                        frmMatAndService m = Application.OpenForms.OfType<frmMatAndService>().FirstOrDefault();
+                        if (code != null)
+                        {
+                            code.textBox1.Text = "BOLT";
+                            Field<Button>(code, "btnOk").PerformClick();
+                        }
+                        else if (m != null && Field<DataGridView>(m, "dgView").Rows.Count == 0)
+                        {
+                            Field<ToolStripButton>(m, "Edit").PerformClick();
+                            m.BeginInvoke((Action)Field<ToolStripButton>(m, "Add").PerformClick);
+                        }
+                        else if (m != null && CF.stringOf(Field<DataGridView>(m, "dgView")["Description", 0].Value) == "")
+                        {
+                            Field<DataGridView>(m, "dgView")["Description", 0].Value = "Bolt";
+                            Field<DataGridView>(m, "dgView")["Rate", 0].Value = "10";
+                            add.Stop();
+                            AnswerYes();
+                            m.BeginInvoke((Action)Field<ToolStripButton>(m, "Save").PerformClick);
+                        }
+                    };
+                    add.Start();
+                    Field<Button>(f, "btnMaterials").PerformClick();
+                    Select(Field<ComboBox>(f, "lstMaterial"), "Bolt");
                     Field<TextBox>(f, "txtQty").Text = "4";
                     Field<TextBox>(f, "txtRate").Text = "25";
                     Field<Button>(f, "btnUpdateRow").PerformClick();
