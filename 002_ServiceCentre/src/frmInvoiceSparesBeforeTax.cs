@@ -629,6 +629,7 @@ namespace ServiceCentre
                     }
 
                     txtGrossAmt.Text = CF.CurrencyString(drInvoice["Amount"]);
+                    dtpSaleDate.Value = CF.dateTimeOf(drInvoice["InvoiceDate"]);
                     txtDisc.Text = CF.CurrencyString(drInvoice["Discount"]);
                     txtOther.Text = CF.CurrencyString(drInvoice["Others"]);
                     if (txtTax.Visible)

@@ -700,7 +700,7 @@ namespace ServiceCentre
 			txtJobCode.Text = "";
 			if (lstState.Items.Count > 0)
 			{
-				lstState.SelectedIndex = 1;
+				lstState.SelectedIndex = 0;
 			}
 			lstJobType.SelectedIndex = 0;
 			lstPriority.SelectedIndex = 0;

@@ -190,15 +190,14 @@ namespace ServiceCentre
                     fl.Add("Tonne", CF.stringOf(r["Tonne"]));
                     
                     fl.Add("ModelName", CF.stringOf(r["ModelName"]));
-                    fl.Add("SerialNo", CF.stringOf(r["SerialNo"]));
+                    fl.Add("SerialNum", CF.stringOf(r["SerialNo"]));
                     fl.Add("ODUmodel", CF.stringOf(r["ODUmodel"]));
                     fl.Add("Outdoorserial", CF.stringOf(r["Outdoorserial"]));
                     fl.Add("IDUmodel", CF.stringOf(r["IDUmodel"]));
                     fl.Add("Indoorserial", CF.stringOf(r["Indoorserial"]));
                     if (r["InstallationDate"] != "")
                     {
-                        CF.dateTimeOf(r["InstallationDate"]);
-                        Updated=System.DateTime.Now;
+                        Updated = CF.dateTimeOf(r["InstallationDate"]);
                         string date = Updated.ToString("yyyy-MM-dd");
 
                         fl.Add("InstallationDate", date);

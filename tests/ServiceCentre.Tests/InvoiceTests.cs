@@ -195,7 +195,7 @@ namespace ServiceCentre.Tests
         }
 
         [Fact]
-        public void SparesInvoiceBeforeTaxSavedThroughTheScreen_TotalsItsLinesAndTracksItsSerials()
+        public void SparesInvoiceBeforeTaxSavedThroughTheScreen_TotalsItsLinesTracksItsSerialsAndIsFoundWithItsDate()
         {
             TestDb.UseNewDatabase();
             using (BusinessLayer bl = new BusinessLayer())
@@ -221,6 +221,7 @@ namespace ServiceCentre.Tests
                     AddLine(f, "Air filter", "2", "F-1|F-2", "2", "lstTax", "18.00", "txtAmount", "590");
                     AddLine(f, "Fan belt", "3", "", "", "lstTax", "5.00", "txtAmount", "378");
                     Field<TextBox>(f, "txtDisc").Text = "5";
+                    Field<DateTimePicker>(f, "dtpSaleDate").Value = new DateTime(2024, 3, 5);
                     Assert.Equal("108.00", Field<TextBox>(f, "txtTax").Text);
                     Assert.Equal("963.00", Field<TextBox>(f, "txtNetAmount").Text);
                 });
@@ -235,6 +236,15 @@ namespace ServiceCentre.Tests
                     Assert.Equal("F-1", CF.stringOf(bl.fillDataRow("SELECT MatSerial FROM MaterialTrack WHERE MatCode='FILTER' AND TransId="
                         + CF.longOf(inv["InvoiceId"]) + " ORDER BY MatSerial")["MatSerial"]));
                 }
+            }
+            using (frmInvoiceSparesBeforeTax f = new frmInvoiceSparesBeforeTax())
+            {
+                f.Show();
+                Application.DoEvents();
+                PickFirstFound();
+                Field<ToolStripButton>(f, "btnFindInvoice").PerformClick();
+                Assert.Equal("00001", Field<TextBox>(f, "txtInvoiceId").Text);
+                Assert.Equal(new DateTime(2024, 3, 5), Field<DateTimePicker>(f, "dtpSaleDate").Value.Date);
             }
         }
 

@@ -207,7 +207,7 @@ namespace ServiceCentre.Tests
         }
 
         [Fact]
-        public void MachinesUploadedFromTheSheet_AddMachineAndItsNewMasters()
+        public void MachinesUploadedFromTheSheet_AddMachineWithItsSerialAndDateAndItsNewMasters()
         {
             TestDb.UseNewDatabase();
             Masters();
@@ -228,10 +228,12 @@ namespace ServiceCentre.Tests
                 Assert.NotNull(type);
                 Assert.NotNull(bl.fillDataRow("SELECT * FROM BrandNames WHERE Description='Coolex'"));
                 Assert.NotNull(bl.fillDataRow("SELECT * FROM G_Models WHERE Description='CX15'"));
-                DataRow mac = bl.fillDataRow("SELECT MachineType,BrandName FROM Machines WHERE CustomerId=41");
+                DataRow mac = bl.fillDataRow("SELECT MachineType,BrandName,SerialNum,InstallationDate FROM Machines WHERE CustomerId=41");
                 Assert.NotNull(mac);
                 Assert.Equal(CF.intOf(type["MacTypeId"]), CF.intOf(mac["MachineType"]));
                 Assert.Equal("Coolex", CF.stringOf(mac["BrandName"]));
+                Assert.Equal("SN7", CF.stringOf(mac["SerialNum"]));
+                Assert.Equal(new DateTime(2024, 1, 5), CF.dateTimeOf(mac["InstallationDate"]));
             }
         }
 
