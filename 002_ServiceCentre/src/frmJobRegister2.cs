@@ -700,7 +700,8 @@ namespace ServiceCentre
 			txtJobCode.Text = "";
 			if (lstState.Items.Count > 0)
 			{
-				lstState.SelectedIndex = 0;
+				// The first state; the list that the State button reloads starts with a blank.
+				lstState.SelectedIndex = lstState.Items.Count > 1 && lstState.Items[0].ToString() == "" ? 1 : 0;
 			}
 			lstJobType.SelectedIndex = 0;
 			lstPriority.SelectedIndex = 0;

@@ -421,7 +421,7 @@ sealed class TdsSession : IDisposable
         var nn = vals.Where(v => v != null).ToList();
         var c = new Col();
         string t = (decl ?? "").Trim().ToLowerInvariant();
-        string b = t.Contains('(') ? t.Substring(0, t.IndexOf('(')).Trim() : t;
+        string b = System.Text.RegularExpressions.Regex.Match(t, @"^\w*").Value;
         switch (b)
         {
             case "int": case "integer": c.Kind = "int"; c.Len = 4; break;

@@ -158,6 +158,33 @@ namespace ServiceCentre.Tests
             }
         }
 
+        /// <summary>Total is Amount + Amount*Tax/100 on decimal columns: 555 at 18% gives 654.90, as SQL Server gives it.
+        /// The screen's switch runs the report by its name, which neither its list nor the starting functions hold.</summary>
+        [Fact]
+        public void MachineSalesReport_TotalKeepsTheFractionOfItsTax()
+        {
+            Dictionary<int, string> allowed = AppValues.AllowedFunctions;
+            try
+            {
+                using (frmReportDatewise f = OpenScreen<frmReportDatewise>())
+                {
+                    using (DataLayer dl = TestDb.NewDataLayer())
+                    {
+                        dl.Execute("INSERT INTO GroupingMachines (Id,Brand,Model,Type) VALUES (3,'Cool','AC-15','Split')");
+                        dl.Execute("INSERT INTO Invoice (InvoiceId,InvoiceType,InvoiceNumber,InvoiceDate,CustomerId,Amount,NetAmount) VALUES (73,3,'M-1','2024-03-12',41,555,654.9)");
+                        dl.Execute("INSERT INTO InvoiceDetail (InvoiceId,ModelNo,Qty,Rate,Amount,Tax) VALUES (73,'AC-15',1,555,555,18)");
+                    }
+                    Field<ListBox>(f, "lstReports").Items.Add("Inventory Sales In Machines");
+                    AppValues.AllowedFunctions[999] = "INVENTORY SALES IN MACHINES";
+                    Assert.Contains("654.90", Generate(f, "Inventory Sales In Machines"));
+                }
+            }
+            finally
+            {
+                AppValues.AllowedFunctions = allowed;
+            }
+        }
+
         /// <summary>The custom reports are listed as "CD_..." and run under the names "CD ...".</summary>
         [Fact]
         public void CustomReportsOfTheSecondScreen_RunUnderTheirListedNames()
