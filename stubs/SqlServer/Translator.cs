@@ -659,7 +659,7 @@ static class Translator
             // decimal, numeric and money keep their fraction in arithmetic, as in SQL Server: under SQLite's
             // NUMERIC affinity 2782.00 is stored as the integer 2782 and 2782*7/100 divides whole. A second
             // word gives them REAL affinity ("decimal real(18,2)"); Tds reads the first.
-            if (Regex.IsMatch(typeText, @"^(decimal|numeric|money|smallmoney)\b", RegexOptions.IgnoreCase)) typeText = Regex.Replace(typeText, @"^\w+", "$0 real");
+            typeText = Regex.Replace(typeText, @"^(decimal|numeric|money|smallmoney)\b", "$1 real", RegexOptions.IgnoreCase);
             if (typeText.Length > 0) o.Add(W(typeText));
             if (Funcs.IsCharType(typeText)) { o.Add(W("COLLATE")); o.Add(W("NOCASE")); }
             bool identity = false;
