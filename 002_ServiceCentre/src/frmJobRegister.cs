@@ -7,8 +7,8 @@ namespace ServiceCentre
     /// The job register opened on a given job, or on a customer and machine: frmJobView opens it
     /// on a job and frmContractView on a contract's customer and machine (they named it
     /// frmJobRegister). The ids are set before the form loads, so its load step checks the
-    /// machine's contract and shows the job code; the customer and the machine are then shown as
-    /// a customer search shows them.
+    /// machine's contract and shows the job code; the customer is then shown as a customer search
+    /// shows it, and the machine, with its contract, as a click on its row shows it.
     /// </summary>
     public partial class frmJobRegister2
     {
@@ -65,7 +65,7 @@ namespace ServiceCentre
             {
                 MachineId = machineId;
                 mId = machineId;
-                fillMacDetails();
+                fillMacRelatedData();
             }
             ckb();
             checkbtn();

@@ -135,7 +135,7 @@ namespace ServiceCentre.Tests
         }
 
         [Fact]
-        public void JobRegisterOpenedOnAJobOfAMachineUnderContract_ShowsItsCustomerJobCodeAndTheContractJobType()
+        public void JobRegisterOpenedOnAJobOfAMachineUnderContract_ShowsItsCustomerJobCodeTheContractJobTypeAndTheContract()
         {
             TestDb.UseNewDatabase();
             Masters();
@@ -150,6 +150,8 @@ namespace ServiceCentre.Tests
                 Assert.Equal("300", Field<TextBox>(f, "txtJobCode").Text);
                 Assert.Equal("Contract", Field<ComboBox>(f, "lstJobType").Text);
                 Assert.False(Field<ComboBox>(f, "lstJobType").Enabled);
+                Assert.Equal("AMC", Field<ComboBox>(f, "cmbConType").Text);
+                Assert.Equal("Gold", Field<ComboBox>(f, "cmbConScheme").Text);
             }
         }
 
