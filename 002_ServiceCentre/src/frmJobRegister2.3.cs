@@ -69,7 +69,7 @@ namespace ServiceCentre
 							Updated = CF.dateTimeOf(row["Updated"]);
 							txtAmount.Text = CF.CurrencyString(row["Amount"]);
 							txtNetAmount.Text = CF.CurrencyString(row["NetAmount"]);
-							lstTax.Text = CF.stringOf(row["TaxName"]);
+							lstTax.Text = CF.stringOf(row["Tax"]);
 							
 							dateContract.Focus();
 						    

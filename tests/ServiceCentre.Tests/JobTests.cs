@@ -45,6 +45,18 @@ namespace ServiceCentre.Tests
                 bl.initMasters();
         }
 
+        /// <summary>Shows the job register, presses New and enters a customer of Market Road with a Lumo machine.</summary>
+        static void NewCustomerAndMachine(frmJobRegister2 f)
+        {
+            f.Show();
+            Application.DoEvents();
+            Field<ToolStripButton>(f, "AddJob").PerformClick();
+            Field<TextBox>(f, "txtName").Text = "Asha Traders";
+            Field<ComboBox>(f, "lstArea").Text = "Market Road";
+            Field<ComboBox>(f, "lstMacType").SelectedIndex = 0;
+            Field<ComboBox>(f, "lstBrandName").Text = "Lumo";
+        }
+
         [Fact]
         public void JobRegisteredThroughTheScreen_SavesCustomerMachineAndJob()
         {
@@ -52,13 +64,7 @@ namespace ServiceCentre.Tests
             Masters();
             using (frmJobRegister2 f = new frmJobRegister2())
             {
-                f.Show();
-                Application.DoEvents();
-                Field<ToolStripButton>(f, "AddJob").PerformClick();
-                Field<TextBox>(f, "txtName").Text = "Asha Traders";
-                Field<ComboBox>(f, "lstArea").Text = "Market Road";
-                Field<ComboBox>(f, "lstMacType").SelectedIndex = 0;
-                Field<ComboBox>(f, "lstBrandName").Text = "Lumo";
+                NewCustomerAndMachine(f);
                 Field<CheckBox>(f, "Chkbtn_addjob").Checked = true;
                 Field<ComboBox>(f, "lstJobType").SelectedIndex = 0;
                 Field<TextBox>(f, "txtDetail").Text = "No display";
@@ -75,6 +81,50 @@ namespace ServiceCentre.Tests
                 Assert.Equal("Asha Traders", CF.stringOf(job["CustomerName"]));
                 Assert.Equal(3, CF.intOf(job["AreaCode"]));
                 Assert.Equal(1, CF.intOf(job["MachineType"]));
+            }
+        }
+
+        [Fact]
+        public void JobSavedOnAMachineWhoseContractHasTax_KeepsTheContractsTaxAndItsInvoice()
+        {
+            TestDb.UseNewDatabase();
+            using (DataLayer dl = TestDb.NewDataLayer())
+            {
+                dl.Execute("INSERT INTO G_ContractType (ConTypeId,ConType) VALUES (1,'AMC')");
+                dl.Execute("INSERT INTO G_ContractScheme (ConSchemeId,ConScheme) VALUES (1,'Gold')");
+                dl.Execute("INSERT INTO MasterTax (Rate,TaxCode) VALUES (18,'GST')");
+            }
+            Masters();
+            using (frmJobRegister2 f = new frmJobRegister2())
+            {
+                NewCustomerAndMachine(f);
+                Field<CheckBox>(f, "ckbShowContractDts").Checked = true;
+                Field<ComboBox>(f, "cmbConType").Text = "AMC";
+                Field<ComboBox>(f, "cmbConScheme").Text = "Gold";
+                Field<TextBox>(f, "txtServiceCount").Text = "4";
+                Field<TextBox>(f, "txtServiceInMonths").Text = "3";
+                Field<TextBox>(f, "txtAmount").Text = "500";
+                Field<ComboBox>(f, "lstTax").SelectedIndex = 0;
+                Answer();
+                Field<ToolStripButton>(f, "SaveJob").PerformClick();
+            }
+            using (BusinessLayer bl = new BusinessLayer())
+            {
+                DataRow machine = bl.fillDataRow("SELECT CustomerId,MachineId FROM Machines");
+                using (frmJobRegister2 f = new frmJobRegister2(CF.longOf(machine["CustomerId"]), 0, CF.longOf(machine["MachineId"])))
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Assert.Equal(0, Field<ComboBox>(f, "lstTax").SelectedIndex);
+                    Field<CheckBox>(f, "Chkbtn_addjob").Checked = true;
+                    Field<TextBox>(f, "txtDetail").Text = "Not cooling";
+                    Answer();
+                    Field<ToolStripButton>(f, "SaveJob").PerformClick();
+                }
+                Assert.Equal(1, CF.intOf(bl.fillDataRow("SELECT COUNT(*) FROM JobRegister WHERE ContractId>0")[0]));
+                DataRow invoice = bl.fillDataRow("SELECT Tax,NetAmount FROM Invoice WHERE ContractId>0");
+                Assert.Equal(18, CF.CurrencyValue(invoice["Tax"]));
+                Assert.Equal(590, CF.CurrencyValue(invoice["NetAmount"]));
             }
         }
 
