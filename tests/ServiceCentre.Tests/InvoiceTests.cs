@@ -132,10 +132,7 @@ namespace ServiceCentre.Tests
             }
             using (frmInvoiceSparesNew f = new frmInvoiceSparesNew())
             {
-                f.Show();
-                Application.DoEvents();
-                PickFirstFound();
-                Field<ToolStripButton>(f, "btnFindInvoice").PerformClick();
+                FindFirst(f, "btnFindInvoice");
                 Assert.Equal("00001", Field<TextBox>(f, "txtInvoiceId").Text);
                 DataGridView dg = Field<DataGridView>(f, "dgItems");
                 Assert.Equal("Pump", CF.stringOf(dg["Product", 1].Value));
@@ -239,10 +236,7 @@ namespace ServiceCentre.Tests
             }
             using (frmInvoiceSparesBeforeTax f = new frmInvoiceSparesBeforeTax())
             {
-                f.Show();
-                Application.DoEvents();
-                PickFirstFound();
-                Field<ToolStripButton>(f, "btnFindInvoice").PerformClick();
+                FindFirst(f, "btnFindInvoice");
                 Assert.Equal("00001", Field<TextBox>(f, "txtInvoiceId").Text);
                 Assert.Equal(new DateTime(2024, 3, 5), Field<DateTimePicker>(f, "dtpSaleDate").Value.Date);
             }
@@ -301,10 +295,7 @@ namespace ServiceCentre.Tests
             }
             using (frmInvoiceRental f = new frmInvoiceRental())
             {
-                f.Show();
-                Application.DoEvents();
-                PickFirstFound();
-                Field<ToolStripButton>(f, "btnFindInvoiceRental").PerformClick();
+                FindFirst(f, "btnFindInvoiceRental");
                 DataGridView dg = Field<DataGridView>(f, "dgItems");
                 Assert.Equal("AC-15", CF.stringOf(dg["ModelNo", 0].Value));
                 Assert.Equal("2.00", CF.stringOf(dg["Qty", 0].Value));

@@ -126,10 +126,7 @@ namespace ServiceCentre.Tests
                 SaveOneLine(f, "txtProduct", "Pump", "txtDescription", "1 HP mono-block", "txtPayment", "30 days", "txtWarranty", "1 year", "txtOrder", "By phone");
             using (frmQuotationNew f = new frmQuotationNew())
             {
-                f.Show();
-                Application.DoEvents();
-                PickFirstFound();
-                Field<ToolStripButton>(f, "findInvoice").PerformClick();
+                FindFirst(f, "findInvoice");
                 Assert.Equal("00001", Field<TextBox>(f, "txtQuotationId").Text);
                 Assert.Equal("30 days", Field<TextBox>(f, "txtPayment").Text);
                 Assert.Equal("1 year", Field<TextBox>(f, "txtWarranty").Text);

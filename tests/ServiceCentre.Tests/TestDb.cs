@@ -102,9 +102,11 @@ namespace ServiceCentre.Tests
             return (ReportDocument)viewer.crystalReportViewer.ReportSource;
         }
 
-        /// <summary>Picks the first row of the next mtDynamicBrowser (a screen's Find) and presses OK.</summary>
-        public static void PickFirstFound()
+        /// <summary>Shows the screen, presses its Find button and picks the first row of the mtDynamicBrowser it opens.</summary>
+        public static void FindFirst(Form f, string findButton)
         {
+            f.Show();
+            Application.DoEvents();
             Timer pick = new Timer { Interval = 200 };
             pick.Tick += (s, e) =>
             {
@@ -112,6 +114,7 @@ namespace ServiceCentre.Tests
                     if (o is mtDynamicBrowser) { pick.Stop(); ((Button)o.Controls["btnOk"]).PerformClick(); return; }
             };
             pick.Start();
+            Field<ToolStripButton>(f, findButton).PerformClick();
         }
 
         /// <summary>A DataLayer on the connection string that BusinessLayer builds from Config.xml.</summary>
