@@ -509,7 +509,7 @@ CREATE TABLE InvoiceDetail (
     Description nvarchar(MAX),
     HSNCode nvarchar(255),
     IGSTTax decimal(18,2),
-    InvoiceType int,
+    InvoiceType int DEFAULT 0,
     ItemCode nvarchar(255),
     Make nvarchar(255),
     ModelNo nvarchar(255),

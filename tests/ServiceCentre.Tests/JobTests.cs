@@ -125,6 +125,7 @@ namespace ServiceCentre.Tests
                 DataRow invoice = bl.fillDataRow("SELECT Tax,NetAmount FROM Invoice WHERE ContractId>0");
                 Assert.Equal(18, CF.CurrencyValue(invoice["Tax"]));
                 Assert.Equal(590, CF.CurrencyValue(invoice["NetAmount"]));
+                Assert.Equal(1, CF.intOf(bl.fillDataRow("SELECT COUNT(*) FROM InvoiceDetail")[0]));
             }
         }
 
