@@ -944,8 +944,8 @@ namespace ServiceCentre
 			using(BusinessLayer bl = new BusinessLayer())
 			{
 				cmbConScheme.Items.Clear();
-				bl.fillComboBox(
-					"Select ConScheme from G_ContractScheme order by 1", cmbConScheme);
+				bl.initMasters();
+				ContractScheme.fillListBox(ref cmbConScheme);
 			}
 			#endregion Scheme 
 		}
