@@ -57,7 +57,12 @@ namespace ServiceCentre.Tests
         {
             NewDatabaseWithCustomer();
             using (frmQuotation f = new frmQuotation())
-                AssertSaved(SaveOneLine(f, "txtDescription", "Pump service"), "Description", "Pump service");
+            {
+                string id = SaveOneLine(f, "txtDescription", "Pump service", "txtValidity", "30 days");
+                AssertSaved(id, "Description", "Pump service");
+                using (BusinessLayer bl = new BusinessLayer())
+                    Assert.Equal("30 days", CF.stringOf(bl.getQuotation(id)["Validity"]));
+            }
         }
 
         [Fact]
