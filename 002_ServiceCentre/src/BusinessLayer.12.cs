@@ -252,7 +252,7 @@ namespace ServiceCentre
                 if (pInvoiceId > 0)
                 {
                     lsSql = "UPDATE Invoice SET  Updated=getdate(),InvoiceDate = '" +
-                     pInvDate.ToShortDateString() + "',Amount=" +
+                     CF.sqlDateOf(pInvDate) + "',Amount=" +
                      pAmount.ToString() + ",Discount=" + pDiscount.ToString() + ",Tax=" + pTax.ToString() + ",Others=" + pOthers.ToString() + ",NetAmount=" + pNetAmount.ToString() +
                      ",Ref1='" + CF.sqlStringOf(pRef) + "',UpdateBy=" + AppValues.LoginId.ToString() + ",Ref2=" + BillCompanyId.ToString() +
                      ",DeliveryAddress='" + CF.sqlStringOf(pDeliveryAddress) + "',ServicesInvoiceId='" + CF.longOf(ServiceInvoice) +
@@ -329,7 +329,7 @@ namespace ServiceCentre
                 if (pInvoiceId > 0)
                 {
                     lsSql = "UPDATE Invoice SET  Updated=getdate(),InvoiceDate = '" +
-                     pInvDate.ToShortDateString() + "',Amount=" +
+                     CF.sqlDateOf(pInvDate) + "',Amount=" +
                      pAmount.ToString() + ",Discount=" + pDiscount.ToString() + ",Others=" + pOthers.ToString() + ",NetAmount=" + pNetAmount.ToString() +
                      ",Ref1='" + CF.sqlStringOf(pRef) + "',UpdateBy=" + AppValues.LoginId.ToString() + ",Ref2=" + BillCompanyId.ToString() +
                      ",DeliveryAddress='" + CF.sqlStringOf(pDeliveryAddress) + "',ServicesInvoiceId='" + CF.longOf(ServiceInvoice) +
