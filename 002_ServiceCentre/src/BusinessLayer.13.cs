@@ -201,10 +201,8 @@ namespace ServiceCentre
                     result = RESULTS.CHANGEDBYOTHERUSER;
                 }
 
-                // This test also holds for zero rows, so the no-match case goes on to commit and
-                // report NOERRORS. That overwrites the CHANGEDBYOTHERUSER just set, and the caller
-                // only ever sees INSERTORUPDATEERROR or NOERRORS.
-                if (numRows >= 0)
+                // Only a positive row count commits and reports NOERRORS with the id used.
+                if (numRows > 0)
                 {
                     DataLayerObject.commitTran();
                     ResultData.Add("Id", Id);
@@ -234,6 +232,7 @@ namespace ServiceCentre
                 {
                     showMessageExclamation("Unable to generate DC Number..Configure Number Generation Settings.");
                     ldl.rollbackTran();
+                    ldl.Dispose();
                     return false;
                 }
             }
@@ -390,8 +389,8 @@ namespace ServiceCentre
             {
                 ldl.rollbackTran();
             }
-            // Clearing the reference does not dispose the DataLayer. Unlike the using block above,
-            // its connection is left to the garbage collector.
+            // The DataLayer is disposed before the reference is cleared.
+            ldl.Dispose();
             ldl = null;
             return lbSuccess;
         }
@@ -411,6 +410,7 @@ namespace ServiceCentre
                 {
                     showMessageExclamation("Unable to generate DC Number..Configure Number Generation Settings.");
                     ldl.rollbackTran();
+                    ldl.Dispose();
                     return false;
                 }
 
@@ -527,6 +527,7 @@ namespace ServiceCentre
             {
                 ldl.rollbackTran();
             }
+            ldl.Dispose();
             ldl = null;
             return lbSuccess;
         }
@@ -546,6 +547,7 @@ namespace ServiceCentre
                 {
                     showMessageExclamation("Unable to generate DC Number..Configure Number Generation Settings.");
                     ldl.rollbackTran();
+                    ldl.Dispose();
                     return false;
                 }
 
@@ -669,6 +671,7 @@ namespace ServiceCentre
             {
                 ldl.rollbackTran();
             }
+            ldl.Dispose();
             ldl = null;
             return lbSuccess;
         }
