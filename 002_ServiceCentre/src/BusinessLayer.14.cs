@@ -22,8 +22,8 @@ namespace ServiceCentre
             {
                 //09-10-2011 pOthers added
                 SqlStr = "UPDATE Invoice SET  Updated=getdate(),InvoiceDate = '" + CF.sqlDateOf(pInvDate) + "',DCDate = '" + CF.sqlDateOf(DCDate) + "',Amount=" + pAmount.ToString() + ",Discount=" + pDiscount.ToString() + ",TaxableAmount=" + pTaxableAmount.ToString() + ",CGSTTaxAmount=" +
-                    pCGSTTax.ToString() + ",SGSTTaxAmount=" + pSGSTTax.ToString() + ",IGSTTaxAmount=" + pIGSTTax.ToString() + ",Others=" + pOthers.ToString() + ",NetAmount=" + pNetAmount.ToString() + ",servicedate=" + CF.sqlDateOf(pServiceDate) + ",serviceno='" + CF.sqlStringOf(pService.ToString())
-                    + "',podate = '" + CF.sqlDateOf(pPOdate) + "',despatchno='" + CF.sqlStringOf(pdespatchno.ToString()) + "',despatchdate=" + CF.sqlDateOf(pDespatchdate) + ",despdetail='" + CF.sqlStringOf(pdespatch.ToString()) + "',deliveryterms='" + CF.sqlStringOf(pdeliveryterms.ToString())
+                    pCGSTTax.ToString() + ",SGSTTaxAmount=" + pSGSTTax.ToString() + ",IGSTTaxAmount=" + pIGSTTax.ToString() + ",Others=" + pOthers.ToString() + ",NetAmount=" + pNetAmount.ToString() + ",servicedate='" + CF.sqlDateOf(pServiceDate) + "',serviceno='" + CF.sqlStringOf(pService.ToString())
+                    + "',podate = '" + CF.sqlDateOf(pPOdate) + "',despatchno='" + CF.sqlStringOf(pdespatchno.ToString()) + "',despatchdate='" + CF.sqlDateOf(pDespatchdate) + "',despdetail='" + CF.sqlStringOf(pdespatch.ToString()) + "',deliveryterms='" + CF.sqlStringOf(pdeliveryterms.ToString())
                     + "',TermsOfPayment='" + CF.sqlStringOf(CF.stringOf(pTermOfPmt)) + "',destination='" + CF.sqlStringOf(pDestination.ToString()) + "',Ref1='" + CF.sqlStringOf(CF.stringOf(pRef)) + "',UpdateBy=" + AppValues.LoginId.ToString()
                     +",Ref2=" + BillCompanyId.ToString() + ",DeliveryAddress='" + CF.sqlStringOf(pDeliveryAddress) + "',DCNumber='" + CF.sqlStringOf(CF.stringOf(pDCNumber)) + "',Empcode='" + pEmpcode + "' WHERE InvoiceId=" + pInvoiceId.ToString() + " AND InvoiceType=" + InvoiceType.ToString();
             }
@@ -35,11 +35,11 @@ namespace ServiceCentre
                 SqlStr = "INSERT INTO Invoice" +
                     //08-10-2011 (Ref2,DeliveryAddress,despatchno,despdetail,deliveryterms) added
 
-" (InvoiceId,InvoiceType,InvoiceDate,DCDate,servicedate,podate,CustomerId,JobId,Amount,Discount,TaxableAmount,CGSTTaxAmount,SGSTTaxAmount,IGSTTaxAmount,Others,NetAmount,Updated,UpdateBy,BranchId,Ref1,ContractId,Ref2,DeliveryAddress,despatchno,despdetail,deliveryterms,DCNumber,InvoiceNumber,Empcode) " +
+" (InvoiceId,InvoiceType,InvoiceDate,DCDate,servicedate,podate,CustomerId,JobId,Amount,Discount,TaxableAmount,CGSTTaxAmount,SGSTTaxAmount,IGSTTaxAmount,Others,NetAmount,Updated,UpdateBy,BranchId,Ref1,ContractId,Ref2,DeliveryAddress,despatchno,despdetail,deliveryterms,DCNumber,InvoiceNumber,Empcode,serviceno,despatchdate,destination,TermsOfPayment) " +
 "VALUES(" + pInvoiceId.ToString() + "," + InvoiceType.ToString() + ",'" + CF.sqlDateOf(pInvDate) + "','" + CF.sqlDateOf(DCDate) + "','" + CF.sqlDateOf(pServiceDate) + "','" + CF.sqlDateOf(pPOdate) + "'," + pCustomerId.ToString() + "," + pJobId.ToString() + "," + pAmount.ToString() + "," + pDiscount.ToString() + "," + pTaxableAmount.ToString() + "," +
  pCGSTTax.ToString() + "," + pSGSTTax.ToString() + "," + pIGSTTax.ToString() + "," + pOthers.ToString() + "," + pNetAmount.ToString() + ",getdate(),"
 + AppValues.LoginId.ToString() + "," + AppValues.BranchID.ToString() + ",'" + CF.sqlStringOf(CF.stringOf(pRef)) + "'," + pContractId.ToString() + ","+BillCompanyId.ToString()+",'" +CF.sqlStringOf(pDeliveryAddress)+"','"+CF.sqlStringOf(pdespatchno)+"','"+CF.sqlStringOf(pdespatch)+"','"
-+CF.sqlStringOf(pdeliveryterms)+"','" + CF.sqlStringOf(CF.stringOf(pDCNumber)) + "','"+pInvoiceNumber+"','"+pEmpcode+"')";
++CF.sqlStringOf(pdeliveryterms)+"','" + CF.sqlStringOf(CF.stringOf(pDCNumber)) + "','"+pInvoiceNumber+"','"+pEmpcode+"','" + CF.sqlStringOf(CF.stringOf(pService)) + "','" + CF.sqlDateOf(pDespatchdate) + "','" + CF.sqlStringOf(CF.stringOf(pDestination)) + "','" + CF.sqlStringOf(CF.stringOf(pTermOfPmt)) + "')";
 
             }
             
@@ -127,12 +127,12 @@ namespace ServiceCentre
                 + ",PackingCharge=" + pPackingCharges.ToString()
                 + ",FreightCharges=" + pFreightCharges.ToString()
                 + ",Insurance=" + pInsurance.ToString()
-                + ",servicedate=" + CF.sqlDateOf(pServiceDate) + ",serviceno='" + CF.sqlStringOf(pService.ToString())
-                + "',podate=" + CF.sqlDateOf(pPOdate)
-                + ",despatchno='" + CF.sqlStringOf(pdespatchno.ToString())
+                + ",servicedate='" + CF.sqlDateOf(pServiceDate) + "',serviceno='" + CF.sqlStringOf(pService.ToString())
+                + "',podate='" + CF.sqlDateOf(pPOdate)
+                + "',despatchno='" + CF.sqlStringOf(pdespatchno.ToString())
                 + "',OtherRef='" + CF.sqlStringOf(pValidity.ToString())
-                + "',despatchdate=" + CF.sqlDateOf(pDespatchdate)
-                + ",despdetail='" + CF.sqlStringOf(pdespatch.ToString())
+                + "',despatchdate='" + CF.sqlDateOf(pDespatchdate)
+                + "',despdetail='" + CF.sqlStringOf(pdespatch.ToString())
                 + "',deliveryterms='" + CF.sqlStringOf(pdeliveryterms.ToString())
                 + "',TermsOfPayment='" + CF.sqlStringOf(pTermsofPayment.ToString())
                 + "',destination='" + CF.sqlStringOf(pDestination.ToString())
@@ -148,7 +148,7 @@ namespace ServiceCentre
                 pInvoiceId = CF.longOf(DBConn.getUniqueID("Invoice"));
                 pInvoiceNumber = DBConn.getDynamicNumber("SparesInvoice");
                 SqlStr = "INSERT INTO Invoice" +
-                    " (InvoiceId,InvoiceType,InvoiceDate,servicedate,podate,CustomerId,JobId,Amount,Discount,Tax,Others,NetAmount,PackingCharge,FreightCharges,Insurance,Updated,UpdateBy,BranchId,Ref1,ContractId,Ref2,DeliveryAddress,despatchno,OtherRef,despdetail,deliveryterms,TermsOfPayment,DCNumber,InvoiceNumber,Empcode) " +
+                    " (InvoiceId,InvoiceType,InvoiceDate,servicedate,podate,CustomerId,JobId,Amount,Discount,Tax,Others,NetAmount,PackingCharge,FreightCharges,Insurance,Updated,UpdateBy,BranchId,Ref1,ContractId,Ref2,DeliveryAddress,despatchno,OtherRef,despdetail,deliveryterms,TermsOfPayment,DCNumber,InvoiceNumber,Empcode,serviceno,despatchdate,destination) " +
                     "VALUES(" + pInvoiceId.ToString() + "," + InvoiceType.ToString() + ",'"
                     + CF.sqlDateOf(pInvDate) + "','" + CF.sqlDateOf(pServiceDate) + "','" + CF.sqlDateOf(pPOdate) + "'," + pCustomerId.ToString() + "," + pJobId.ToString() + "," + pAmount.ToString() + "," 
                     + pDiscount.ToString() + "," + pTax.ToString() + "," + pOthers.ToString() + "," + pNetAmount.ToString() + ","
@@ -157,7 +157,7 @@ namespace ServiceCentre
                     + CF.sqlStringOf(CF.stringOf(pRef)) + "'," + pContractId.ToString() + "," + BillCompanyId.ToString() + ",'"
                     + CF.sqlStringOf(pDeliveryAddress) + "','" + CF.sqlStringOf(pdespatchno) + "','" + CF.sqlStringOf(pValidity)
                     + "','" + CF.sqlStringOf(pdespatch) + "','" + CF.sqlStringOf(pdeliveryterms) + "','" + CF.sqlStringOf(pTermsofPayment) + "','" + CF.sqlStringOf(CF.stringOf(pDCNumber))
-                    + "','" + pInvoiceNumber+ "','" + pEmpcode + "')";
+                    + "','" + pInvoiceNumber+ "','" + pEmpcode + "','" + CF.sqlStringOf(CF.stringOf(pService)) + "','" + CF.sqlDateOf(pDespatchdate) + "','" + CF.sqlStringOf(CF.stringOf(pDestination)) + "')";
 
             }
 
