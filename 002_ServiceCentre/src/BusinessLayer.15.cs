@@ -311,7 +311,7 @@ namespace ServiceCentre
                 }
 
                 dl.beginTran();
-                bool result = true;
+                bool result = false;
                 if (pInvoiceId > 0)
                 {
                     dl.Execute("DELETE FROM materialTrack WHERE TransId=" + pInvoiceId.ToString() + " AND TrackType=" + CF.intOf(MaterialTrackingType.ProductSale));
@@ -356,7 +356,7 @@ namespace ServiceCentre
                 }
 
                 dl.beginTran();
-                bool result = true;
+                bool result = false;
                 if (pInvoiceId > 0)
                 {
                     dl.Execute("DELETE FROM MachineSaleSerial WHERE InvoiceId=" + pInvoiceId.ToString());
@@ -393,7 +393,7 @@ namespace ServiceCentre
                     return false;
                 }
                 dl.beginTran();
-                bool result = true;
+                bool result = false;
                 if (pInvoiceId != "")
                 {
                     if (dl.Execute("DELETE FROM CustomInvoiceDetail WHERE InvoiceId='" + CF.sqlStringOf(pInvoiceId) + "'") > 0)
@@ -421,7 +421,7 @@ namespace ServiceCentre
             using (DataLayer dl = new DataLayer(DBConnStr))
             {
                 dl.beginTran();
-                bool result = true;
+                bool result = false;
 
                 if (pQuotationId != "")
                 {
