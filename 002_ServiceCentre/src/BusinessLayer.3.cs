@@ -524,9 +524,8 @@ from machines m(nolock)
                         // are skipped entirely.
                         if (pSerial.Trim() != "")
                         {
-                            // Production rows are checked only after their detail insert is built,
-                            // and a false bUpdateMaterial here does not stop the loop, unlike the
-                            // other form types.
+                            // Production rows are checked only after their detail insert is built;
+                            // a false bUpdateMaterial stops the loop, as for the other form types.
                             if (CurrentType == frmMaterialBeforeTax.FormType.Production)
                             {
                                 sql = "INSERT INTO MaterialTransDetail(TranId,TranType,MatCode,QtyIN,Rate,Tax,Amount,unit) VALUES(" +
@@ -535,6 +534,11 @@ from machines m(nolock)
                                + "," + CF.CurrencyValue(row.Cells["Amount"].Value) +
                                ",'')";
                                 bUpdateMaterial = updateMaterialTrackProduction(RecordId, pSerial, CF.stringOf(row.Cells["Serials"].Value), true, ref tempDataLayer);
+                                if (!bUpdateMaterial)
+                                {
+                                    bStatus = false;
+                                    break;
+                                }
                             }
                             else
                             {
