@@ -118,9 +118,9 @@ namespace ServiceCentre
                 if (!myDb.Exists("select 1 from MachineSaleInDoorSerial where MacInDoorSerial in (select MacInDoorSerial from MachineSaleInDoorSerial where TransId=" + RecordId + ")")
                     && !myDb.Exists("select 1 from MachineSaleOutDoorSerial where MacOutDoorSerial in (select MacOutDoorSerial from MachineSaleOutDoorSerial where TransId=" + RecordId + ")")
                     && myDb.Execute("DELETE FROM MachineTrans WHERE TranId=" + RecordId) > 0
-                    && myDb.Execute("DELETE FROM MachineTransDetail WHERE TranId=" + RecordId) > 0
-                    && myDb.Execute("DELETE FROM MachineInDoorModeSerial WHERE TransId=" + RecordId) > 0
-                    && myDb.Execute("DELETE FROM MachineOutDoorModeSerial WHERE TransId=" + RecordId) > 0)
+                    && myDb.Execute("DELETE FROM MachineTransDetail WHERE TranId=" + RecordId) >= 0
+                    && myDb.Execute("DELETE FROM MachineInDoorModeSerial WHERE TransId=" + RecordId) >= 0
+                    && myDb.Execute("DELETE FROM MachineOutDoorModeSerial WHERE TransId=" + RecordId) >= 0)
                 {
 
                     myDb.commitTran();
@@ -586,6 +586,11 @@ namespace ServiceCentre
                         string insertSql = "INSERT INTO SupplierPayments (PaymentId,SupplierId,InvoiceId,PaymentDate,Amount,Discount,PaymentMode,Description,UpdatedBy,Cheque,ChequeDate) " +
                         "VALUES(" + pPaymentId.ToString() + "," + pSupplierId.ToString() + "," + invid.ToString() + ",'" + CF.stringOfDateTime(pPaymentDate) + "'," + Amt.ToString() + "," + pDiscount.ToString() + ",'" + pPaymentMode + "','" + pDescription + "'," + AppValues.LoginId + ",'" + pCheque + "','" + CF.sqlDateOf(pChequeDate) + "')";
                         rowsAffected = myDb.Execute(insertSql);
+                        if (rowsAffected < 0)
+                        {
+                            myDb.rollbackTran();
+                            return RESULTS.INSERTORUPDATEERROR;
+                        }
                         if ((rowsAffected < 0) || (Amount <= 0))
                         {
                             break;
