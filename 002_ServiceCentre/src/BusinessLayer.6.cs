@@ -272,8 +272,10 @@ namespace ServiceCentre
                 }
                 else
                 {
-                    // In this branch Updated is written back with the same value it is matched on.
-                    // The "updated" value returned to the caller is therefore the one passed in.
+                    // In this branch the row is matched on the Updated value passed in and stamped
+                    // with the server clock, which is the "updated" value returned to the caller.
+                    DateTime prevUpdated = Updated;
+                    Updated = Convert.ToDateTime(dl.GetScalar("Select getdate()"));
                     strSql = "UPDATE JobAllocation SET TechnicianCode="
                         + Technician.ToString() + ",VisitId     = "
                         + VisitId.ToString() + ",Helper1Code = "
@@ -288,7 +290,7 @@ namespace ServiceCentre
                         + " WHERE AllocationId="
                         + AllocationId.ToString()
                         + " AND updated='"
-                        + CF.stringOfDateTime(Updated) + "'";
+                        + CF.stringOfDateTime(prevUpdated) + "'";
 
                 }
 
@@ -320,6 +322,11 @@ namespace ServiceCentre
                         ResultData.Add("allocationid", AllocationId);
                         ResultData.Add("updated", Updated);
                         ret = RESULTS.NOERRORS;
+                    }
+                    else
+                    {
+                        dl.rollbackTran();
+                        ret = RESULTS.INSERTORUPDATEERROR;
                     }
                 }
             }
@@ -480,11 +487,13 @@ namespace ServiceCentre
                         strSql = strSql + ",SerialNum        = '" + CF.sqlStringOf(pSerialNum) + "'";
                     }
 
+                    DateTime prevUpdated = Updated;
+                    Updated = Convert.ToDateTime(dl.GetScalar("Select getdate()"));
                     strSql = strSql + ",CompressorValidity = '" + CF.sqlStringOf(pCompressorValidity) + "'"
-                            + ",Updated           = getdate() "
+                            + ",Updated           = '" + CF.stringOfDateTime(Updated) + "'"
                             + " WHERE MachineId=" + MachineId.ToString()
                             + " AND CustomerId =" + CustomerId.ToString()
-                            + " AND updated='" + CF.stringOfDateTime(Updated) + "'";
+                            + " AND updated='" + CF.stringOfDateTime(prevUpdated) + "'";
 
                 }
                 int i = dl.Execute(strSql);
@@ -537,6 +546,11 @@ namespace ServiceCentre
                         ResultData.Add("machineid", MachineId);
                         ResultData.Add("updated", Updated);
                         ret = RESULTS.NOERRORS;
+                    }
+                    else
+                    {
+                        dl.rollbackTran();
+                        ret = RESULTS.INSERTORUPDATEERROR;
                     }
                 }
             }
@@ -634,11 +648,13 @@ namespace ServiceCentre
                         strSql = strSql + ",SerialNum        = '" + CF.sqlStringOf(pSerialNum) + "'";
                     }
 
+                    DateTime prevUpdated = Updated;
+                    Updated = Convert.ToDateTime(dl.GetScalar("Select getdate()"));
                     strSql = strSql + ",CompressorValidity = '" + CF.sqlStringOf(pCompressorValidity) + "'"
-                            + ",Updated           = getdate() "
+                            + ",Updated           = '" + CF.stringOfDateTime(Updated) + "'"
                             + " WHERE MachineId=" + MachineId.ToString()
                             + " AND CustomerId =" + CustomerId.ToString()
-                            + " AND updated='" + CF.stringOfDateTime(Updated) + "'";
+                            + " AND updated='" + CF.stringOfDateTime(prevUpdated) + "'";
                 }
                 int i = dl.Execute(strSql);
                 if (i < 0)
@@ -684,6 +700,11 @@ namespace ServiceCentre
                         ResultData.Add("machineid", MachineId);
                         ResultData.Add("updated", Updated);
                         ret = RESULTS.NOERRORS;
+                    }
+                    else
+                    {
+                        dl.rollbackTran();
+                        ret = RESULTS.INSERTORUPDATEERROR;
                     }
                 }
             }
