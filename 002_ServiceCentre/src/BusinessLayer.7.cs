@@ -173,7 +173,7 @@ namespace ServiceCentre
                                         + CF.strdbSmallDateTime(lSDate) + "','" + CF.getMonthName(lSDate, true) + "," + lSDate.Year.ToString()
                                     + "',getdate())";
                                     lCount = lDataLayer.Execute(lSql);
-                                    if (lCount != 1) break;
+                                    if (lCount != 1 || lSDate.AddDays(1) > ContractEndDate.AddDays(0)) break;
                                     lSDate = lSDate.AddDays(ServiceInMonths); 
                                     // A date that overshoots the end is pulled back one day. It
                                     // still gets inserted only if it now lands on or before the
@@ -326,6 +326,7 @@ namespace ServiceCentre
                     // The extra Updated condition in the WHERE clause acts as an optimistic lock.
                     // If someone else saved the row in between, its Updated value differs and the
                     // update touches zero rows.
+                    DateTime lNewUpdated = Convert.ToDateTime(lDataLayer.GetScalar("Select getdate()"));
                     lSql = "UPDATE Contracts SET "
                         + "CallReferredBy     = '" + CF.sqlStringOf(CallReferredBy) + "'"
                         + ",Detail             = '" + CF.sqlStringOf(Details) + "'"
@@ -335,7 +336,7 @@ namespace ServiceCentre
                         + ",ContEndDate        = '" + CF.strdbSmallDateTime(ContractEndDate) + "'"
                         + ",ContractTypeId     = " + pConTypeId.ToString()
                         + ",SchemeTypeId       = " + pConSchemeId.ToString()
-                        + ",Updated            = getdate() "
+                        + ",Updated            = '" + CF.stringOfDateTime(lNewUpdated) + "'"
                         + ",Amount             = " + pAmount.ToString()
                         + ",TDS                = " + pTDS.ToString()
                         + ",Tax                = " + pTax.ToString()
@@ -359,6 +360,7 @@ namespace ServiceCentre
                         + " WHERE ContractId=" + ContractId.ToString()
                         + " AND CustomerId =" + CustomerId.ToString()
                         + " AND updated='" + CF.stringOfDateTime(Updated) + "'";
+                    Updated = lNewUpdated;
 
                 }
 
@@ -486,6 +488,7 @@ namespace ServiceCentre
             try
             {
                 
+                lDataLayer.beginTran();
                 int lCount =0;
                 if (EmiId == 0)
                 {
