@@ -27,9 +27,9 @@ namespace ServiceCentre
                 // so both come from the same DataLayer as the writes that follow.
                 db.beginTran();
                 string DCNumber = "";
-                // Every save of an issue draws a fresh challan number, and the UPDATE branch
-                // writes it over the stored one. A receipt always writes an empty DCNumber.
-                if (pType == "Issue")
+                // Only a new issue draws a challan number, and the UPDATE branch keeps the
+                // stored one. A new receipt writes an empty DCNumber.
+                if (pType == "Issue" && RecordId <= 0)
                 {
                      DCNumber = db.getDynamicNumber("DeliveryChallan");
                 }
@@ -55,7 +55,7 @@ namespace ServiceCentre
                 {
                     strB = "UPDATE MaterialTrans SET  TranDate='" + CF.stringOfDateTime(m.trDate) + "'";
                     strB = strB + ",CustomerId=" + m.CusCode.ToString();
-                    strB = string.Concat(new object[] { strB, ", Ref1='", CF.sqlStringOf(m.BillNum), "',Updated= getdate(),UpdatedBy=", AppValues.LoginId.ToString(), ",Amount=", CF.CurrencyString(m.Total), ",Tax=", CF.CurrencyString(m.Tax), ",Discount=", CF.CurrencyString(m.Discount), ",Others=", CF.CurrencyString(m.Other), ",NetAmount=", CF.CurrencyString(m.NetAmount), ",TechId=", CF.intOf(Techid), ",Reference='", CF.sqlStringOf(Ref2), "',Reason='", CF.sqlStringOf(Reason), "',DCNumber='", CF.sqlStringOf(DCNumber), "' WHERE TranId=", RecordId.ToString() });
+                    strB = string.Concat(new object[] { strB, ", Ref1='", CF.sqlStringOf(m.BillNum), "',Updated= getdate(),UpdatedBy=", AppValues.LoginId.ToString(), ",Amount=", CF.CurrencyString(m.Total), ",Tax=", CF.CurrencyString(m.Tax), ",Discount=", CF.CurrencyString(m.Discount), ",Others=", CF.CurrencyString(m.Other), ",NetAmount=", CF.CurrencyString(m.NetAmount), ",TechId=", CF.intOf(Techid), ",Reference='", CF.sqlStringOf(Ref2), "',Reason='", CF.sqlStringOf(Reason), "' WHERE TranId=", RecordId.ToString() });
                 }
                 int num = db.Execute(strB);
                 bool flag = true;
