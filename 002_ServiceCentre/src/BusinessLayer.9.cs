@@ -480,14 +480,14 @@ namespace ServiceCentre
                 }
                 if (contractId > 0)
                 {
-                    setContractCompleted(JobId, contractId, DateTime.Now, dl);
+                    setContractCompleted(JobId, contractId, StatusDate ?? DateTime.Now, dl);
                     lRes = dl.Execute(qry);
                     dl.Execute("INSERT INTO JobStatusTrack (JobId,StatusId) VALUES(" + JobId + ",31)");
 
                 }
                 else
                 {
-                    setContractCompleted(JobId, DateTime.Now, dl);
+                    setContractCompleted(JobId, StatusDate ?? DateTime.Now, dl);
                     lRes = dl.Execute(qry);
                     dl.Execute("INSERT INTO JobStatusTrack (JobId,StatusId) VALUES(" + JobId + ",31)");
                 }
