@@ -16,8 +16,8 @@ namespace ServiceCentre
         private string cnnStr = "";
 
         /// <summary>
-        /// The active transaction, or null when none is open; Exists, GetScalar, Execute and fillDT
-        /// attach it to their commands.
+        /// The active transaction, or null when none is open; Exists, GetScalar, Execute, fillDS and
+        /// fillDT attach it to their commands.
         /// </summary>
         private SqlTransaction tran = null;
 
@@ -154,7 +154,7 @@ namespace ServiceCentre
         public void rollbackTran()
         {
             // Does nothing when no transaction is open, so it can be called more than once.
-            if (cnn.State != ConnectionState.Closed && tran != null)
+            if (cnn != null && cnn.State != ConnectionState.Closed && tran != null)
             {
                 tran.Rollback();
                 tran.Dispose();
@@ -163,7 +163,7 @@ namespace ServiceCentre
         }
         public void commitTran()
         {
-            if (cnn.State != ConnectionState.Closed && tran != null)
+            if (cnn != null && cnn.State != ConnectionState.Closed && tran != null)
             {
                 tran.Commit();
                 tran.Dispose();
@@ -522,8 +522,8 @@ namespace ServiceCentre
 
         #region Fill Data
         /// <summary>
-        /// Replaces ds with a new DataSet. The adapter is not given the current transaction, so
-        /// rows written inside an open transaction may not be seen.
+        /// Replaces ds with a new DataSet. The adapter is given the current transaction, so rows
+        /// written inside an open transaction are seen.
         /// </summary>
         public bool fillDS(string sql, ref DataSet ds)
         {
@@ -536,6 +536,7 @@ namespace ServiceCentre
                 if (OpenCnn())
                 {
                     SqlDataAdapter adapter1 = new SqlDataAdapter(sql, cnn);
+                    adapter1.SelectCommand.Transaction = tran;
                     adapter1.Fill(ds);
                     adapter1 = null;
                     isFilled = true;
