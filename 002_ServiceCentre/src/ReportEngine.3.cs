@@ -225,7 +225,7 @@ namespace ServiceCentre
                     DataRow customerdr = bl.getCustomerByJob(jobid);
                     // This query also joins Machines and selects contractid and BrandName. VisitId
                     // still picks the latest allocation.
-                    sql = "SELECT ja.*, jr.desc2 as [ReportNumber],jr.jobdate,jr.CommittedOn,jr.part,jr.MainComplaint, ma.BrandName,jr.contractid,\r\n                                jr.detail,jr.UpdatedBy as [AttendedBy],jr.MachineId         \r\n                                ,JobType \r\n                                FROM JobRegister jr(nolock) LEFT JOIN JobAllocation ja(NOLOCK) ON ja.JobId=jr.JobId LEFT JOIN Machines ma(NoLOCK)on ja.jobid=jr.jobid and VisitId=(SELECT MAX(visitid) from JobAllocation (nolock) where jobid=jr.jobid)  " +
+                    sql = "SELECT ja.*, jr.desc2 as [ReportNumber],jr.jobdate,jr.CommittedOn,jr.part,jr.MainComplaint, ma.BrandName,jr.contractid,\r\n                                jr.detail,jr.UpdatedBy as [AttendedBy],jr.MachineId         \r\n                                ,JobType \r\n                                FROM JobRegister jr(nolock) LEFT JOIN JobAllocation ja(NOLOCK) ON ja.JobId=jr.JobId and VisitId=(SELECT MAX(visitid) from JobAllocation (nolock) where jobid=jr.jobid) LEFT JOIN Machines ma(NoLOCK)on ma.MachineId=jr.MachineId  " +
                     "WHERE jr.JobId=" + jobid.ToString();
                     r = bl.fillDataRow(sql);
                     bl.getUserById(CF.longOf(r["AttendedBy"]));
@@ -301,16 +301,16 @@ namespace ServiceCentre
                     AccDataSet.dtJobReportDataTable rp1 = new AccDataSet.dtJobReportDataTable();
                     jobid = pJobId;
                     DataRow customerdr = bl.getCustomerByJob(jobid);
-                    // The inner joins to JobType, JobStatus, JobAllocation and Priority mean a job
+                    // The inner joins to JobType, JobStatus and Priority mean a job
                     // missing any of these links returns no row. The extra JobAllocation join (J)
-                    // is not limited to the latest visit. The left join to Logins keeps the row
+                    // is a left join limited to the latest visit. The left join to Logins keeps the row
                     // when AllocatedBy has no matching login.
                     sql = "SELECT ja.*,jr.Completed, jr.desc2 as [ReportNumber],jr.jobdate,jr.CommittedOn,jr.part,jr.MainComplaint,jr.detail,jr.UpdatedBy as [AttendedBy],jr.MachineId " +
                      "            ,JT.JobType,JS.Description as callSt,LS.UserId,Pri.Description as Priority\r\n                            " +
                     "FROM JobRegister jr(nolock)  LEFT JOIN JobAllocation ja(NOLOCK) ON ja.JobId=jr.JobId and VisitId=(SELECT MAX(visitid) from JobAllocation (nolock) where jobid=jr.jobid) " +
                     "inner join JobType JT (Nolock) on JT.JobTypeId=JR.JobType" +
                     "\r\n                            inner join JobStatus JS(Nolock) on JR.JobStatus=JS.JobStatusId" +
-                    "\r\n                            inner join JobAllocation J (Nolock)on  JR.JobId = J.JobId " +
+                    "\r\n                            left join JobAllocation J (Nolock)on  JR.JobId = J.JobId and J.VisitId = ja.VisitId " +
                     "\r\n                            left join Logins LS(nolock) on J.AllocatedBy=LS.LoginId" +
                     "\r\n                            inner join Priority Pri (nolock) on jr.priority=Pri.Priority" +
                     "             WHERE jr.JobId=" + jobid.ToString();
@@ -503,7 +503,7 @@ namespace ServiceCentre
                     // below.
                     sql = "SELECT ja.*, jr.desc2 as [ReportNumber],jr.Contractid,jr.jobdate,jr.CommittedOn,jr.part,jr.MainComplaint,ma.BrandName,jr.detail,jr.UpdatedBy as [AttendedBy],jr.MachineId " +
                     "            ,JobType" +
-                    "            FROM JobRegister jr(nolock)  LEFT JOIN JobAllocation ja(NOLOCK) ON ja.JobId=jr.JobId LEFT JOIN Machines ma(NoLOCK)on ja.jobid=jr.jobid and VisitId=(SELECT MAX(visitid) from JobAllocation (nolock) where jobid=jr.jobid)  WHERE jr.JobId=" + jobid.ToString();
+                    "            FROM JobRegister jr(nolock)  LEFT JOIN JobAllocation ja(NOLOCK) ON ja.JobId=jr.JobId and VisitId=(SELECT MAX(visitid) from JobAllocation (nolock) where jobid=jr.jobid) LEFT JOIN Machines ma(NoLOCK)on ma.MachineId=jr.MachineId  WHERE jr.JobId=" + jobid.ToString();
                     r = bl.fillDataRow(sql);
                     bl.getUserById(CF.longOf(r["AttendedBy"]));
                     long machineid = CF.longOf(r["MachineId"]);
@@ -767,7 +767,7 @@ namespace ServiceCentre
                     DataRow customerdr = bl.getCustomerByJob(jobid);
                     sql = "SELECT ja.*, jr.desc2 as [ReportNumber],jr.jobdate,jr.part,jr.MainComplaint,jr.detail,jr.UpdatedBy as [AttendedBy],jr.MachineId " +
                         "            ,JobType,Emp.EmpName " +
-                    "            FROM JobRegister jr(nolock)  LEFT JOIN JobAllocation ja(NOLOCK) ON ja.JobId=jr.JobId and VisitId=(SELECT MAX(visitid) from JobAllocation (nolock) where jobid=jr.jobid) inner join Employee Emp (NOLOCK) ON ja.TechnicianCode=Emp.EmpId WHERE jr.JobId=" + jobid.ToString();
+                    "            FROM JobRegister jr(nolock)  LEFT JOIN JobAllocation ja(NOLOCK) ON ja.JobId=jr.JobId and VisitId=(SELECT MAX(visitid) from JobAllocation (nolock) where jobid=jr.jobid) left join Employee Emp (NOLOCK) ON ja.TechnicianCode=Emp.EmpId WHERE jr.JobId=" + jobid.ToString();
                    
                     r = bl.fillDataRow(sql);
                     bl.getUserById(CF.longOf(r["AttendedBy"]));
