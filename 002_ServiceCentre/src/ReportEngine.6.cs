@@ -50,7 +50,7 @@ namespace ServiceCentre
                     }
                     // This ends the whole method, not just the current invoice. If it fires, the
                     // dialog is never shown, including any pages already built for earlier IDs.
-                    if (CustomerId <= 0) return;
+                    if (InvoiceDataRow == null || CustomerId <= 0) return;
 
                     InvoiceDetail = BL.getInvoiceDetail(pInvoiceId, eInvoiceType.Customer);
 
@@ -378,7 +378,7 @@ namespace ServiceCentre
                     }
                     // As in CustomerInvoice3, this return abandons the whole report, so no dialog
                     // appears at all.
-                    if (CustomerId <= 0) return;
+                    if (InvoiceDataRow == null || CustomerId <= 0) return;
 
                     InvoiceDetail = BL.getInvoiceDetail(pInvoiceId, eInvoiceType.Customer);
 
