@@ -243,15 +243,15 @@ namespace ServiceCentre
                     DataTable dtmat = ob.getMaterialsDT();
                     int i=1;
                     string smatname="";
-                    // Lines 1 to 31 always print. Line i shows the Description of table row i only
-                    // when the table has more than i rows; otherwise it stays blank. Example: with
-                    // 5 rows, lines 1 to 4 get names and lines 5 to 31 are blank.
+                    // Lines 1 to 31 always print. Line i shows the Description of table row i-1 only
+                    // when the table has at least i rows; otherwise it stays blank. Example: with
+                    // 5 rows, lines 1 to 5 get names and lines 6 to 31 are blank.
                     for (i = 1; i <= 31; i++)
                     {
                         smatname = "&nbsp;";
-                        if (dtmat.Rows.Count > i)
+                        if (dtmat.Rows.Count >= i)
                         {
-                            DataRow drow = dtmat.Rows[i];
+                            DataRow drow = dtmat.Rows[i - 1];
                             smatname = CF.stringOf(drow["Description"]);
                         }
                         ofrmRepoViewer.beginRow();
