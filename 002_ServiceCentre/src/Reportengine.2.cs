@@ -444,9 +444,9 @@ namespace ServiceCentre
                         // single tall blank cell keeps writing space on the form.
                         if (dtMac != null && dtMac.Rows.Count > 0)
                         {
-                            crv.cellData(0, 0, 80, CF.stringOf(dtMac.Rows[0]["DealerName"]) + "&nbsp;", "coldata");
-                            crv.cellData(0, 0, 50, CF.stringOf(dtMac.Rows[0]["Location"]) + "&nbsp;", "coldata");                            
-                            crv.cellData(0, 0, 100, CF.dateTimeOf(dtMac.Rows[0]["Phone"]).ToShortDateString() + "&nbsp;", "coldata");
+                            crv.cellData(0, 0, 80, CF.stringOf(dtMac.Rows[0]["ModelName"]) + "&nbsp;", "coldata");
+                            crv.cellData(0, 0, 50, CF.stringOf(dtMac.Rows[0]["SerialNum"]) + "&nbsp;", "coldata");                            
+                            crv.cellData(0, 0, 100, CF.dateTimeOf(dtMac.Rows[0]["InstallationDate"]).ToShortDateString() + "&nbsp;", "coldata");
                             // Part and main complaint are joined with "-", and the detail goes on
                             // a new line.
                             crv.cellData(0, 0, 200, CF.stringOf(r["part"]) + "-" + CF.stringOf(r["MainComplaint"]) + "<br>" +
@@ -720,9 +720,10 @@ namespace ServiceCentre
                                                 CF.stringOf(driCustomer["Phone1"]) + "  " +
                                                 CF.stringOf(driCustomer["Phone2"]);
                             CustANdP = addr;
-                            // Rows[0] assumes getMac returns at least one row for the job's
-                            // machine. An empty table throws here.
+                            // When getMac returns no row for the job's machine, a blank row is
+                            // added so the machine values come out empty.
                             DataTable dtMac = bl.getMac(lMachineId);
+                            if (dtMac.Rows.Count == 0) dtMac.Rows.Add(dtMac.NewRow());
                             string MacDesc = CF.stringOf(dtMac.Rows[0]["MacDescription"]);
                             string SerialNo = CF.stringOf(dtMac.Rows[0]["SerialNum"]);
                             string ModelName = CF.stringOf(dtMac.Rows[0]["ModelName"]);
@@ -807,6 +808,7 @@ namespace ServiceCentre
                             CustANdP = addr;
 
                             DataTable dtMac = bl.getMac(lMachineId);
+                            if (dtMac.Rows.Count == 0) dtMac.Rows.Add(dtMac.NewRow());
                             string MacDesc = CF.stringOf(dtMac.Rows[0]["MacDescription"]);
                             string SerialNo = CF.stringOf(dtMac.Rows[0]["SerialNum"]);
                             string ModelName = CF.stringOf(dtMac.Rows[0]["ModelName"]);                            
@@ -893,6 +895,7 @@ namespace ServiceCentre
                             email = CF.stringOf(driCustomer["email"]);
                     
                             DataTable dtMac = bl.getMac(lMachineId);
+                            if (dtMac.Rows.Count == 0) dtMac.Rows.Add(dtMac.NewRow());
                             string MacDesc = CF.stringOf(dtMac.Rows[0]["MacDescription"]);
                             string SerialNo = CF.stringOf(dtMac.Rows[0]["SerialNum"]);
                             string ModelName = CF.stringOf(dtMac.Rows[0]["ModelName"]);
@@ -935,19 +938,19 @@ namespace ServiceCentre
                 }
                 else if (CF.intOf(bl.getConfiguration("JobSlipType")) == 6)
                 {
-                    AccDataSet.dtJobReportDataTable dtR = new AccDataSet.dtJobReportDataTable();
                     DataRow drCompany;
                     drCompany = bl.getCompany();
                     string CompanyName = "", CompanyAdress = "";
                     foreach (long jobId in pJobIds)
                     {
+                        AccDataSet.dtJobReportDataTable dtR = new AccDataSet.dtJobReportDataTable();
 
                         lJobId = jobId;
                         DataRow driCustomer = bl.getCustomerByJob(lJobId);
                         sqlstr = "SELECT ja.*, jr.desc2 as [ReportNumber],jr.jobdate,jr.CommittedOn,jr.part,jr.MainComplaint, ma.BrandName,jr.contractid,\r\n" +
                                 "jr.detail,jr.UpdatedBy as [AttendedBy],jr.MachineId         \r\n" +
                                 ",JobType " +
-                                " FROM JobRegister jr(nolock) LEFT JOIN JobAllocation ja(NOLOCK) ON ja.JobId=jr.JobId LEFT JOIN Machines ma(NoLOCK)on ja.jobid=jr.jobid and VisitId=(SELECT MAX(visitid) from JobAllocation (nolock) where jobid=jr.jobid) " +
+                                " FROM JobRegister jr(nolock) LEFT JOIN JobAllocation ja(NOLOCK) ON ja.JobId=jr.JobId and VisitId=(SELECT MAX(visitid) from JobAllocation (nolock) where jobid=jr.jobid) LEFT JOIN Machines ma(NoLOCK) on ma.MachineId=jr.MachineId " +
                                 " WHERE jr.JobId=" + lJobId.ToString();
                         r = bl.fillDataRow(sqlstr);
                         string sAttendName;
@@ -987,6 +990,7 @@ namespace ServiceCentre
                             email = CF.stringOf(driCustomer["email"]);
 
                             DataTable dtMac = bl.getMac(lMachineId);
+                            if (dtMac.Rows.Count == 0) dtMac.Rows.Add(dtMac.NewRow());
                             string MacDesc = CF.stringOf(dtMac.Rows[0]["MacDescription"]);
                             string SerialNo = CF.stringOf(dtMac.Rows[0]["SerialNum"]);
                             string ModelName = CF.stringOf(dtMac.Rows[0]["ModelName"]);
@@ -1022,8 +1026,8 @@ namespace ServiceCentre
                         frmReportViewer frm = new frmReportViewer("ServiceCentre.RptJobReport6.rdlc",
                         "AccDataSet_dtJobReport", dtR, l, true);
                         frm.ShowDialog();
-                        return;
                     }
+                    return;
                 }
                 else if (CF.intOf(bl.getConfiguration("JobSlipType")) == 7)
                 {
@@ -1039,7 +1043,7 @@ namespace ServiceCentre
                         sqlstr = "SELECT ja.*, jr.desc2 as [ReportNumber],jr.jobdate,jr.CommittedOn,jr.part,jr.MainComplaint, ma.BrandName,jr.contractid,\r\n" +
                                 "jr.detail,jr.UpdatedBy as [AttendedBy],jr.MachineId         \r\n" +
                                 ",JobType " +
-                                " FROM JobRegister jr(nolock) LEFT JOIN JobAllocation ja(NOLOCK) ON ja.JobId=jr.JobId LEFT JOIN Machines ma(NoLOCK)on ja.jobid=jr.jobid and VisitId=(SELECT MAX(visitid) from JobAllocation (nolock) where jobid=jr.jobid) " +
+                                " FROM JobRegister jr(nolock) LEFT JOIN JobAllocation ja(NOLOCK) ON ja.JobId=jr.JobId and VisitId=(SELECT MAX(visitid) from JobAllocation (nolock) where jobid=jr.jobid) LEFT JOIN Machines ma(NoLOCK) on ma.MachineId=jr.MachineId " +
                                 " WHERE jr.JobId=" + lJobId.ToString();
                         r = bl.fillDataRow(sqlstr);
                         string sAttendName;
@@ -1079,6 +1083,7 @@ namespace ServiceCentre
                             email = "Email:" + CF.stringOf(driCustomer["email"]) ; 
 
                             DataTable dtMac = bl.getMac(lMachineId);
+                            if (dtMac.Rows.Count == 0) dtMac.Rows.Add(dtMac.NewRow());
                             string MacDesc = CF.stringOf(dtMac.Rows[0]["MacDescription"]);
                             string SerialNo = CF.stringOf(dtMac.Rows[0]["SerialNum"]);
                             string ModelName = CF.stringOf(dtMac.Rows[0]["ModelName"]);
@@ -1111,8 +1116,8 @@ namespace ServiceCentre
                         frmReportViewer frm = new frmReportViewer("ServiceCentre.RptJobReport7.rdlc",
                         "AccDataSet_dtJobReport", dtR, l, true);
                         frm.ShowDialog();
-                        return;
                     }
+                    return;
                 }
             }
 
