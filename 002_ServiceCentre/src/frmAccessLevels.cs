@@ -51,6 +51,8 @@ namespace ServiceCentre
 
         private void tlSave_Click(object sender, EventArgs e)
         {
+            if (lstAccessLevels.SelectedItem == null)
+                return;
             if (!BusinessLayer.confirmSave())
                 return;
 
@@ -66,6 +68,7 @@ namespace ServiceCentre
         private void DeleteAccessLevel_Click(object sender, EventArgs e)
         {
             // A non-positive id means no match, and nothing is deleted.
+            if (lstAccessLevels.SelectedItem == null) return;
             long accId = CF.getKeyforValue(lstAccessLevels.SelectedItem.ToString(), dicAccessLevel);
             if (accId <= 0) return;
             deleteAccessLevel(accId);
@@ -128,7 +131,7 @@ namespace ServiceCentre
         private bool showFuntions()
         {
             loadFunctions();
-            return true;
+            return lstAccessLevels.SelectedItem != null;
         }
 
         private void loadFunctions()
