@@ -304,6 +304,10 @@ namespace ServiceCentre
         /// </summary>
         private void AddReceipt_Click(object sender, EventArgs e)
         {            
+            ReceiptId=0;
+            InvoiceId=0;
+            PreviousAmount=0;
+            btnSelectInvoice.Enabled=true;
             dateReceipt.Value=DateTime.Now;
             txtInvoiceId.Text="";
             txtDesc.Text="";

@@ -123,6 +123,11 @@ namespace ServiceCentre.Tests
                     Field<ToolStripButton>(f, "EditReceipt").PerformClick();
                     Field<TextBox>(f, "txtAmount").Text = "2500";
                     Field<ToolStripButton>(f, "SaveReceipt").PerformClick();
+                    Field<ToolStripButton>(f, "AddReceipt").PerformClick();
+                    Field<Button>(f, "btnSelectInvoice").PerformClick();
+                    Field<ComboBox>(f, "lstMode").SelectedIndex = 0;
+                    Field<TextBox>(f, "txtAmount").Text = "500";
+                    Field<ToolStripButton>(f, "SaveReceipt").PerformClick();
                 }
             }
             finally
@@ -134,6 +139,7 @@ namespace ServiceCentre.Tests
                 DataRow r = bl.fillDataRow("SELECT InvoiceId,Amount FROM ClientReceipts");
                 Assert.Equal(201, CF.longOf(r["InvoiceId"]));
                 Assert.Equal(2500f, CF.CurrencyValue(r["Amount"]));
+                Assert.Equal(3000f, CF.CurrencyValue(bl.fillDataRow("SELECT SUM(Amount) FROM ClientReceipts WHERE InvoiceId=201")[0]));
             }
         }
 
