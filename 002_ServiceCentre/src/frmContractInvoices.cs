@@ -90,7 +90,6 @@ namespace ServiceCentre
                         Total += CF.CurrencyValue(dr["Tax"]);
                         dgInvoices.Rows[rowCnt].Cells["Total"].Value = CF.CurrencyString(Total);
                         rowCnt++;
-                        if (rowCnt > 12) return;
                     }
                  // Saved rows are followed by blank rows until the grid holds InvoiceRows rows.
                  for(int i = rowCnt;i<InvoiceRows;i++)
@@ -115,10 +114,11 @@ namespace ServiceCentre
 
         private void SaveInvoices_Click(object sender, EventArgs e)
         {
-            // Every row must have a Month that DateTime.Parse accepts, including rows that the
-            // save loop below skips. The first bad row is selected and nothing is saved.
+            // Every row that the save loop below saves must have a Month that DateTime.Parse
+            // accepts. The first bad row is selected and nothing is saved.
             for (int i = 0; i < this.dgInvoices.Rows.Count; i++)
             {
+                if (CF.CurrencyValue(dgInvoices.Rows[i].Cells["Amount"].Value) <= 0) continue;
                 try
                 {
                     DateTime Dt = DateTime.Parse(CF.stringOf(dgInvoices.Rows[i].Cells["Month"].Value));

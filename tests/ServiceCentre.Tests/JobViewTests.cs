@@ -197,8 +197,6 @@ namespace ServiceCentre.Tests
                 dg.Rows[0].Cells["Description"].Value = "April";
                 dg.Rows[0].Cells["Amount"].Value = "1000";
                 dg.Rows[0].Cells["NetAmount"].Value = "1000";
-                for (int i = 1; i < dg.Rows.Count; i++)
-                    dg.Rows[i].Cells["Month"].Value = "2024-04-01";
                 Answer();
                 Field<ToolStripButton>(f, "SaveInvoices").PerformClick();
                 Assert.True(CF.longOf(dg.Rows[0].Cells["InvoiceId"].Value) > 0);
