@@ -188,6 +188,7 @@ namespace ServiceCentre
         }
         private void btnPrint_Click(object sender, EventArgs e)
         {
+            String filter = this.filter;
 
             if (CurrentType == FormType.Schedule)
             {
