@@ -235,6 +235,10 @@ namespace ServiceCentre
             txtOpt3Value.Text = "";
             txtOpt4Value.Text = "";
             lstOpt1Rate.Text = "";
+            lstOpt3Rate.Text = "";
+            lstOpt4Rate.Text = "";
+            txtPONumber.Text = "";
+            txtDescription.Text = "";
             // Leaves exactly one blank entry row and an empty InvoiceId, which is the state of a
             // new invoice.
             dgItems.Rows.Clear();
@@ -545,9 +549,10 @@ namespace ServiceCentre
                     int i;
                     foreach (DataRow dr in dt.Rows)
                     {
-                        // Detail rows are added after the blank row that clearAll left in the
-                        // grid.
-                        i = dgItems.Rows.Add();
+                        // Detail rows are inserted before the blank row that clearAll left in the
+                        // grid, so the blank entry row stays last.
+                        i = dgItems.Rows.Count - 1;
+                        dgItems.Rows.Insert(i, 1);
                         dgItems["Product", i].Value = CF.stringOf(dr["Description"]);
                         dgItems["Unit", i].Value = CF.stringOf(dr["Unit"]);
                         dgItems["Qty", i].Value = CF.CurrencyString(dr["Qty"].ToString());
@@ -555,6 +560,7 @@ namespace ServiceCentre
                         dgItems["Tax", i].Value = CF.CurrencyString(dr["Tax"].ToString());
                         dgItems["Amount", i].Value = CF.CurrencyString(dr["Amount"].ToString());
                     }
+                    CurRow = dgItems.Rows.Count - 1;
                     // Recalculates the tax values from the loaded rows and the loaded rates.
                     doTotal();
                     printInvoice.Enabled = true;
