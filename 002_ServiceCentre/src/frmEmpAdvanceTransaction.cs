@@ -91,7 +91,8 @@ namespace ServiceCentre
 			tlSave.Enabled = true;
 			deleteTransaction.Enabled = false;
 			// Resets every combo to its blank first entry and clears the amounts for a new entry.
-			// The Edit flag is left as it was.
+			// The Edit flag is cleared so the balance is computed as for a new entry.
+			Edit = false;
 			cboBy.SelectedIndex = 0;
 			cboUnderLedger.SelectedIndex = 0;
 			lstTransType.SelectedIndex = 0;
@@ -123,13 +124,13 @@ namespace ServiceCentre
 			string TransactionType = CF.stringOf(lstTransType.Text);
 			float num = 0f;
 			float num2 = 0f;
-			// TechId is updated only for a real employee; index 0 is the blank entry, so the
-			// previous TechId is kept.
+			// TechId is updated only for a real employee; index 0 is the blank entry, which is
+			// refused below.
 			if (lstEmployee.SelectedIndex > 0)
 			{
 				TechId = CF.getIdFromListBox(lstEmployee);
 			}
-			if (TechId < 0L)
+			if (lstEmployee.SelectedIndex <= 0 || TechId <= 0L)
 			{
 				BusinessLayer.showMessageExclamation("Select the Technician");
 				return;
@@ -592,6 +593,17 @@ namespace ServiceCentre
 						GroupBox1.Enabled = true;
 						DataRow adTransactionById = businessLayer.getAdvAmtExpTransactionById(CF.longOf(txtTranId.Text));
 						dtp.Value = CF.dateTimeOf(adTransactionById["AdvTransactionDate"]);
+						long num = CF.longOf(adTransactionById["TechId"]);
+						string SQL = $"select EmpName from Employee where EmpId={num}";
+						DataRow dataRow = businessLayer.fillDataRow(SQL);
+						if (dataRow != null)
+						{
+							// Setting the employee by name raises
+							// lstEmployee_SelectedIndexChanged, which reloads the advance amount
+							// and ledgers. The stored values assigned below must come after it so
+							// they overwrite those live figures.
+							lstEmployee.Text = CF.stringOf(dataRow["EmpName"]);
+						}
 						// The combos hold ListBoxVal items, so the stored ledger id is matched by
 						// ID. If no item matches, the previous selection remains.
 						for (int i = 0; i < cboBy.Items.Count; i++)
@@ -612,17 +624,6 @@ namespace ServiceCentre
 							}
 						}
 
-						long num = CF.longOf(adTransactionById["TechId"]);
-						string SQL = $"select EmpName from Employee where EmpId={num}";
-						DataRow dataRow = businessLayer.fillDataRow(SQL);
-						if (dataRow != null)
-						{
-							// Setting the employee by name raises
-							// lstEmployee_SelectedIndexChanged, which reloads the advance amount
-							// and ledgers. The stored values assigned below must come after it so
-							// they overwrite those live figures.
-							lstEmployee.Text = CF.stringOf(dataRow["EmpName"]);
-						}
 						lstTransType.Text = CF.stringOf(adTransactionById["AdvTransactionType"]);
 						lstAdvanceExpenses.Text = CF.stringOf(adTransactionById["AdvanceExpenses"]);
 						txtNar.Text = CF.sqlStringOf(adTransactionById["Narration"]);
@@ -651,6 +652,13 @@ namespace ServiceCentre
 						GroupBox1.Enabled = true;
 						DataRow adTransactionById2 = businessLayer2.getAdvAmtExpTransactionById(CF.longOf(txtTranId.Text));
 						dtp.Value = CF.dateTimeOf(adTransactionById2["AdvTransactionDate"]);
+						long num = CF.longOf(adTransactionById2["TechId"]);
+						string SQL = $"select EmpName from Employee where EmpId={num}";
+						DataRow dataRow = businessLayer2.fillDataRow(SQL);
+						if (dataRow != null)
+						{
+							lstEmployee.Text = CF.stringOf(dataRow["EmpName"]);
+						}
 						for (int i = 0; i < cboBy.Items.Count; i++)
 						{
 							if (((ListBoxVal)cboBy.Items[i]).ID == CF.intOf(adTransactionById2["ByLedger"]))
@@ -669,13 +677,6 @@ namespace ServiceCentre
 							}
 						}
 
-						long num = CF.longOf(adTransactionById2["TechId"]);
-						string SQL = $"select EmpName from Employee where EmpId={num}";
-						DataRow dataRow = businessLayer2.fillDataRow(SQL);
-						if (dataRow != null)
-						{
-							lstEmployee.Text = CF.stringOf(dataRow["EmpName"]);
-						}
 						lstTransType.Text = CF.stringOf(adTransactionById2["AdvTransactionType"]);
 						lstAdvanceExpenses.Text = CF.stringOf(adTransactionById2["AdvanceExpenses"]);
 						txtNar.Text = CF.sqlStringOf(adTransactionById2["Narration"]);
