@@ -54,6 +54,8 @@ namespace ServiceCentre
             init();
             CustomerId = pCustomerId;
             JobId = pJobId;
+            lblCustomer.Visible = false;
+            cboCustomer.Visible = false;
         }
 
         public frmInvoiceRental(long pCustomerId, long pContractId, string pInvoiceDetailType)
@@ -61,6 +63,8 @@ namespace ServiceCentre
             init();
             CustomerId = pCustomerId;
             ContractId = pContractId;
+            lblCustomer.Visible = false;
+            cboCustomer.Visible = false;
             // An empty type keeps "JOB", which makes loadRecord look up by job rather than by
             // contract.
             if (pInvoiceDetailType != "")
@@ -240,9 +244,8 @@ namespace ServiceCentre
                         }
                     }
                 }
-                // m holds the count from whichever serial picker ran last, indoor or outdoor. The
-                // quantity is compared with that count.
-                if ((objBussLayer.checkMachineHasSerial(CF.getIdFromListBox(lstOutdoorModel))) && (CF.CurrencyValue(txtQty.Text) != m))
+                // The quantity is compared with the outdoor serial count shown in the entry row.
+                if ((objBussLayer.checkMachineHasSerial(CF.getIdFromListBox(lstOutdoorModel))) && (CF.CurrencyValue(txtQty.Text) != CF.CurrencyValue(txtOutdoorSerialCount.Text)))
                 {
                     BusinessLayer.showMessageExclamation("Select Serials number For Mension Qty....");
                     txtOutdoorSerialCount.Focus();
@@ -403,14 +406,15 @@ namespace ServiceCentre
 
         /// <summary>
         /// The row amount is qty × rate without tax; tax is applied per rate in doTotal. Example:
-        /// qty 2 at 1500.00 gives 3000.00. When the product is zero the method returns early and
-        /// the amount box keeps its previous text.
+        /// qty 2 at 1500.00 gives 3000.00. When the product is zero the amount box is set to zero
+        /// and the method returns early.
         /// </summary>
         private void calcRowAmt()
         {
             float unitRate = CF.CurrencyValue(txtQty.Text) * CF.CurrencyValue(txtRate.Text);
             if (unitRate == 0)
             {
+                txtAmount.Text = CF.CurrencyString(unitRate);
                 return;
             }
             float rowTax = CF.CurrencyValue(lstTax.Text);
