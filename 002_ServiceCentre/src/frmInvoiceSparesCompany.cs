@@ -1419,6 +1419,7 @@ namespace ServiceCentre
 		
 		void dgItems_SelectionChanged(object sender, EventArgs e)
 		{
+			if (dgItems.CurrentRow == null) return;
 			CurRow = dgItems.CurrentRow.Index;
 			showRow(CurRow);
 		}
@@ -1612,7 +1613,6 @@ namespace ServiceCentre
 						dgItems["Tax",i].Value  	= CF.CurrencyString(dr1["Tax"].ToString());
 						if(ClientConfiguration.ShowQuantityUnit)
 							dgItems["unit",i].Value  	= CF.stringOf(dr1["unit"]);
-						i = dgItems.Rows.Add();
 					}
 				}
 				
