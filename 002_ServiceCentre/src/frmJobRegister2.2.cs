@@ -93,7 +93,10 @@ namespace ServiceCentre
                     }
                 }
                 else if (result == RESULTS.CHANGEDBYOTHERUSER)
+                {
                     BusinessLayer.showMessageExclamation("Record changed by other user(s) \n Refresh and try again.");
+                    bData = false;
+                }
                 else
                 {
                     BusinessLayer.showMessageExclamation("Unable to update records.");
@@ -191,10 +194,8 @@ namespace ServiceCentre
                             // The last schedule is expected to look like "x-y"; only the part
                             // after the first dash is shown as its label.
                             string[] tmp = conLastSchedule.Split('-');
-                            // This tests the length of the whole string, not the number of parts.
-                            // A value with no dash still passes, and tmp[1] then throws
-                            // IndexOutOfRangeException.
-                            if (conLastSchedule.Length > 1)
+                            // A value with no dash has only one part and is not added.
+                            if (tmp.Length > 1)
                                 lstConSchedule.Items.Add(new ListBoxValStr(conLastSchedule, tmp[1]));
                              
                         }
@@ -552,8 +553,8 @@ namespace ServiceCentre
             string srchfld=lstSearchFields.Text.ToUpper();
          
             // Asset ID and dealer name are resolved to customer ids through Machines. srchfld
-            // becomes CUSTOMERID for the empty-text check, but the switch below reads
-            // lstSearchFields again, so those ids are never used in the WHERE clause.
+            // becomes CUSTOMERID when ids are found, and the switch below then matches those ids
+            // against custcode.
             if ((srchfld == "ASSET ID" && srchtxt != "") || (srchfld == "DEALER NAME" && srchtxt != ""))
             {
                 using (BusinessLayer objData = new BusinessLayer())
@@ -612,6 +613,10 @@ namespace ServiceCentre
                 // key.
                 case "CUSTOMERID":
                     strWhere = "CustomerNo ='" + srchtxt.Replace("'", "''") + "' ";
+                    break;
+                case "ASSET ID":
+                case "DEALER NAME":
+                    strWhere = srchfld == "CUSTOMERID" ? "c.custCode in (" + srchtxt + ")" : "1=2";
                     break;
                 case "JOBID":
                     using (BusinessLayer objData = new BusinessLayer())
