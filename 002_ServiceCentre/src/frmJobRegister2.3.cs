@@ -246,13 +246,13 @@ namespace ServiceCentre
        
         /// <summary>
         /// Prints the outdoor job slip for the current JobId through the SPforOutDoorJobSheet
-        /// procedure into a Cont_Argeement report in a non-modal viewer. The second branch runs
-        /// only if the first answer was not Yes, and asks again only for a saved outdoor job (JobId
-        /// &gt; 0).
+        /// procedure into a Cont_Argeement report in a non-modal viewer. The question is asked
+        /// once, and only for a saved job (JobId &gt; 0).
         /// </summary>
         private void btnPrintJobSlip_Click(object sender, EventArgs e)
         {
-            if (DialogResult.Yes == MessageBox.Show("Do you want to print Job Slip.","Confirmation",MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
+            DialogResult answer = JobId > 0 ? MessageBox.Show("Do you want to print Job Slip.","Confirmation",MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) : DialogResult.None;
+            if (DialogResult.Yes == answer)
             {
                 try
                 {
@@ -291,7 +291,7 @@ namespace ServiceCentre
 					MessageBox.Show(ex.Message);
 				}
 			}
-			else if (JobId > 0 && lstJobLocation.Text.ToLower() == "outdoor" && DialogResult.Yes == MessageBox.Show("Do you want to print Job Slip.", "Confirmation", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
+			else if (JobId > 0 && lstJobLocation.Text.ToLower() == "outdoor" && DialogResult.Yes == answer)
 			{
 
 				try
