@@ -910,6 +910,7 @@ namespace ServiceCentre
                         // The machine's version stamp is written into this.Updated, the same field
                         // updateJob sends as the job's "updated" value.
                         this.Updated = CF.dateTimeOf((d.Rows[0]["Updated"]));
+                        this.UpdatedMachine = this.Updated;
                         dtpPurchase.Value = CF.dateTimeOf((d.Rows[0]["InstallationDate"]));
                         lstBrandName.Text = CF.stringOf((d.Rows[0]["BrandName"]));
                         lstInstalledAt.Text = CF.stringOf((d.Rows[0]["MacLocation"]));

@@ -19,6 +19,8 @@ namespace ServiceCentre
 
 		private DateTime UpdatedCustomer;
 
+		private DateTime UpdatedMachine;
+
 		private string ServiceInvoice;
 
 		private neSettings SMSConfig;
@@ -488,7 +490,7 @@ namespace ServiceCentre
 			{
 				CF.panelFieldsNavigator(pnlJob, allfields, readOnlyFields);
 			}
-			if (e.KeyCode == Keys.S && e.Modifiers == Keys.Control)
+			if (e.KeyCode == Keys.S && e.Modifiers == Keys.Control && SaveJob.Enabled)
 			{
 				tlSave_Click(null, null);
 			}
@@ -930,6 +932,7 @@ namespace ServiceCentre
 					{
 						SendSMS_Click(null, null);
 					}
+					return true;
 				}
 				else if (rESULTS == RESULTS.INSERTORUPDATEERROR)
 				{
@@ -940,7 +943,7 @@ namespace ServiceCentre
 					BusinessLayer.showMessageExclamation("Record is already changed by other user(s).");
 				}
 			}
-			return true;
+			return false;
 		}
 
 		/// <summary>
@@ -1006,7 +1009,7 @@ namespace ServiceCentre
 				{
 					return false;
 				}
-				RESULTS rESULTS = businessLayer.UpdateMachines(mId, CustomerId, num, dtpPurchase.Value, DateTime.Now, DateTime.Now, "", "", "", "", "", "", machineAnswers, Updated, ref dictionary, lstBrandName.Text, lstInstalledAt.Text, "", "", "", lstModelName.Text, txtSerialNum.Text, "", "", "", "", "", "", "", CF.intOf(txtDuration.Text));
+				RESULTS rESULTS = businessLayer.UpdateMachines(mId, CustomerId, num, dtpPurchase.Value, DateTime.Now, DateTime.Now, "", "", "", "", "", "", machineAnswers, UpdatedMachine, ref dictionary, lstBrandName.Text, lstInstalledAt.Text, "", "", "", lstModelName.Text, txtSerialNum.Text, "", "", "", "", "", "", "", CF.intOf(txtDuration.Text));
 				if (rESULTS != RESULTS.NOERRORS)
 				{
 					BusinessLayer.showMessageExclamation("Unable to save Machine data.");
@@ -1018,6 +1021,8 @@ namespace ServiceCentre
 					if (dictionary.Count > 0)
 					{
 						MachineId = CF.longOf(dictionary["machineid"]);
+						mId = MachineId;
+						UpdatedMachine = CF.dateTimeOf(dictionary["updated"]);
 					}
 					return true;
 				}

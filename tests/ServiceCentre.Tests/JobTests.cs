@@ -85,6 +85,29 @@ namespace ServiceCentre.Tests
         }
 
         [Fact]
+        public void JobRegisterSavedAgainAfterSavingItsMachineAlone_AddsTheJobToThatMachine()
+        {
+            TestDb.UseNewDatabase();
+            Masters();
+            using (frmJobRegister2 f = new frmJobRegister2())
+            {
+                NewCustomerAndMachine(f);
+                Answer();
+                Field<ToolStripButton>(f, "SaveJob").PerformClick();
+                Field<CheckBox>(f, "Chkbtn_addjob").Checked = true;
+                Field<TextBox>(f, "txtDetail").Text = "No display";
+                Answer();
+                Field<ToolStripButton>(f, "SaveJob").PerformClick();
+                Assert.False(Field<ToolStripButton>(f, "SaveJob").Enabled);
+            }
+            using (BusinessLayer bl = new BusinessLayer())
+            {
+                Assert.Equal(1, CF.intOf(bl.fillDataRow("SELECT COUNT(*) FROM Machines")[0]));
+                Assert.Equal(1, CF.intOf(bl.fillDataRow("SELECT COUNT(*) FROM JobRegister j, Machines m WHERE m.MachineId=j.MachineId")[0]));
+            }
+        }
+
+        [Fact]
         public void JobSavedOnAMachineWhoseContractHasTax_KeepsTheContractsTaxAndItsInvoice()
         {
             TestDb.UseNewDatabase();
