@@ -40,6 +40,7 @@ namespace ServiceCentre
         {
             // CurrentRow.Cells[0] is the hidden JobId column. A value that does not convert to a
             // positive id opens nothing and skips the reload.
+            if (dgCompleted.CurrentRow == null) return;
             long jobId = CF.longOf(dgCompleted.CurrentRow.Cells[0].Value);
             if (jobId > 0)
             {                    
@@ -62,6 +63,7 @@ namespace ServiceCentre
         }
         private void dgInProgress_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (dgInProgress.CurrentRow == null) return;
             long jobId = CF.longOf(dgInProgress.CurrentRow.Cells[0].Value);
             if (jobId > 0)
             {
@@ -181,6 +183,7 @@ namespace ServiceCentre
 
         void dgAllocated_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (dgAllocated.CurrentRow == null) return;
             long visitId = CF.longOf(dgAllocated.CurrentRow.Cells[1].Value);
             long jobId = CF.longOf(dgAllocated.CurrentRow.Cells[0].Value);
             // Rows without a positive job id are ignored, so no register form opens for them.
@@ -192,6 +195,7 @@ namespace ServiceCentre
 
         void dgOpenJobs_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (dgOpenJobs.CurrentRow == null) return;
             long jobId = CF.longOf(dgOpenJobs.CurrentRow.Cells[0].Value);
             if (jobId <= 0) return;
             frmJobRegister2 frm = new frmJobRegister2(0, jobId);
@@ -1194,12 +1198,12 @@ namespace ServiceCentre
         }
 
         /// <summary>
-        /// KeyPress is raised before the typed character reaches Text. Each search therefore runs
-        /// on the text as it was before this key.
+        /// KeyPress is raised before the typed character reaches Text. Each search is therefore
+        /// posted to run once the key has been applied to the text.
         /// </summary>
         private void txtCustID_KeyPress(object sender, KeyPressEventArgs e)
         {
-            CustIDFilter();
+            this.BeginInvoke(new MethodInvoker(CustIDFilter));
         }
 
         private void txtCustomerName_Click(object sender, EventArgs e)
@@ -1209,7 +1213,7 @@ namespace ServiceCentre
 
         private void txtCustomerName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            CustomerNameFilter();
+            this.BeginInvoke(new MethodInvoker(CustomerNameFilter));
         }
 
         private void txtMobileNo_Click(object sender, EventArgs e)
@@ -1219,7 +1223,7 @@ namespace ServiceCentre
 
         private void txtMobileNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            MobileNoFilter();
+            this.BeginInvoke(new MethodInvoker(MobileNoFilter));
         }
     }
 }
