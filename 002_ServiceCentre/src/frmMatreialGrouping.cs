@@ -518,6 +518,7 @@ namespace ServiceCentre
             lstType.Text = "";
             txtModelNo.Text = "";
             txtOutdoorModel.Text = "";
+            txtItemCode.Text = "";
             txtGroupId.Text = "";
             HasSer.Checked = false;
             GroupId = 0;
