@@ -49,6 +49,7 @@ namespace ServiceCentre
 
         private void frmModuleSelect_Load(object sender, EventArgs e)
         {
+            Program.SELECTEDMODULE = "";
             btnSales.Focus();
         }
 
