@@ -896,6 +896,7 @@ namespace ServiceCentre
                     NewRow = dgItems.Rows.Add();
                     CurRow = NewRow;
                 }
+                doTotal();
             }
         }
 
@@ -1092,6 +1093,8 @@ namespace ServiceCentre
             txtOpt3Value.Text = "";
             txtOpt4Value.Text = "";
             lstOpt1Rate.Text = "";
+            lstOpt3Rate.Text = "";
+            lstOpt4Rate.Text = "";
             dgItems.Rows.Clear();
             CurRow = dgItems.Rows.Add();
             // With QuotationId empty, Edit refuses to unlock the form.
