@@ -1980,6 +1980,7 @@ namespace ServiceCentre
                     NewRow = dgItems.Rows.Add();
                     CurRow = NewRow;
                 }
+                doTotal();
             }
         }
         private void Navigate(object sender, KeyEventArgs e)
@@ -2192,6 +2193,16 @@ namespace ServiceCentre
             lstOpt1Rate.Text = "";
             dgItems.Rows.Clear();
             CurRow = dgItems.Rows.Add();
+            txtPrice.Text = "";
+            txtModeofDelivery.Text = "";
+            txtPayment.Text = "";
+            txtDelivery.Text = "";
+            txtValidity.Text = "";
+            txtTaxes.Text = "";
+            txtReference.Text = "";
+            txtSpecialNote.Text = "";
+            txtDeliveryCharge.Text = "0.00";
+            txtFreightCharges.Text = "0.00";
             QuotationId = "";
         }
         /// <summary>
@@ -2591,15 +2602,19 @@ namespace ServiceCentre
                     txtOther.Text = CF.CurrencyString(lRow["Others"]);
 
                     txtPayment.Text = CF.stringOf(lRow["Payment"]);
-                    txtModeofDelivery.Text = CF.stringOf(lRow["Warranty"]);
+                    txtModeofDelivery.Text = CF.stringOf(lRow["ModeofDelivery"]);
                     txtValidity.Text = CF.stringOf(lRow["Validity"]);
                     txtDelivery.Text = CF.stringOf(lRow["Delivery"]);
-                    txtPrice.Text = CF.stringOf(lRow["Taxes"]);
+                    txtPrice.Text = CF.stringOf(lRow["Prices"]);
+                    txtTaxes.Text = CF.stringOf(lRow["Taxes"]);
+                    txtReference.Text = CF.stringOf(lRow["ReamrksNote"]);
+                    txtSpecialNote.Text = CF.stringOf(lRow["SpecialNote"]);
                     txtSubject.Text = CF.stringOf(lRow["Subjects"]);
                     txtEmp.Text = CF.stringOf(lRow["EmpName"]);
                     txtEmpContNo.Text = CF.stringOf(lRow["EmpContNo"]);
 
                     txtPackingCharges.Text = CF.CurrencyString(lRow["PackingCharges"]);
+                    txtDeliveryCharge.Text = CF.CurrencyString(lRow["DeliveryCharge"]);
                     txtFreightCharges.Text = CF.CurrencyString(lRow["FreightCharges"]);
 
                     Int64 lTechId = CF.longOf(lRow["TechId"]);
@@ -2615,6 +2630,7 @@ namespace ServiceCentre
 
                     DataTable lDetails = pBs.getQuotationDetail(txtQuotationId.Text);
 
+                    dgItems.Rows.Clear();
                     foreach (DataRow drow in lDetails.Rows)
                     {
                         int r = dgItems.Rows.Add();
@@ -2635,6 +2651,7 @@ namespace ServiceCentre
                     WithOutPDF.Enabled = true;
                     EditQuotation.Enabled = true;
                     AddQuotation.Enabled = true;
+                    CurRow = dgItems.Rows.Add();
                 }
             }
         }
@@ -2951,9 +2968,14 @@ namespace ServiceCentre
         /// </summary>
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            if (!dgItems.Rows[CurRow].IsNewRow)
+            if (CurRow >= 0 && CurRow < dgItems.Rows.Count && !dgItems.Rows[CurRow].IsNewRow)
             {
                 dgItems.Rows.RemoveAt(CurRow);
+            }
+            if (dgItems.Rows.Count <= 0)
+            {
+                NewRow = dgItems.Rows.Add();
+                CurRow = NewRow;
             }
             doTotal();
         }
