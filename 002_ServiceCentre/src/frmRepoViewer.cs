@@ -108,7 +108,7 @@ namespace ServiceCentre
       Resize += new EventHandler(frmRepoViewer_Resize);
       wb.Dock = DockStyle.None;
       // In print-only mode the browser is never shown; it is used only to render and print.
-      wb.Visible = false;
+      wb.Visible = !pPrintonly;
       PrintOnly = pPrintonly;
     }
     public int ReportWidth { get; set; }
@@ -156,18 +156,17 @@ namespace ServiceCentre
 
         wb.DocumentText = sHtml;
         formLoaded = true;
-        // In print-only mode the print dialog is shown and the form closed in the same call that
-        // assigned the report text.
+        // In print-only mode printing waits for the completion of the report text itself.
         if (PrintOnly == true)
         {
-          toolStripButton1_Click(null, null); Close();
+          PrintDocument = true;
           return;
         }
       }
       else
       {
         // This is the completion for the report text itself. PrintDocument is set only by
-        // PrintReport, so a normally shown viewer waits for the toolbar button.
+        // PrintReport or print-only mode, so a normally shown viewer waits for the toolbar button.
         if ((PrintDocument == true))
         {
           toolStripButton1_Click(null, null); Close();
