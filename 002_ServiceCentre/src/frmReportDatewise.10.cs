@@ -62,9 +62,9 @@ INNER JOIN Suppliers s(NOLOCK) on s.SupplierId=mt.supplierid ";
             // Starting above the page limit forces the heading block to be written before the
             // first data row.
             rowCount = AppValues.A4MaxRow + 1;
-            // float running total of the Amount column. Each Amount is Qty*Rate with nulls read as
+            // double running total of the Amount column. Each Amount is Qty*Rate with nulls read as
             // 0, e.g. 3 x 250 = 750, and a null rate gives 0.
-            float amount = 0;
+            double amount = 0;
             using (var bl = new BusinessLayer())
             {
                 DataSet ds = bl.fillDataset(query);
@@ -487,7 +487,7 @@ INNER JOIN Suppliers s(NOLOCK) on s.SupplierId=mt.supplierid ";
                                 }
                                 // Pads the last grid row with blank cells up to six so the grid
                                 // keeps its column layout.
-                                if (n < 6)
+                                if (n > 0)
                                 {
                                     for (int j = n; j < 6; j++)
                                     {
@@ -497,6 +497,7 @@ INNER JOIN Suppliers s(NOLOCK) on s.SupplierId=mt.supplierid ";
                                 }
                                 report.endTable();
                                 report.endCol();
+                                report.endRow();
                             }
                             // Each purchase line adds 3 to the page count (2 here plus 1 below)
                             // however many serials it has, so long serial lists are not measured
