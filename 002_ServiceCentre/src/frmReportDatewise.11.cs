@@ -260,7 +260,7 @@ INNER JOIN Suppliers s(NOLOCK) on s.SupplierId=mt.supplierid ";
 
                             // A page break happens only while rows remain, so the Total row always
                             // lands in the last page's open table and never after an empty break.
-                            if (RowCount > AppValues.A4MaxRow && ProgressCount < ds.Tables[0].Rows.Count)
+                            if (RowCount > AppValues.A4MaxRow && ProgressCount < ds.Tables[0].Rows.Count * 4)
                             {
                                 frm.endTable();
                                 frm.PageBreak();
