@@ -830,7 +830,7 @@ namespace ServiceCentre
                         // Here count covers only printed lines but is compared with all rows
                         // fetched. Because of that, a page can break even when every remaining
                         // material has zero stock.
-                        if (rowcount > AppValues.A4MaxRow && count < dst.Tables[0].Rows.Count)
+                        if (qtyCE != 0 && rowcount > AppValues.A4MaxRow && count < dst.Tables[0].Rows.Count)
                         {
                             frm.endTable();
                             frm.PageBreak();
@@ -840,6 +840,8 @@ namespace ServiceCentre
 
                     // Five blank columns are spanned so the ruler lines up under the Amount
                     // column.
+                    if (rowcount > AppValues.A4MaxRow && count < dst.Tables[0].Rows.Count)
+                        frm.beginTable(0, 1, 0, 550);
                     frm.beginRow();
                     frm.cellData(5, "&nbsp;", "coldatabold");
                     frm.cellRuler(1);
