@@ -549,7 +549,6 @@ namespace ServiceCentre
                             if (row > AppValues.A4MaxRow)
                             {
                                 f.beginTable(0, 1, 0, 950);
-                                f.beginTable(0, 1, 0, 950);
                                 f.beginRow();
                                 f.cellData(7, AppValues.CompanyName, "title2");
                                 f.endRow();
@@ -678,7 +677,6 @@ namespace ServiceCentre
                             {
                                 if (row > AppValues.A4MaxRow)
                                 {
-                                    f.beginTable(0, 1, 0, 950);
                                     f.beginTable(0, 1, 0, 950);
                                     f.beginRow();
                                     f.cellData(7, AppValues.CompanyName, "title2");
