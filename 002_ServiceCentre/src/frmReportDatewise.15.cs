@@ -449,7 +449,7 @@ namespace ServiceCentre
                 if (chkSaveAsCSV.Checked)
                 {
                     SqlCmd = @"SELECT Emp.EmpName,mat.matcode,mk.MatSerial,mat.Description,(isnull(Issued.QtyOut,0)) as IssuedQty,
-                                (isnull(Receipt.QtyIn,0)) as ReceiptQty ,(select (used.qty) from 
+                                (isnull(Receipt.QtyIn,0)) as ReceiptQty ,(select sum(used.qty) from 
                                 JobSpares Used(nolock) where Used.MatCode=mat.MatCode  AND Used.TechnicianCode=Emp.EmpId ) 
                                 as UsedQty   FROM Materials mat(nolock) 
                                 LEFT Join MaterialTrans mt (NOLOCK) on TranType in (1,2)
