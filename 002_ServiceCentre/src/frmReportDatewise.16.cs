@@ -164,7 +164,6 @@ namespace ServiceCentre
                             // these two plus the increment below. This leaves room for its serial
                             // grid.
                             num += 2;
-                            num5++;
                         }
                         num++;
                         num5++;
@@ -225,7 +224,7 @@ namespace ServiceCentre
             // filterSupplier must run before ReportFilter is read, because it builds the supplier
             // condition that is appended here.
             this.filterSupplier();
-            sql = sql + this.ReportFilter;
+            sql = sql + " WHERE 1=1 " + this.ReportFilter;
             // HAVING removes bills whose balance is exactly zero. For example, net 1000 and paid
             // 600 leave a Pending of 400, and that bill is listed.
             sql = sql + " \r\nGroup By s.SupplierName,mt.TranDate,mt.TranId, mt.Ref1, mt.NetAmount\r\nHaving (mt.NetAmount-isnull(sum(sp.Amount),0)) <> 0";
@@ -398,9 +397,9 @@ namespace ServiceCentre
             // filterCustomer fills ReportFilter, which is appended after this method's own WHERE
             // conditions and before ORDER BY.
             this.filterCustomer();
-            // A job with more than one allocation, or more than one feedback row, can repeat a
-            // replacement line, because these joins are not grouped.
-            str = "\r\nselect jr.JobDate [Call Received Date],\r\njr.CommittedOn,\r\nc.CustCode as[CustomerID],\r\nc.CustomerName as [Customer Name]\r\n,mtype.MacDescription as [Machine Type]\r\n,mac.MachineId as [Number]\r\n,mat.Description as [Material Name]\r\n,js.Qty as [Quantity]\r\n,dbo.fnGetTechnicians(ja.AllocationId) as [Technician Name]\r\n,mt.OldSerial as [Old Serial]\r\n,mt.MatSerial as [New Serial]\r\n from Customer c\r\nINNER JOIN Area a(NOLOCK) on a.AreaCode=c.AreaCode \r\nINNER JOIN Zone z(NOLOCK) on z.ZoneCode = c.ZoneCode\r\nInner Join MaterialTrack mt on mt.CustomerId=c.CustCode\r\nInner Join Materials mat on mat.MatCode=mt.MatCode\r\nInner Join JobRegister jr on jr.JobId=mt.JobId\r\nInner Join Jobspares js on js.JobId = jr.jobid and js.MatCode = mt.MatCode\r\nInner Join JobAllocation ja on ja.jobid = jr.jobid\r\nINNER JOIN TechFeedBack Tc (NOLOCK) on Tc.JobId = ja.JobId";
+            // A job with more than one allocation can repeat a replacement line, because the
+            // allocation join is not grouped.
+            str = "\r\nselect jr.JobDate [Call Received Date],\r\njr.CommittedOn,\r\nc.CustCode as[CustomerID],\r\nc.CustomerName as [Customer Name]\r\n,mtype.MacDescription as [Machine Type]\r\n,mac.MachineId as [Number]\r\n,mat.Description as [Material Name]\r\n,js.Qty as [Quantity]\r\n,dbo.fnGetTechnicians(ja.AllocationId) as [Technician Name]\r\n,mt.OldSerial as [Old Serial]\r\n,mt.MatSerial as [New Serial]\r\n from Customer c\r\nINNER JOIN Area a(NOLOCK) on a.AreaCode=c.AreaCode \r\nINNER JOIN Zone z(NOLOCK) on z.ZoneCode = c.ZoneCode\r\nInner Join MaterialTrack mt on mt.CustomerId=c.CustCode\r\nInner Join Materials mat on mat.MatCode=mt.MatCode\r\nInner Join JobRegister jr on jr.JobId=mt.JobId\r\nInner Join Jobspares js on js.JobId = jr.jobid and js.MatCode = mt.MatCode\r\nInner Join JobAllocation ja on ja.jobid = jr.jobid\r\nINNER JOIN (SELECT DISTINCT JobId FROM TechFeedBack (NOLOCK)) Tc on Tc.JobId = ja.JobId";
             str = str + " Inner Join Machines Mac on Mac.MachineId=jr.MachineId INNER JOIN MacType mType on mType.MacTypeId=mac.MachineType";
             str2 = " WHERE mt.TrackType=4 and mt.Issue=1 ";
             if (str3 != "")
