@@ -441,6 +441,14 @@ namespace ServiceCentre
             lstHelper.Enabled = false;
             lstMaterials.Enabled = false;
             lstSupplier.Enabled = false;
+            lstMacType.Enabled = true;
+            label19.Enabled = true;
+            lstLocation.Enabled = true;
+            label9.Enabled = true;
+            lstArea.Enabled = true;
+            lstProfession.Enabled = true;
+            lstZone.Enabled = true;
+            lstBrandName.Enabled = true;
             chkSaveAsCSV.Checked = false;
             chkSaveAsCSV.Enabled = false;
             chkShowSerials.Visible = false;
@@ -540,9 +548,8 @@ namespace ServiceCentre
                     break;
                 case "MACHINE PURCHASE":
                     chkSaveAsCSV.Enabled = true;
-                    // These controls are turned off here but are not turned back on in the reset.
-                    // They stay off for later reports until something enables them again, even
-                    // when grpMac is on.
+                    // These controls are turned off here and are turned back on by the reset
+                    // for later reports.
                     lstMacType.Enabled = false;
                     label19.Enabled = false;
                     lstLocation.Enabled = false;
@@ -587,8 +594,8 @@ namespace ServiceCentre
                 case "SS_CUSTOMER RECEIPTS":
                     lblDateDescription.Text = "Select Receipt date range";
                     grpCustomer.Enabled = true;
-                    // These three lists are turned off one by one and are not turned back on in
-                    // the reset. Other reports that use grpCustomer would find them still off.
+                    // These three lists are turned off one by one and are turned back on by the
+                    // reset for other reports that use grpCustomer.
                     lstArea.Enabled = false;
                     lstProfession.Enabled = false;
                     lstZone.Enabled = false;
@@ -727,7 +734,7 @@ namespace ServiceCentre
                     lblDateDescription.Text = "Select Payment date range";
                     grpMac.Enabled = true;
                     lstMacType.Enabled = false;
-                    // lstBrandName is turned off here and is not turned back on by the reset.
+                    // lstBrandName is turned off here and is turned back on by the reset.
                     lstBrandName.Enabled = false;
                     lstSupplier.Enabled = true;
                     lstLocation.Enabled = false;
