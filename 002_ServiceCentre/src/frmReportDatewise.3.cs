@@ -504,7 +504,7 @@ namespace ServiceCentre
             sSql += "\r\n,isnull(convert(varchar,contStartDate,103),'') + ' - ' + isnull(convert(varchar,ContEndDate,103),'') as [CONTRACT PERIOD]";
             sSql += "\r\n,isnull(gct.ConType,'') as [TYPE OF CONTRACT],CONTACTPERSON";
             sSql += "\r\n,(Phone1 + ' ' + Phone2 ) as [PHONE NUMBER], (Mobile1 + ' ' + Mobile2 ) as [MOBILE NO]";
-            sSql += "\r\n,email as [EMAIL ID],CONVERT(varchar, CONVERT(money,isnull(Sum(i.amount),0)-isnull(sum(cr.amount),0))) as [OUTSTANDING|right] ";
+            sSql += "\r\n,email as [EMAIL ID],CONVERT(varchar, CONVERT(money,isnull((SELECT Sum(i2.amount) FROM Invoice i2(NOLOCK) WHERE i2.CustomerId=c.CustCode),0)-isnull((SELECT sum(cr2.amount) FROM CustomerReceipts cr2(NOLOCK) INNER JOIN Invoice i3(NOLOCK) on i3.InvoiceId=cr2.InvoiceId WHERE i3.CustomerId=c.CustCode),0))) as [OUTSTANDING|right] ";
             sSql += " FROM Customer c(NOLOCK) ";
             sSql += " INNER JOIN Area a(NOLOCK) on a.AreaCode=c.AreaCode ";
             sSql += " INNER JOIN Zone z(NOLOCK) on z.ZoneCode = c.ZoneCode ";
