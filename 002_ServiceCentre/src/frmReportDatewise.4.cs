@@ -50,7 +50,7 @@ namespace ServiceCentre
             //wherecond
             whereClause = " WHERE 1=1 and m.Duration!='' and m.Duration < 360";
             // Rows are sorted by last service date, so customers serviced longest ago come first.
-            sql = sql + whereClause + ReportFilter + " group by c.CustomerNo,c.CustomerName,c.mobile1,c.Address,jr.Completed,a.Area,jr.CustomerId order by 'Last Service' ";
+            sql = sql + whereClause + ReportFilter + " group by c.CustomerNo,c.CustomerName,c.mobile1,c.Address,jr.Completed,a.Area,jr.CustomerId order by [Last Service] ";
 
             //send to csv if needed
             if (chkSaveAsCSV.Checked)
@@ -104,6 +104,7 @@ namespace ServiceCentre
                             rep.beginRow();
                             rep.cellData(6," Service Duration Report  //////  Date " + dateTo.Value.ToShortDateString() + " //////  Area : "+areaold+"", "title3");
                             rep.endRow();
+                            rep.beginRow();
                             rep.cellData(0, 0, 20, "Sr.No.", "rowheadright");
                             rep.cellData(0, 0, 80, "Last Service", "coldatabold");
                             rep.cellData(0, 0, 60, "Cust Id", "coldatabold");
@@ -532,9 +533,9 @@ namespace ServiceCentre
                     string sql = "";
                     string whereClause = "";
                     // The time taken is built from seconds between receipt and last update. For
-                    // example, 90,060 seconds gives "1 day1 hr and 1 min". Days are taken modulo
-                    // 7, so 8 days show as 1, and there is no space before the hour figure.
-                    sql = @"SELECT jr.JobDate as [Call Received], CAST(DATEDIFF(second,jr.JobDate,jr.Updated) / 60 / 60 / 24 % 7 AS NVARCHAR(50))  + ' day' +CAST((DATEDIFF(second,jr.JobDate,jr.Updated)/ 60 / 60 % 24) AS NVARCHAR(50)) + ' hr and ' +CAST(DATEDIFF(second, jr.JobDate,jr.Updated) / 60 % 60 AS NVARCHAR(50))+ ' min'  as TimeTaken";
+                    // example, 90,060 seconds gives "1 day1 hr and 1 min". Days are counted in
+                    // full, and there is no space before the hour figure.
+                    sql = @"SELECT jr.JobDate as [Call Received], CAST(DATEDIFF(second,jr.JobDate,jr.Updated) / 60 / 60 / 24 AS NVARCHAR(50))  + ' day' +CAST((DATEDIFF(second,jr.JobDate,jr.Updated)/ 60 / 60 % 24) AS NVARCHAR(50)) + ' hr and ' +CAST(DATEDIFF(second, jr.JobDate,jr.Updated) / 60 % 60 AS NVARCHAR(50))+ ' min'  as TimeTaken";
 
                     #region "Common Fields"
                     sql += @",c.CustomerName as [Customer Name]
