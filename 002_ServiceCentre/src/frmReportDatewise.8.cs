@@ -388,16 +388,17 @@ Left Join Contracts con (nolock) on con.contractid=inv.ContractId
 						progressIncrement();
 					}
 					viewer.beginRow();
-					// Six spacer columns plus the three-column ruler fill all nine columns, so no
-					// filler cell follows the totals.
-					viewer.cellData(6, "&nbsp;", "coldatabold");
+					// Five spacer columns plus the three-column ruler plus the trailing one-column
+					// filler add up to the nine columns.
+					viewer.cellData(5, "&nbsp;", "coldatabold");
 					viewer.cellRuler(3);
 					viewer.endRow();
 					viewer.beginRow();
-					viewer.cellData(6, "Total", "rowheadcenter");
+					viewer.cellData(5, "Total", "rowheadcenter");
 					viewer.cellDataNoWrap(0, CF.CurrencyString(totalAmt), "colcurrencybold");
 					viewer.cellDataNoWrap(0, CF.CurrencyString(totalRecd), "colcurrencybold");
 					viewer.cellDataNoWrap(0, CF.CurrencyString(totalPending), "colcurrencybold");
+					viewer.cellData(1, "&nbsp;", "coldatabold");
 					viewer.endRow();
 
 					viewer.endTable();
