@@ -143,7 +143,7 @@ namespace ServiceCentre
                 }
                 select += " FROM Customer c(NOLOCK) "+
                         "LEFT JOIN Machines m(nolock) ON m.CustomerId=c.custCode "+
-                        "LEFT JOIN jobregister jr(nolock) on jr.machineid = m.machineid "+
+                        "LEFT JOIN jobregister jr(nolock) on jr.machineid = m.machineid and jr.JobId=(SELECT MAX(JobId) from jobregister (nolock) where machineid=m.machineid) "+
                         "INNER JOIN Area a(NOLOCK) on a.AreaCode=c.AreaCode " +
                          " INNER JOIN Zone z(NOLOCK) on z.ZoneCode = c.ZoneCode " +
                          " WHERE 1=1 ";
@@ -347,7 +347,7 @@ namespace ServiceCentre
              ",isnull(gct.ConType,'') as [TYPE OF CONTRACT],CONTACTPERSON\r\n" +
              ",(Phone1 + ' ' + Phone2 ) as [PHONE NUMBER], (Mobile1 + ' ' + Mobile2 ) as [MOBILE NO]\r\n" +
              ",email as [EMAIL ID]" +
-             ",CONVERT(varchar, CONVERT(money,isnull(Sum(i.amount),0)-isnull(sum(cr.amount),0))) as [OUTSTANDING|right]" +
+             ",CONVERT(varchar, CONVERT(money,isnull((SELECT Sum(it.amount) FROM Invoice it(NOLOCK) WHERE it.CustomerId=c.CustCode),0)-isnull((SELECT sum(crt.amount) FROM CustomerReceipts crt(NOLOCK) INNER JOIN Invoice it2(NOLOCK) on it2.InvoiceId=crt.InvoiceId WHERE it2.CustomerId=c.CustCode),0))) as [OUTSTANDING|right]" +
              " FROM Customer c(NOLOCK) " +
              " INNER JOIN Area a(NOLOCK) on a.AreaCode=c.AreaCode " +
              " INNER JOIN Zone z(NOLOCK) on z.ZoneCode = c.ZoneCode " +
