@@ -13,10 +13,8 @@ namespace ServiceCentre
             filterCustomer();
             filterContract();
               string sql = "";
-                        // The Completed count comes from the LEFT JOIN to ContractServices, and
-                        // each contract row is multiplied by its machine count through
-                        // ContractMachines, so a contract with two machines counts each completion
-                        // twice.
+                        // The Completed count comes from a subquery on ContractServices, so it is
+                        // not multiplied by the machine count through ContractMachines.
                         sql = " SELECT  c.CustomerName as [Customer Name]," +
                         "coalesce(c.mobile1,c.mobile2,c.phone1,c.phone2) as Phones," +
                         "Z.Zone as [Zone],"+
@@ -29,7 +27,7 @@ namespace ServiceCentre
                         "con.OnceInMonths as [Frequency]," +
                         "con.ContStartDate as [Start]," +
                         "con.ContEndDate as [End]," +
-                        "isnull(count(cs.CompletionDate),0) as [Completed] " +
+                        "isnull((SELECT count(s.CompletionDate) FROM ContractServices s (nolock) WHERE s.ContractId=con.ContractId),0) as [Completed] " +
                         ",con.EnrolType as [Enrollment] " +
                         ",isnull(emp.empName,'') as [Technician] " +
                         ",(SELECT sum(isnull(i.NetAmount,0)) from Invoice i where i.Contractid=con.contractid) as [Invoice Amount] "+
@@ -88,7 +86,7 @@ namespace ServiceCentre
                         "isnull(convert(varchar,contStartDate,103),'') as [Start Date],isnull(convert(varchar,ContEndDate,103),'') as [End Date],"+
                         "isnull(CallReferredBy,'') as [Supported By] " +
                         ",con.ServiceCounts as [No of Services]" +
-                        ",isnull(count(cs.CompletionDate),0) as [Service Done] " +
+                        ",isnull(max(csd.Done),0) as [Service Done] " +
                         ",convert(varchar,cs1.CompletionDate,103) as [Last Completed]" +
                         ",(cs.ConSchedule) as [Next Due]" +
                         " " +
@@ -103,6 +101,7 @@ namespace ServiceCentre
                         "LEFT JOIN ContractServices cs(nolock) ON cs.contractid=con.contractid AND  ConSchedule in (Select top 1 ConSchedule FROM ContractServices (NOLOCK) " +
                            " where ContractId=con.ContractId AND CompletionDate is null AND JobId is null) " +
                         "LEFT JOIN ContractServices cs1(nolock) ON cs1.contractid=con.contractid AND cs1.CompletionDate=(select max(CompletionDate) FROM ContractServices (Nolock) where ContractId=con.contractid)" +
+                        " LEFT JOIN (SELECT ContractId, count(CompletionDate) as Done FROM ContractServices (NOLOCK) GROUP BY ContractId) csd ON csd.ContractId=con.ContractId" +
                         " WHERE 1=1";
 
                     int TechId = CF.getIdFromListBox(lstTechnician);
@@ -138,8 +137,8 @@ namespace ServiceCentre
             filterCustomer();
             filterContract();
               string sql = "";
-              // Amount is invoice total minus receipts; because of the machine join each invoice
-              // and receipt is summed once per machine, and an invoice with no receipts
+              // Amount is the contract's invoice total minus its receipts, taken from subqueries
+              // so the machine and receipt joins do not repeat them; an invoice with no receipts
               // contributes its full amount through the isnull.
               sql = @"SELECT  Row_Number() over(order by con.ContStartDate,c.custcode) as [SL NO]
 ,z.zone as [ZONE]
@@ -149,7 +148,7 @@ namespace ServiceCentre
 ,isnull(convert(varchar,contStartDate,103),'') as [START DATE]
 ,isnull(convert(varchar,ContEndDate,103),'') as [END DATE]
 ,dbo.getContractStatus(con.ContractId) as [STATUS]
-,(sum(inv.NetAmount) - sum(isnull(cr.Amount,0))) as [Amount in INR]
+,((SELECT isnull(sum(i.NetAmount),0) FROM Invoice i (NOLOCK) WHERE i.ContractId=con.ContractId AND i.InvoiceType=0) - (SELECT isnull(sum(r.Amount),0) FROM CustomerReceipts r (NOLOCK) INNER JOIN Invoice ri (NOLOCK) ON ri.InvoiceId=r.invoiceId WHERE ri.ContractId=con.ContractId AND ri.InvoiceType=0)) as [Amount in INR]
 FROM Contracts con (NOLOCK)   
  inner JOIN ContractMachines cms(nolock) on cms.ContractId = con.ContractId  
  inner JOIN G_ContractScheme gcs(NOLOCK) ON gcs.ConSchemeId=con.SchemeTypeId 
@@ -625,7 +624,7 @@ Group By z.Zone";
                         "isnull(convert(varchar,contStartDate,103),'') as [Start Date],isnull(convert(varchar,ContEndDate,103),'') as [End Date]," +
                         "isnull(CallReferredBy,'') as [Supported By] " +
                         ",con.ServiceCounts as [No of Services]" +
-                        ",isnull(count(cs.CompletionDate),0) as [Service Done] " +
+                        ",isnull(max(csd.Done),0) as [Service Done] " +
                         ",convert(varchar,cs1.CompletionDate,103) as [Last Completed]" +
                         ",(cs.ConSchedule) as [Next Due]" +
 
@@ -640,6 +639,7 @@ Group By z.Zone";
                         "LEFT JOIN MacType mct(nolock) on mct.MacTypeId=mac.machineType  " +
                         "LEFT JOIN ContractServices cs1(nolock) ON cs1.contractid=con.contractid AND cs1.CompletionDate=(select max(CompletionDate) FROM ContractServices (Nolock) where ContractId=con.contractid) " +
                         "LEFT JOIN Answer On Answer.Questionid= (select Top 1 Questionid from question where lower(question)='capacity') AND MappingType=1 AND MappingId=mac.MachineId " +
+                        "LEFT JOIN (SELECT ContractId, count(CompletionDate) as Done FROM ContractServices (NOLOCK) GROUP BY ContractId) csd ON csd.ContractId=con.ContractId " +
                         " WHERE con.ContractId Not in (Select ContractId from JobRegister (NOLOCK) WHERE Contractid = con.ContractId AND JobStatus<98) " + ReportFilter + " GROUP BY c.custcode "+
                     ",c.CustomerName ,mct.MacType, BrandName,answer.answer,ModelName,SerialNum,mac.macLocation " +
                     ",contStartDate,ContEndDate,CallReferredBy,con.ServiceCounts ,cs1.CompletionDate,cs.ConSchedule " +
