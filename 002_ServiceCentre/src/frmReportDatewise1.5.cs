@@ -129,7 +129,7 @@ namespace ServiceCentre
             strQry = "SELECT  Row_Number() over(order by con.ContStartDate,c.custcode) as [SL NO]" +
                     "\n,z.zone as [ZONE]" +
                     "\n,c.custcode as [CUS_ID],c.CustomerName as [CUSTOMER NAME]" +
-                    "\n,(c.Address + '<br>' + c.landmark + ' ' + c.city) as [ADDRESS]" +
+                    "\n,(c.Address + '<br>' + isnull(c.landmark,'') + ' ' + isnull(c.city,'')) as [ADDRESS]" +
                     "\n,isnull(BrandName,'') as [BRAND NAME],mct.MacType as [MAC TYPE]" +
                     "\n,isnull(convert(varchar,contStartDate,103),'') as [START DATE]" +
                     "\n,isnull(convert(varchar,ContEndDate,103),'') as [END DATE]";
@@ -207,8 +207,8 @@ namespace ServiceCentre
 
             strQry = "select cust.CustomerName as [Customer Name],coalesce(mobile1,mobile2,phone1,phone2) as Phones ,Z.Zone,a.area ,mt.macType as [Machine Type] ,c.customerid,c.ContractId,c.OnceInMonths "+ 
                     " ,(datename(month,ContEndDate)+'-'+datename(year,ContEndDate)) as [Contract End Date] ,c.ServiceCounts as [ServiceCounts]"+
-                    " ,isnull(count(cs.CompletionDate),0) as [Services Done] ,cs1.CompletionDate as [Last Completed]" +
-                    " ,((dateadd(m,OnceInMonths*(isnull(count(cs.CompletionDate),0)-0), ContStartDate))) as [Next Due]" +
+                    " ,isnull((select count(CompletionDate) from ContractServices (nolock) where contractid=c.contractid and jobid is not null),0) as [Services Done] ,cs1.CompletionDate as [Last Completed]" +
+                    " ,((dateadd(m,OnceInMonths*(isnull((select count(CompletionDate) from ContractServices (nolock) where contractid=c.contractid and jobid is not null),0)-0), ContStartDate))) as [Next Due]" +
                     " from contracts c(nolock) "+ 
                     " INNER JOIN Customer cust on cust.CustCode=c.CustomerId INNER JOIN ZOne z (nolock) ON z.zonecode=cust.zonecode   INNER JOIN Area a (nolock) ON a.Areacode=cust.Areacode "+
                     " LEFT JOIN ContractServices cs(nolock) ON cs.contractid=c.contractid AND jobid is not null"+
@@ -219,16 +219,16 @@ namespace ServiceCentre
 
             strQry += " WHERE 1=1 ";
             if(chkThisBranch.Checked)
-                strQry += " AND dbo.fnGetBranchFromId(c.CustCode)=" + AppValues.BranchID;
+                strQry += " AND dbo.fnGetBranchFromId(c.CustomerId)=" + AppValues.BranchID;
             // Zone takes precedence: when a zone is chosen, the area choice is ignored.
             if (zoneId > 0) strQry += " AND  cust.zonecode=" + zoneId;
             else if (areaId > 0) strQry += " AND  cust.Areacode=" + areaId;
 
 
             strQry += " GROUP BY cust.CustomerName,Z.Zone,a.area,mobile1,mobile2,phone1,phone2,mt.macType,c.customerid,c.ContractId,c.OnceInMonths,ContStartDate,ContEndDate,c.ServiceCounts,cs1.CompletionDate" +
-                " HAVING ((dateadd(m,OnceInMonths*(isnull(count(cs.CompletionDate),0)-0), ContStartDate)))" +
+                " HAVING ((dateadd(m,OnceInMonths*(isnull((select count(CompletionDate) from ContractServices (nolock) where contractid=c.contractid and jobid is not null),0)-0), ContStartDate)))" +
                 " between '" + sqlfromdate + "' AND '" + sqltodate + "'" +
-                "  ORDER BY ((dateadd(m,OnceInMonths*(isnull(count(cs.CompletionDate),0)-0), ContStartDate))) ";
+                "  ORDER BY ((dateadd(m,OnceInMonths*(isnull((select count(CompletionDate) from ContractServices (nolock) where contractid=c.contractid and jobid is not null),0)-0), ContStartDate))) ";
 
 
             frmRepoViewer fr = new frmRepoViewer();
