@@ -383,17 +383,18 @@ namespace ServiceCentre
 						}
 						progressIncrement();
 					}
-					// The total row first spans 6 blank cells and then adds the three summed
-					// amounts.
+					// The total row first spans 5 blank cells, then adds the three summed
+					// amounts and 1 blank cell under Supported By.
 					repoViewer.beginRow();
-					repoViewer.cellData(6,"&nbsp;","coldatabold");
+					repoViewer.cellData(5,"&nbsp;","coldatabold");
 					repoViewer.cellRuler(3);
 					repoViewer.endRow();
 					repoViewer.beginRow();
-					repoViewer.cellData(6,"Total","rowheadcenter");
+					repoViewer.cellData(5,"Total","rowheadcenter");
 					repoViewer.cellDataNoWrap(0,CF.CurrencyString(totnetAmt),"colcurrencybold");
 					repoViewer.cellDataNoWrap(0,CF.CurrencyString(totpaidAmt),"colcurrencybold");
 					repoViewer.cellDataNoWrap(0,CF.CurrencyString(totpendingAmt),"colcurrencybold");
+					repoViewer.cellData(1,"&nbsp;","coldatabold");
 					repoViewer.endRow();
 					repoViewer.endTable();
 					repoViewer.end();
@@ -464,7 +465,7 @@ namespace ServiceCentre
 			sql+=this.ReportFilter;
 			// The grouping is per invoice, so each custom invoice's receipts are summed on their
 			// own row.
-			sql+="  Group By inv.InvoiceDate,inv.InvoiceId,c.CustomerName,inv.ref1,inv.NetAmount";
+			sql+="  Group By inv.InvoiceDate,inv.InvoiceId,c.CustomerName,inv.ref1,inv.NetAmount Having (inv.NetAmount-isnull(sum(cr.Amount),0)) <> 0";
 			if (this.chkSaveAsCSV.Checked)
 			{
 				using (ReportEngine gen=new ReportEngine())
