@@ -53,7 +53,7 @@ namespace ServiceCentre
             // Every non-aggregated column in the SELECT must appear in this GROUP BY, or SQL
             // Server rejects the query. Grouping by InvoiceId yields one row per invoice however
             // many receipts it has.
-            SQL += " Group By inv.InvoiceDate,inv.InvoiceId,c.ClientName,inv.GLNo,inv.Amount ORDER BY inv.InvoiceDate ";
+            SQL += " Group By inv.InvoiceDate,inv.InvoiceId,c.ClientName,inv.GLNo,inv.Amount HAVING (inv.Amount-isnull(sum(cr.Amount),0)) <> 0 ORDER BY inv.InvoiceDate ";
             frmRepoViewer f = new frmRepoViewer();
             f.MdiParent = this.MdiParent;
             f.ReportWidth = 900;
