@@ -55,10 +55,10 @@ public partial class frmReportDatewise1 : Form
                           @" ,(select sum(used.qty) from JobSpares Used(nolock) where Used.MatCode=mat.MatCode  AND Used.TechnicianCode=" + TechId + ") " +
                           @" as UsedQty " +
                           @"  FROM Materials mat(nolock) " +
-                          @" LEFT JOIN MaterialTransDetail Issued(NOLOCK) ON Issued.MatCode=mat.MatCode AND " +
-                          @"  (Issued.TranId in (Select TranId From MaterialTrans Where TranType=1 AND TechId=" + TechId + ")) " +
-                          @" LEFT JOIN MaterialTransDetail Receipt(NOLOCK) ON Receipt.MatCode=mat.MatCode AND " +
-                          @"  (Receipt.TranId in (Select TranId From MaterialTrans Where TranType=2 AND TechId=" + TechId + "))";
+                          @" LEFT JOIN (SELECT MatCode,sum(QtyOut) as QtyOut FROM MaterialTransDetail(NOLOCK) WHERE " +
+                          @"  TranId in (Select TranId From MaterialTrans Where TranType=1 AND TechId=" + TechId + ") GROUP BY MatCode) Issued ON Issued.MatCode=mat.MatCode " +
+                          @" LEFT JOIN (SELECT MatCode,sum(QtyIn) as QtyIn FROM MaterialTransDetail(NOLOCK) WHERE " +
+                          @"  TranId in (Select TranId From MaterialTrans Where TranType=2 AND TechId=" + TechId + ") GROUP BY MatCode) Receipt ON Receipt.MatCode=mat.MatCode";
                             // "WHERE 1=1" lets more conditions be added later with a plain " AND
                             // ...".
                             sqlFilter = " WHERE 1=1 ";
