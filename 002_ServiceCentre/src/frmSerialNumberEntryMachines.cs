@@ -48,7 +48,9 @@ namespace ServiceCentre
         {
             if (e.RowIndex >= 0)
             {
-                string val = dgSerials.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                string val = CF.stringOf(dgSerials.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                if (val.Trim() == "")
+                    return;
                 for (int c = 0; c < dgSerials.Rows.Count; c++)
                 {
                     for (int k = 0; k < dgSerials.Columns.Count; k++)
