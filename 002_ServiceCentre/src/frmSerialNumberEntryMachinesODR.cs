@@ -49,7 +49,9 @@ namespace ServiceCentre
             if (e.RowIndex >= 0)
             {
                 int sz = dgSerials.Rows.Count;
-                string val = dgSerials.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                string val = CF.stringOf(dgSerials.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                if (val.Trim() == "")
+                    return;
                 for (int i = 0; i < dgSerials.Rows.Count; i++)
                 {
                     for (int j = 0; j < dgSerials.Columns.Count; j++)
