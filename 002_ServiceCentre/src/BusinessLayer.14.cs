@@ -89,6 +89,7 @@ namespace ServiceCentre
             {
                 DBConn.rollbackTran();
             }
+            DBConn.Dispose();
             DBConn = null;
             return flag;
         }
@@ -107,6 +108,7 @@ namespace ServiceCentre
                 {
                     showMessageExclamation("Unable to generate DC Number..Configure Number Generation Settings.");
                     DBConn.rollbackTran();
+                    DBConn.Dispose();
                     return false;
                 }
             }
@@ -222,6 +224,7 @@ namespace ServiceCentre
             {
                 DBConn.rollbackTran();
             }
+            DBConn.Dispose();
             DBConn = null;
             return flag;
         }
@@ -243,6 +246,7 @@ namespace ServiceCentre
                 {
                     showMessageExclamation("Unable to generate DC Number..Configure Number Generation Settings.");
                     DBConn.rollbackTran();
+                    DBConn.Dispose();
                     return false;
                 }
             }
@@ -350,6 +354,7 @@ namespace ServiceCentre
             {
                 DBConn.rollbackTran();
             }
+            DBConn.Dispose();
             DBConn = null;
             return flag;
         }
