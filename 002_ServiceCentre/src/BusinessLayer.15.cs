@@ -33,6 +33,7 @@ namespace ServiceCentre
                 {
                     showMessageExclamation("Unable to generate DC Number..Configure Number Generation Settings.");
                     dl.rollbackTran();
+                    dl.Dispose();
                     return false;
                 }
             }
@@ -148,6 +149,7 @@ namespace ServiceCentre
             {
                 dl.rollbackTran();
             }
+            dl.Dispose();
             dl = null;
             return result;
         }
