@@ -76,6 +76,7 @@ namespace ServiceCentre
                        + CF.sqlStringOf(MatCode) + "'," + CF.CurrencyValue(r.Cells["Qty"].Value) + "," + CF.CurrencyValue(r.Cells["Rate"].Value) + "," + CF.CurrencyValue(r.Cells["Tax"].Value) + "," + CF.CurrencyValue(r.Cells["Amount"].Value)
                        + ",'')";
                             rest = updateMaterialTrackProduction(RecordId, MatCode, CF.stringOf(r.Cells["Serials"].Value), true, ref obDB);
+                            if (rest == false) { passed = false; break; }
                         }
                         else
                         {
@@ -170,6 +171,7 @@ namespace ServiceCentre
                        + CF.sqlStringOf(MatCode) + "'," + CF.CurrencyValue(r.Cells["Qty"].Value) + "," + CF.CurrencyValue(r.Cells["Rate"].Value) + "," + CF.CurrencyValue(r.Cells["Tax"].Value) + "," + CF.CurrencyValue(r.Cells["Amount"].Value)
                        + ",'')";
                             rest = updateMaterialTrackProduction(RecordId, MatCode, CF.stringOf(r.Cells["Serials"].Value), true, ref obDB);
+                            if (rest == false) { passed = false; break; }
                         }
                         else
                         {
@@ -264,6 +266,7 @@ namespace ServiceCentre
                        + CF.sqlStringOf(MatCode) + "'," + CF.CurrencyValue(r.Cells["Qty"].Value) + "," + CF.CurrencyValue(r.Cells["Rate"].Value) + "," + CF.CurrencyValue(r.Cells["Tax"].Value) + "," + CF.CurrencyValue(r.Cells["Amount"].Value)
                        + ",'')";
                             rest = updateMaterialTrackProduction(RecordId, MatCode, CF.stringOf(r.Cells["Serials"].Value), true, ref obDB);
+                            if (rest == false) { passed = false; break; }
                         }
                         else
                         {
