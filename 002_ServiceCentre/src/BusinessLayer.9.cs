@@ -652,12 +652,12 @@ namespace ServiceCentre
                 }
                 if (contractId > 0)
                 {
-                    setContractCompleted(JobId, contractId, DateTime.Now, dl);
+                    setContractCompleted(JobId, contractId, StatusDate ?? DateTime.Now, dl);
                     lRes = dl.Execute(qry);
                 }
                 else
                 {
-                    setContractCompleted(JobId, DateTime.Now, dl);
+                    setContractCompleted(JobId, StatusDate ?? DateTime.Now, dl);
                     lRes = dl.Execute(qry);
                 }
             }
