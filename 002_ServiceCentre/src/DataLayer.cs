@@ -147,7 +147,7 @@ namespace ServiceCentre
 
             // Calling again while a transaction is open keeps the existing transaction, so nested
             // begin calls share one transaction.
-            if (cnn.State != ConnectionState.Closed && tran == null)
+            if (cnn != null && cnn.State != ConnectionState.Closed && tran == null)
                 tran = cnn.BeginTransaction();
         }
         
