@@ -765,10 +765,10 @@ sql = "\r\n\t\t"
 				+",(select sum(used.qty) from JobSpares Used(nolock) where Used.MatCode=mat.MatCode "
 				+" AND Used.TechnicianCode="+pTechnicianId+" ) as UsedQty  "
 			+" FROM Materials mat(nolock) "
-			+" LEFT JOIN MaterialTransDetail Issued(NOLOCK) ON Issued.MatCode=mat.MatCode AND  "
-			+"(Issued.TranId in (Select TranId From MaterialTrans Where TranType=1 AND TechId="+pTechnicianId+" ))"
-			+" LEFT JOIN MaterialTransDetail Receipt(NOLOCK) ON Receipt.MatCode=mat.MatCode AND "
-			+"(Receipt.TranId in (Select TranId From MaterialTrans Where TranType=2 AND TechId="+pTechnicianId+" ))";
+			+" LEFT JOIN (SELECT MatCode,sum(QtyOut) as QtyOut FROM MaterialTransDetail(NOLOCK) WHERE  "
+			+"TranId in (Select TranId From MaterialTrans Where TranType=1 AND TechId="+pTechnicianId+" ) GROUP BY MatCode) Issued ON Issued.MatCode=mat.MatCode"
+			+" LEFT JOIN (SELECT MatCode,sum(QtyIn) as QtyIn FROM MaterialTransDetail(NOLOCK) WHERE "
+			+"TranId in (Select TranId From MaterialTrans Where TranType=2 AND TechId="+pTechnicianId+" ) GROUP BY MatCode) Receipt ON Receipt.MatCode=mat.MatCode";
 			
 			string sqlWHERE="";
 			sqlWHERE=" WHERE mat.matcode='"+CF.sqlStringOf(pMatCode)+"'";
