@@ -598,7 +598,7 @@ namespace ServiceCentre
                     string contractType="", endDate="";
                     jobid = pJobId;
                     DataRow customerdr = bl.getCustomerByJob(jobid);
-                    sql = "SELECT ja.*, jr.desc2 as [ReportNumber],jr.jobdate,jr.CommittedOn,jr.part,jr.MainComplaint, ma.BrandName,jr.contractid,\r\n                                jr.detail,jr.UpdatedBy as [AttendedBy],jr.MachineId         \r\n                                ,JobType \r\n                                FROM JobRegister jr(nolock) LEFT JOIN JobAllocation ja(NOLOCK) ON ja.JobId=jr.JobId LEFT JOIN Machines ma(NoLOCK)on ja.jobid=jr.jobid and VisitId=(SELECT MAX(visitid) from JobAllocation (nolock) where jobid=jr.jobid)  " +
+                    sql = "SELECT ja.*, jr.desc2 as [ReportNumber],jr.jobdate,jr.CommittedOn,jr.part,jr.MainComplaint, ma.BrandName,jr.contractid,\r\n                                jr.detail,jr.UpdatedBy as [AttendedBy],jr.MachineId         \r\n                                ,JobType \r\n                                FROM JobRegister jr(nolock) LEFT JOIN JobAllocation ja(NOLOCK) ON ja.JobId=jr.JobId and VisitId=(SELECT MAX(visitid) from JobAllocation (nolock) where jobid=jr.jobid) LEFT JOIN Machines ma(NoLOCK)on ma.MachineId=jr.MachineId  " +
                     "WHERE jr.JobId=" + jobid.ToString();
                     r = bl.fillDataRow(sql);
                     bl.getUserById(CF.longOf(r["AttendedBy"]));
