@@ -43,10 +43,9 @@ namespace ServiceCentre
                             iCompany = 1;
                         company = bizLayer.getCompanyData(iCompany);
                     }
-                    // A customerId of zero or less returns from the whole method, not just this
-                    // invoice. The viewer is never ended or shown. customerId lives outside the
-                    // loop, so when dr is null it keeps the previous invoice's value.
-                    if (customerId <= 0)
+                    // A missing invoice or a customerId of zero or less returns from the whole
+                    // method, not just this invoice. The viewer is never ended or shown.
+                    if (dr == null || customerId <= 0)
                         return;
                     dtp = bizLayer.getInvoiceDetail(invID, eInvoiceType.Customer);
                     customer = bizLayer.getCustomer(customerId);
@@ -513,11 +512,9 @@ namespace ServiceCentre
                             iCompany = 1;
                         company = bizLayer.getCompanyData(iCompany);
                     }
-                    // A customerId of zero or less returns from the whole method, not just this
-                    // invoice. The viewer is then never ended or shown. customerId is declared
-                    // outside the loop, so when dr is null it still holds the previous invoice's
-                    // value.
-                    if (customerId <= 0)
+                    // A missing invoice or a customerId of zero or less returns from the whole
+                    // method, not just this invoice. The viewer is then never ended or shown.
+                    if (dr == null || customerId <= 0)
                         return;
                     dtp = bizLayer.getInvoiceDetail(invID, eInvoiceType.Customer);
                     customer = bizLayer.getCustomer(customerId);
