@@ -295,7 +295,7 @@ namespace ServiceCentre
                     {
                         CustomerId = CF.longOf(rowInv["CustomerId"]);
                     }
-                    if (CustomerId <= 0)
+                    if (rowInv == null || CustomerId <= 0)
                     { return; }
 
                     tabDetails = bl.getInvoiceDetail(InvoiceId, eInvoiceType.Customer);
