@@ -196,14 +196,15 @@ namespace ServiceCentre
                     ofrmRepoViewer.endCol();
                     long lgMacId = CF.longOf(drplist["MachineId"]);
                     DataTable dtmac = ob.getMac(lgMacId);
+                    if (dtmac.Rows.Count == 0) dtmac.Rows.Add(dtmac.NewRow());
                     ofrmRepoViewer.beginCol();
                     ofrmRepoViewer.beginTable(0, 0, 0, 320);
                     ofrmRepoViewer.beginRow();
                     ofrmRepoViewer.cellDataNoWrap(0, "<B><u>MACHINE DETAILS</b></u>", "coldata");
                     ofrmRepoViewer.endRow();
                     ofrmRepoViewer.beginRow();
-                    // This expects getMac to return at least one row for the job's MachineId. An
-                    // empty table throws here, and that stops the whole report.
+                    // When getMac returns no row for the job's MachineId, a blank row is added
+                    // above so the type and brand come out empty.
                     ofrmRepoViewer.cellData(0,0,90, "<B>TYPE : </B>" + CF.stringOf(dtmac.Rows[0]["MacDescription"]), "coldata");
                     ofrmRepoViewer.endRow();
                     ofrmRepoViewer.beginRow();
