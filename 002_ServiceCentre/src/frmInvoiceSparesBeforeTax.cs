@@ -472,6 +472,7 @@ namespace ServiceCentre
         /// </summary>
         private void dgItems_SelectionChanged(object sender, EventArgs e)
         {
+            if (dgItems.CurrentRow == null) return;
             CurRow = dgItems.CurrentRow.Index;
             showRow(CurRow);
         }
