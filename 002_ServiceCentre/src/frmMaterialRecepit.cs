@@ -84,6 +84,8 @@ namespace ServiceCentre
                 {
                     if (dgItems.CurrentRow.Cells["MatName"].Value != null)
                     {
+                        if (dgItems.CurrentRow.Index < NewRow)
+                            NewRow--;
                         dgItems.Rows.Remove(dgItems.CurrentRow);
                         CurRow = dgItems.CurrentRow.Index;
                     }
