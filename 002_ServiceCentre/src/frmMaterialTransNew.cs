@@ -1205,6 +1205,8 @@ namespace ServiceCentre
                 {
                     if (dgItems.CurrentRow.Cells["MatName"].Value != null)
                     {
+                        if (dgItems.CurrentRow.Index < NewRow)
+                            NewRow--;
                         dgItems.Rows.Remove(dgItems.CurrentRow);
                         // After removal the grid picks a new current row, which becomes CurRow;
                         // totals are recomputed without the removed amount.
