@@ -2636,6 +2636,7 @@ namespace ServiceCentre
                         int r = dgItems.Rows.Add();
                         dgItems["Product", r].Value = CF.stringOf(drow["Product"]);
                         dgItems["Product", r].Value = CF.stringOf(drow["Description"]);
+                        dgItems["PatternDesc", r].Value = CF.stringOf(drow["SubDescription"]);
                         dgItems["MatCode", r].Value = CF.stringOf(drow["matcode"]);
                         dgItems["HSNCode", r].Value = CF.stringOf(drow["HSNCode"]);
                         dgItems["Unit", r].Value = CF.stringOf(drow["Unit"]);
