@@ -194,7 +194,7 @@ INNER JOIN Suppliers s(NOLOCK) on s.SupplierId=mt.supplierid ";
                                 // The last partial row is padded with blank cells so it keeps six
                                 // cells. For example, 8 serials give a full row of 6, then a row
                                 // of 2 and 4 blanks.
-                                if (ColumnCount < 6)
+                                if (ColumnCount > 0)
                                 {
 
                                     for (int k = ColumnCount; k < 6; k++)
@@ -205,6 +205,7 @@ INNER JOIN Suppliers s(NOLOCK) on s.SupplierId=mt.supplierid ";
                                 }
                                 frm.endTable();
                                 frm.endCol();
+                                frm.endRow();
                             }
                             // Each machine line is budgeted a fixed three rows for its indoor
                             // serial block whether or not any serials exist, so page breaks do not
@@ -237,7 +238,7 @@ INNER JOIN Suppliers s(NOLOCK) on s.SupplierId=mt.supplierid ";
                                         frm.endRow();
                                     }
                                 }
-                                if (ColumnCountOD < 6)
+                                if (ColumnCountOD > 0)
                                 {
 
                                     for (int k = ColumnCountOD; k < 6; k++)
@@ -248,6 +249,7 @@ INNER JOIN Suppliers s(NOLOCK) on s.SupplierId=mt.supplierid ";
                                 }
                                 frm.endTable();
                                 frm.endCol();
+                                frm.endRow();
                             }
                             // The outdoor serial block is budgeted another three rows, so one
                             // purchase line counts as six rows toward the page limit.
@@ -583,7 +585,7 @@ INNER JOIN Materials mat(nolock) ON mat.MatCode=id.ItemCode
 INNER JOIN Customer C(NOLOCK) on C.CustCode=I.CustomerId
 INNER JOIN Zone z(nolock) ON c.ZoneCode=z.ZoneCode
 INNER JOIN Area a(nolock) ON a.AreaCode=c.AreaCode
-INNER JOIN TechFeedBack Tc (NOLOCK) on Tc.JobId = I.JobId
+INNER JOIN (SELECT DISTINCT JobId FROM TechFeedBack (NOLOCK)) Tc on Tc.JobId = I.JobId
 INNER JOIN JobAllocation ja (nolock) on ja.JobId = I.JobId
 ";
             sFilters =
