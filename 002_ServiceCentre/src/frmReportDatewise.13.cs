@@ -137,6 +137,8 @@ namespace ServiceCentre
                             progressIncrement();
                         }
 
+                        if (row > AppValues.A4MaxRow && i < dsCustomers.Tables[0].Rows.Count)
+                            f.beginTable(0, 1, 0, 550);
                         f.endTable();
                         f.end();
                         f.Show();
@@ -206,6 +208,8 @@ namespace ServiceCentre
                             progressIncrement();
                         }
 
+                        if (row > AppValues.A4MaxRow && i < dsCustomers.Tables[0].Rows.Count)
+                            f.beginTable(0, 1, 0, 550);
                         f.endTable();
                         f.end();
                         f.Show();
@@ -377,7 +381,7 @@ namespace ServiceCentre
                                         // The last row is padded with blank cells up to six. For
                                         // example, 14 serials fill rows of 6 and 6, then 2 serials
                                         // plus 4 blank cells.
-                                        if (k < 6)
+                                        if (k > 0)
                                         {
                                             for (int j = k; j < 6; j++)
                                             {
@@ -387,6 +391,7 @@ namespace ServiceCentre
                                         }
                                         f.endTable();
                                         f.endCol();
+                                        f.endRow();
                                     }
                                     // Each printed material counts as two lines, one for the item
                                     // and one for its serial block, however many serial rows are
@@ -419,7 +424,7 @@ namespace ServiceCentre
                                                 f.endRow();
                                             }
                                         }
-                                        if (l < 6)
+                                        if (l > 0)
                                         {
                                             for (int i = l; i < 6; i++)
                                             {
@@ -429,6 +434,7 @@ namespace ServiceCentre
                                         }
                                         f.endTable();
                                         f.endCol();
+                                        f.endRow();
                                     }
                                     row = row + 2;
                                     s = s + 1;
@@ -445,6 +451,8 @@ namespace ServiceCentre
                         }
 
                         // The closing ruler goes inside the last table, before it is ended.
+                        if (row > AppValues.A4MaxRow && s < dsItems.Tables[0].Rows.Count)
+                            f.beginTable(0, 1, 0, 550);
                         f.beginRow();
                         f.cellRuler(4);
                         f.endRow();
@@ -621,7 +629,7 @@ namespace ServiceCentre
                                     // The last serial row is padded with blank cells up to six.
                                     // For example, 8 serials give one full row, then 2 serials
                                     // plus 4 blanks.
-                                    if (k < 6)
+                                    if (k > 0)
                                     {
                                         for (int h = k; h < 6; h++)
                                         {
@@ -631,6 +639,7 @@ namespace ServiceCentre
                                     }
                                     f.endTable();
                                     f.endCol();
+                                    f.endRow();
                                 }
                                 // The model line and its serial block are counted as two lines
                                 // toward the page limit.
@@ -646,6 +655,8 @@ namespace ServiceCentre
                             }
                             progressIncrement();
                         }
+                        if (row > AppValues.A4MaxRow && i < dsInvInMac.Tables[0].Rows.Count)
+                            f.beginTable(0, 1, 0, 950);
                         f.beginRow();
                         f.cellRuler(7);
                         f.endRow();
@@ -742,7 +753,7 @@ namespace ServiceCentre
                                         }
                                         // The final partial row is padded with blanks to keep six
                                         // cells per row.
-                                        if (j < 6)
+                                        if (j > 0)
                                         {
                                             for (int g = j; g < 6; g++)
                                             {
@@ -752,6 +763,7 @@ namespace ServiceCentre
                                         }
                                         f.endTable();
                                         f.endCol();
+                                        f.endRow();
                                     }
                                     row = row + 2;
                                     i = i + 1;
@@ -763,6 +775,8 @@ namespace ServiceCentre
                                 }
                                 progressIncrement();
                             }
+                            if (row > AppValues.A4MaxRow && i < dsInvInMac.Tables[0].Rows.Count)
+                                f.beginTable(0, 1, 0, 950);
                             f.beginRow();
                             f.cellRuler(7);
                             f.endRow();
