@@ -514,8 +514,8 @@ namespace ServiceCentre
                             // from type 2, both filtered to this technician. Used quantity is
                             // summed from JobSpares for the same technician.
                             SqlCmd = "SELECT mat.matcode,mat.Description,sum(isnull(Issued.QtyOut,0)) as IssuedQty,sum(isnull(Receipt.QtyIn,0)) as ReceiptQty ,(select sum(used.qty) from JobSpares Used(nolock) where Used.MatCode=mat.MatCode  AND Used.TechnicianCode=" + technicianId1
-                                   + " ) as UsedQty   FROM Materials mat(nolock) LEFT JOIN MaterialTransDetail Issued(NOLOCK) ON Issued.MatCode=mat.MatCode AND   (Issued.TranId in (Select TranId From MaterialTrans Where TranType=1 AND TechId=" + technicianId1
-                                   + " )) LEFT JOIN MaterialTransDetail Receipt(NOLOCK) ON Receipt.MatCode=mat.MatCode AND  (Receipt.TranId in (Select TranId From MaterialTrans Where TranType=2 AND TechId=" + technicianId1 + " ))";
+                                   + " ) as UsedQty   FROM Materials mat(nolock) LEFT JOIN (SELECT MatCode,sum(QtyOut) as QtyOut FROM MaterialTransDetail(NOLOCK) WHERE TranId in (Select TranId From MaterialTrans Where TranType=1 AND TechId=" + technicianId1
+                                   + " ) GROUP BY MatCode) Issued ON Issued.MatCode=mat.MatCode LEFT JOIN (SELECT MatCode,sum(QtyIn) as QtyIn FROM MaterialTransDetail(NOLOCK) WHERE TranId in (Select TranId From MaterialTrans Where TranType=2 AND TechId=" + technicianId1 + " ) GROUP BY MatCode) Receipt ON Receipt.MatCode=mat.MatCode";
 
                             SqlCmd1 = " WHERE 1=1 ";
 
@@ -617,7 +617,7 @@ namespace ServiceCentre
                                             // The last, partly filled row is padded with blank
                                             // cells to six, so the nested table keeps even
                                             // columns.
-                                            if (n1Count < 6)
+                                            if (n1Count > 0)
                                             {
                                                 for (int c = n1Count; c < 6; c++)
                                                 {
@@ -629,6 +629,7 @@ namespace ServiceCentre
 
                                             repoevwr.endTable();
                                             repoevwr.endCol();
+                                            repoevwr.endRow();
                                         }
                                         // Each printed material counts as two rows, one for the
                                         // material line and one for its serial strip, whether or
