@@ -149,7 +149,7 @@ namespace ServiceCentre
                                 }
                                 // Pads the last serial row with blank cells so that it still has
                                 // six columns, for example 4 blanks after 2 serials.
-                                if (num6 < 6)
+                                if (num6 > 0)
                                 {
                                     for (int i = num6; i < 6; i++)
                                     {
@@ -159,6 +159,7 @@ namespace ServiceCentre
                                 }
                                 viewer.endTable();
                                 viewer.endCol();
+                                viewer.endRow();
                             }
                             // A printed material counts as three lines toward the page limit:
                             // these two plus the increment below. This leaves room for its serial
