@@ -146,8 +146,8 @@ from Materials
 							no++;
 						}
 
-						// The page is closed only while more source rows remain, so the last table
-						// stays open for the total row written after the loop.
+						// The page is closed only while fewer rows are printed than fetched, so it can
+						// close after the last row; the table is then reopened for the total row.
 						if ( recordCounter > AppValues.A4MaxRow  &&  no < ds.Tables[0].Rows.Count)
 						{
 							fmRepo.endTable();
@@ -162,6 +162,8 @@ from Materials
 					}
 
 
+					if ( recordCounter > AppValues.A4MaxRow  &&  no < ds.Tables[0].Rows.Count)
+						fmRepo.beginTable(0, 1, 0, 550);
 					fmRepo.beginRow();
 					// The blank cell spans the first five columns, so the ruler and the total fall
 					// under the Amount column.
@@ -317,7 +319,7 @@ from Materials
                                 // A partly filled last row is padded with blank cells up to six.
                                 // For example, 8 serials give one full row, then 2 serials and 4
                                 // blanks.
-                                if (i < 6)
+                                if (i > 0)
                                 {
 
                                     for( int t = i ; t < 6 ; t ++)
@@ -330,6 +332,7 @@ from Materials
 
                                 fmRepo.endTable();
                                 fmRepo.endCol();
+                                fmRepo.endRow();
                             }
 
                             // Each material counts as two page rows, one for the material line and
@@ -351,6 +354,8 @@ from Materials
                     }
 
 
+                    if (recordCounter > AppValues.A4MaxRow && no < ds.Tables[0].Rows.Count)
+                        fmRepo.beginTable(0, 1, 0, 550);
                     fmRepo.beginRow();
                     fmRepo.cellRuler(4);
                     fmRepo.endRow();
@@ -720,7 +725,7 @@ from Materials
 									}
 								}
 
-								if (i < 6)
+								if (i > 0)
 								{
 									for (col = i; col < 6; col++)
 									{
@@ -733,6 +738,7 @@ from Materials
 
 								fmRepo.endTable();
 								fmRepo.endCol();
+								fmRepo.endRow();
 							}
 							//  </CODE_SER>
 
@@ -754,6 +760,8 @@ from Materials
 					}
 
 
+					if ( recordCounter > AppValues.A4MaxRow && no < ds.Tables[0].Rows.Count)
+						fmRepo.beginTable(0, 1, 0, 700);
 					fmRepo.beginRow();
 					// Six blank columns push the total under the Amount column, the seventh.
 					fmRepo.cellData(6, "&nbsp;" , "coldatabold"); 
@@ -919,6 +927,8 @@ from Materials
 					}
 
 
+					if ( recordCounter > AppValues.A4MaxRow && no < ds.Tables[0].Rows.Count)
+						fmRepo.beginTable(0, 1, 0, 700);
 					fmRepo.beginRow();
 					fmRepo.cellData(6, "&nbsp;" , "coldatabold"); 
 					fmRepo.cellRuler(1);
