@@ -445,6 +445,7 @@ namespace ServiceCentre
             label19.Enabled = true;
             lstLocation.Enabled = true;
             label9.Enabled = true;
+            label23.Enabled = true;
             lstArea.Enabled = true;
             lstProfession.Enabled = true;
             lstZone.Enabled = true;
