@@ -143,7 +143,7 @@ namespace ServiceCentre
               sql = @"SELECT  Row_Number() over(order by con.ContStartDate,c.custcode) as [SL NO]
 ,z.zone as [ZONE]
 ,c.custcode as [CUS_ID],c.CustomerName as [CUSTOMER NAME]
-,(c.Address + '<br>' + c.landmark + ' ' + c.city) as [ADDRESS]
+,(c.Address + '<br>' + isnull(c.landmark,'') + ' ' + isnull(c.city,'')) as [ADDRESS]
 ,isnull(BrandName,'') as [BRAND NAME],mct.MacType as [MAC TYPE]
 ,isnull(convert(varchar,contStartDate,103),'') as [START DATE]
 ,isnull(convert(varchar,ContEndDate,103),'') as [END DATE]
@@ -197,7 +197,7 @@ ORDER BY z.ZONE
                           sql = @"SELECT  Row_Number() over(order by z.zone,Con.ContractId,cs.contractcount) as [SL NO]
 ,z.zone as [ZONE]
 ,c.custcode as [CUS_ID],c.CustomerName as [CUSTOMER NAME]
-,(c.Address + '<br>' + c.landmark + ' ' + c.city) as [ADDRESS]
+,(c.Address + '<br>' + isnull(c.landmark,'') + ' ' + isnull(c.city,'')) as [ADDRESS]
 ,isnull(BrandName,'') as [BRAND NAME],mct.MacType as [MAC TYPE]
 ,cs.ConSchedule as [Schedule]
 FROM Contracts con (NOLOCK)   
@@ -255,7 +255,7 @@ FROM Contracts con (NOLOCK)
                         "con.OnceInMonths as [Frequency]," +
                         "con.ContStartDate as [Start]," +
                         "con.ContEndDate as [End]," +
-                        "isnull(count(cs.CompletionDate),0) as [Completed] " +
+                        "isnull((SELECT count(s.CompletionDate) FROM ContractServices s (nolock) WHERE s.ContractId=con.ContractId),0) as [Completed] " +
                         "FROM Contracts con (NOLOCK) " +
                         "  INNER JOIN ContractMachines cms(nolock) on cms.ContractId = con.ContractId " +
                         "INNER JOIN G_ContractScheme gcs(NOLOCK) ON gcs.ConSchemeId=con.SchemeTypeId " +
@@ -275,7 +275,7 @@ FROM Contracts con (NOLOCK)
             // The GROUP BY lists CallReferredBy, which is not selected, so contracts differing
             // only in that field split into separate rows.
             sql += " GROUP BY " +
-             " c.CustomerName,c.mobile1,c.mobile2,c.phone1,c.phone2,Z.Zone,a.area,mct.MacType,con.CallReferredBy,gct.ConType,gcs.ConScheme,con.ServiceCounts,con.OnceInMonths,con.ContStartDate,con.ContEndDate" +
+             " c.CustomerName,c.mobile1,c.mobile2,c.phone1,c.phone2,Z.Zone,a.area,mct.MacType,con.CallReferredBy,gct.ConType,gcs.ConScheme,con.ServiceCounts,con.OnceInMonths,con.ContStartDate,con.ContEndDate,con.ContractId" +
              "  ORDER BY con.ContStartDate ";
             using (ReportEngine rep = new ReportEngine())
             {
