@@ -324,7 +324,7 @@ LEFT JOIN TechFeedback tf (NOLOCK) on tf.Jobid = jr.JobId";
 			string reportSql="";
 			// "Last Completed" joins the row with the latest CompletionDate. "Next Due" joins a
 			// schedule that has neither a completion nor a job.
-			reportSql = @"SELECT  Row_Number() over(order by con.ContStartDate,c.custcode) as [S.No],c.custcode as [Customer Id],c.CustomerName as [Customer Name],mct.MacType as [Machine],isnull(BrandName,'') as [Brand Name],isnull(answer.answer,'') as [Capacity],isnull(ModelName,'') as [Model Name]  ,isnull(SerialNum,'') as [Serial No.],m.macLocation as [Location],isnull(convert(varchar,contStartDate,103),'') as [Start Date],isnull(convert(varchar,ContEndDate,103),'') as [End Date],isnull(CallReferredBy,'') as [Supported By] ,con.ServiceCounts as [No of Services],isnull(count(cs.CompletionDate),0) as [Service Done] ,convert(varchar,cs1.CompletionDate,103) as [Last Completed],(cs.ConSchedule) as [Next Due] FROM Contracts con (NOLOCK)   INNER JOIN ContractMachines cms(nolock) on cms.ContractId = con.ContractId  INNER JOIN G_ContractScheme gcs(NOLOCK) ON gcs.ConSchemeId=con.SchemeTypeId INNER JOIN G_ContractType gct(NOLOCK) ON gct.ConTypeId=con.ContractTypeId INNER JOIN Machines m(nolock)  ON  m.MachineId = cms.MachineId  INNER JOIN Customer c(nolock) ON c.CustCode=con.CustomerId   INNER JOIN MacType mct ON mct.MacTypeId=m.machineType   LEFT JOIN Answer On Answer.Questionid= (select Top 1 Questionid from question where lower(question)='capacity') AND MappingType=1 AND MappingId=m.MachineId LEFT JOIN ContractServices cs(nolock) ON cs.contractid=con.contractid AND  ConSchedule in (Select top 1 ConSchedule FROM ContractServices (NOLOCK) where ContractId=con.ContractId AND CompletionDate is null AND JobId is null)  LEFT JOIN ContractServices cs1(nolock) ON cs1.contractid=con.contractid AND cs1.CompletionDate=(select max(CompletionDate) FROM ContractServices (Nolock) where ContractId=con.contractid) WHERE 1=1";
+			reportSql = @"SELECT  Row_Number() over(order by con.ContStartDate,c.custcode) as [S.No],c.custcode as [Customer Id],c.CustomerName as [Customer Name],mct.MacType as [Machine],isnull(BrandName,'') as [Brand Name],isnull(answer.answer,'') as [Capacity],isnull(ModelName,'') as [Model Name]  ,isnull(SerialNum,'') as [Serial No.],m.macLocation as [Location],isnull(convert(varchar,contStartDate,103),'') as [Start Date],isnull(convert(varchar,ContEndDate,103),'') as [End Date],isnull(CallReferredBy,'') as [Supported By] ,con.ServiceCounts as [No of Services],isnull(max(csd.Done),0) as [Service Done] ,convert(varchar,cs1.CompletionDate,103) as [Last Completed],(cs.ConSchedule) as [Next Due] FROM Contracts con (NOLOCK)   INNER JOIN ContractMachines cms(nolock) on cms.ContractId = con.ContractId  INNER JOIN G_ContractScheme gcs(NOLOCK) ON gcs.ConSchemeId=con.SchemeTypeId INNER JOIN G_ContractType gct(NOLOCK) ON gct.ConTypeId=con.ContractTypeId INNER JOIN Machines m(nolock)  ON  m.MachineId = cms.MachineId  INNER JOIN Customer c(nolock) ON c.CustCode=con.CustomerId   INNER JOIN MacType mct ON mct.MacTypeId=m.machineType   LEFT JOIN Answer On Answer.Questionid= (select Top 1 Questionid from question where lower(question)='capacity') AND MappingType=1 AND MappingId=m.MachineId LEFT JOIN ContractServices cs(nolock) ON cs.contractid=con.contractid AND  ConSchedule in (Select top 1 ConSchedule FROM ContractServices (NOLOCK) where ContractId=con.ContractId AND CompletionDate is null AND JobId is null)  LEFT JOIN ContractServices cs1(nolock) ON cs1.contractid=con.contractid AND cs1.CompletionDate=(select max(CompletionDate) FROM ContractServices (Nolock) where ContractId=con.contractid) LEFT JOIN (SELECT ContractId, count(CompletionDate) as Done FROM ContractServices (NOLOCK) GROUP BY ContractId) csd ON csd.ContractId=con.ContractId WHERE 1=1";
 			int techId=CF.getIdFromListBox(lstTechnician);
 			if (techId>0){
 				reportSql = reportSql + " AND Con.TechId = " + techId.ToString();
@@ -360,12 +360,12 @@ LEFT JOIN TechFeedback tf (NOLOCK) on tf.Jobid = jr.JobId";
             reportSql = @"SELECT  Row_Number() over(order by con.ContStartDate,c.custcode) as [SL NO]
 ,z.zone as [ZONE]
 ,c.custcode as [CUS_ID],c.CustomerName as [CUSTOMER NAME]
-,(c.Address + '<br>' + c.landmark + ' ' + c.city) as [ADDRESS]
+,(c.Address + '<br>' + isnull(c.landmark,'') + ' ' + isnull(c.city,'')) as [ADDRESS]
 ,isnull(BrandName,'') as [BRAND NAME],mct.MacType as [MAC TYPE]
 ,isnull(convert(varchar,contStartDate,103),'') as [START DATE]
 ,isnull(convert(varchar,ContEndDate,103),'') as [END DATE]
 ,dbo.getContractStatus(con.ContractId) as [STATUS]
-,(sum(inv.NetAmount) - sum(isnull(cr.Amount,0))) as [Amount in INR]
+,((SELECT isnull(sum(i.NetAmount),0) FROM Invoice i (NOLOCK) WHERE i.ContractId=con.ContractId AND i.InvoiceType=0) - (SELECT isnull(sum(r.Amount),0) FROM CustomerReceipts r (NOLOCK) INNER JOIN Invoice ri (NOLOCK) ON ri.InvoiceId=r.invoiceId WHERE ri.ContractId=con.ContractId AND ri.InvoiceType=0)) as [Amount in INR]
 FROM Contracts con (NOLOCK)   
  inner JOIN ContractMachines cms(nolock) on cms.ContractId = con.ContractId  
  inner JOIN G_ContractScheme gcs(NOLOCK) ON gcs.ConSchemeId=con.SchemeTypeId 
@@ -409,7 +409,7 @@ ORDER BY z.ZONE
             reportSql = @"SELECT  Row_Number() over(order by z.zone,Con.ContractId,cs.contractcount) as [SL NO]
 ,z.zone as [ZONE]
 ,c.custcode as [CUS_ID],c.CustomerName as [CUSTOMER NAME]
-,(c.Address + '<br>' + c.landmark + ' ' + c.city) as [ADDRESS]
+,(c.Address + '<br>' + isnull(c.landmark,'') + ' ' + isnull(c.city,'')) as [ADDRESS]
 ,isnull(BrandName,'') as [BRAND NAME],mct.MacType as [MAC TYPE]
 ,cs.ConSchedule as [Schedule]
 FROM Contracts con (NOLOCK)   
