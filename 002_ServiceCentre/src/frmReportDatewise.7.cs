@@ -74,7 +74,7 @@ namespace ServiceCentre
                       "\n" +
                     ",c.custcode as [CUS_ID],c.CustomerName as [CUSTOMER NAME]" +
                     "\n" +
-                    ",(c.Address + '<br>' + c.landmark + ' ' + c.city) as [ADDRESS]" +
+                    ",(c.Address + '<br>' + isnull(c.landmark,'') + ' ' + isnull(c.city,'')) as [ADDRESS]" +
                     "\n" +
                     ",isnull(BrandName,'') as [BRAND NAME],mct.MacType as [MAC TYPE]" +
                     "\n" +
@@ -185,9 +185,9 @@ namespace ServiceCentre
                 ",mt.macType as [Machine Type] " +
                 ",c.customerid,c.ContractId,c.OnceInMonths " +
                 ",(datename(month,ContEndDate)+'-'+datename(year,ContEndDate)) as [Contract End Date] " +
-                ",c.ServiceCounts as [ServiceCounts],isnull(count(cs.CompletionDate),0) as [Services Done] " +
+                ",c.ServiceCounts as [ServiceCounts],isnull((select count(CompletionDate) from ContractServices (nolock) where contractid=c.contractid and jobid is not null),0) as [Services Done] " +
                 ",cs1.CompletionDate as [Last Completed]," +
-                "((dateadd(m,OnceInMonths*(isnull(count(cs.CompletionDate),0)-0), ContStartDate))) as [Next Due] " +
+                "((dateadd(m,OnceInMonths*(isnull((select count(CompletionDate) from ContractServices (nolock) where contractid=c.contractid and jobid is not null),0)-0), ContStartDate))) as [Next Due] " +
                 "from contracts c(nolock) "+
                 " INNER JOIN Customer cust on cust.CustCode=c.CustomerId" +
                 " INNER JOIN ZOne z (nolock) ON z.zonecode=cust.zonecode" +
@@ -205,7 +205,7 @@ namespace ServiceCentre
             {
                 // With this box ticked, only contracts of customers that fnGetBranchFromId maps to
                 // the current branch are kept.
-                condition += " AND dbo.fnGetBranchFromId(c.CustCode)=" + AppValues.BranchID;
+                condition += " AND dbo.fnGetBranchFromId(c.CustomerId)=" + AppValues.BranchID;
             }
 
             // Zone takes precedence over area. When a zone is chosen, the area choice is ignored.
@@ -219,8 +219,8 @@ namespace ServiceCentre
             }
             sql += condition;
             sql += " GROUP BY cust.CustomerName,Z.Zone,a.area,mobile1,mobile2,phone1,phone2,mt.macType,c.customerid,c.ContractId,c.OnceInMonths,ContStartDate,ContEndDate,c.ServiceCounts,cs1.CompletionDate " +
-                "HAVING ((dateadd(m,OnceInMonths*(isnull(count(cs.CompletionDate),0)-0), ContStartDate))) between '" + stDate + "' AND '" + enDate + "'  " +
-                "ORDER BY ((dateadd(m,OnceInMonths*(isnull(count(cs.CompletionDate),0)-0), ContStartDate))) ";
+                "HAVING ((dateadd(m,OnceInMonths*(isnull((select count(CompletionDate) from ContractServices (nolock) where contractid=c.contractid and jobid is not null),0)-0), ContStartDate))) between '" + stDate + "' AND '" + enDate + "'  " +
+                "ORDER BY ((dateadd(m,OnceInMonths*(isnull((select count(CompletionDate) from ContractServices (nolock) where contractid=c.contractid and jobid is not null),0)-0), ContStartDate))) ";
 
            
 
