@@ -464,9 +464,9 @@ Left Join Contracts con (nolock) on con.contractid=inv.ContractId
             filterCustomer();
             query += ReportFilter;
 
-            // There is no HAVING or ORDER BY here, so every matching custom invoice is listed,
-            // including ones with a zero balance, in whatever order the server returns.
-            query += "  Group By inv.InvoiceDate,inv.InvoiceId,c.CustomerName,inv.ref1,inv.NetAmount";
+            // There is no ORDER BY here, so every matching custom invoice with a balance is
+            // listed, in whatever order the server returns.
+            query += "  Group By inv.InvoiceDate,inv.InvoiceId,c.CustomerName,inv.ref1,inv.NetAmount Having (inv.NetAmount-isnull(sum(cr.Amount),0)) <> 0";
                       
             #endregion
 
