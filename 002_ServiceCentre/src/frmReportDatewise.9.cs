@@ -7,9 +7,9 @@ namespace ServiceCentre
 	public partial class frmReportDatewise : System.Windows.Forms.Form
 	{
         /// <summary>
-        /// Lists each client invoice with its amount, what has been received against it and the
-        /// remainder. The date pickers and the list-box selections read below do not change the
-        /// query. Only the branch checkbox narrows the rows.
+        /// Lists each unsettled client invoice with its amount, what has been received against it
+        /// and the remainder. The date pickers and the list-box selections read below do not
+        /// change the query. Only the branch checkbox narrows the rows.
         /// </summary>
         private void reportClientPendingReceipts()
         {
@@ -59,7 +59,7 @@ namespace ServiceCentre
 
             // Every non-aggregated column in the SELECT must appear here, or SQL Server rejects
             // the query. Add new columns to both places.
-            sSQL += " Group By inv.InvoiceDate,inv.InvoiceId,c.ClientName,inv.GLNo,inv.Amount ORDER BY inv.InvoiceDate ";
+            sSQL += " Group By inv.InvoiceDate,inv.InvoiceId,c.ClientName,inv.GLNo,inv.Amount HAVING (inv.Amount-isnull(sum(cr.Amount),0)) <> 0 ORDER BY inv.InvoiceDate ";
 
 
             frmRepoViewer repo = new frmRepoViewer();
