@@ -158,6 +158,7 @@ namespace ServiceCentre
                     NewRow = dgItems.Rows.Add();
                     CurRow = NewRow;
                 }
+                doTotal();
             }
         }
 
@@ -374,6 +375,10 @@ namespace ServiceCentre
             txtOpt3Value.Text = "";
             txtOpt4Value.Text = "";
             lstOpt1Rate.Text = "";
+            lstOpt3Rate.Text = "";
+            lstOpt4Rate.Text = "";
+            txtPONumber.Text = "";
+            txtDescription.Text = "";
             // Clearing removes every row, so one is added straight back to keep CurRow valid.
             dgItems.Rows.Clear();
             CurRow = dgItems.Rows.Add();
@@ -541,7 +546,7 @@ namespace ServiceCentre
                 oBusinessLayer.fillComboBox("SELECT Rate From MasterTax (NOLOCK) Order by Rate", lstServiceTax);
                 dt1 = oBusinessLayer.fillDataTable("SELECT Rate From MasterTax (NOLOCK) Order by Rate");
                 // A leading blank entry lets each option rate be left unset. clearAll relies on it
-                // for lstOpt1Rate.
+                // for each of them.
                 lstOpt1Rate.Items.Add("");
                 lstOpt3Rate.Items.Add("");
                 lstOpt4Rate.Items.Add("");
@@ -636,7 +641,7 @@ namespace ServiceCentre
 
         /// <summary>
         /// clearAll runs first, so cancelling the browser leaves an empty form. Loaded lines are
-        /// appended after the blank row clearAll added at index 0.
+        /// inserted before the blank row clearAll added, so the blank entry row stays last.
         /// </summary>
         private void findInvoice_Click(Object sender, EventArgs e)
         {
@@ -692,7 +697,8 @@ namespace ServiceCentre
                     int i = 0;
                     foreach (DataRow drDet in dt1.Rows)
                     {
-                        i = dgItems.Rows.Add();
+                        i = dgItems.Rows.Count - 1;
+                        dgItems.Rows.Insert(i, 1);
                         dgItems["Product", i].Value = CF.stringOf(drDet["Product"]);
                         dgItems["Description", i].Value = CF.stringOf(drDet["Description"]);
                         dgItems["Unit", i].Value = CF.stringOf(drDet["Unit"]);
@@ -702,6 +708,7 @@ namespace ServiceCentre
                         dgItems["ServTax", i].Value = CF.CurrencyString(drDet["ServTax"].ToString());
                         dgItems["Amount", i].Value = CF.CurrencyString(drDet["Amount"].ToString());
                     }
+                    CurRow = dgItems.Rows.Count - 1;
                     // Recomputes net amount and option values from the loaded lines. The stored
                     // totals are not shown as-is.
                     doTotal();

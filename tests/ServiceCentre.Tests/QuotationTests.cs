@@ -137,8 +137,8 @@ namespace ServiceCentre.Tests
                 Assert.Equal("1 year", Field<TextBox>(f, "txtWarranty").Text);
                 Assert.Equal("By phone", Field<TextBox>(f, "txtOrder").Text);
                 DataGridView dg = Field<DataGridView>(f, "dgItems");
-                Assert.Equal("Pump", dg["Product", 1].Value);
-                Assert.Equal("1 HP mono-block", dg["Description", 1].Value);
+                Assert.Equal("Pump", dg["Product", 0].Value);
+                Assert.Equal("1 HP mono-block", dg["Description", 0].Value);
             }
         }
     }
