@@ -1148,6 +1148,6 @@ CREATE TABLE Zone (
     Updated datetime
 )
 GO
--- The list of services is read once under the name MasterService (BusinessLayer.3.cs); it is the same list.
+-- The list of services is read once under the name MasterService (BusinessLayer.SerialTracking.cs); it is the same list.
 CREATE VIEW MasterService AS SELECT ServiceCode, Description FROM MasterServices
 GO

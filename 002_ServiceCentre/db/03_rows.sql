@@ -387,8 +387,8 @@ GO
 INSERT INTO SecLevel_Function (SecLevel, FunctionId, BranchId, UID, Updated) VALUES (1, 90, 1, 0, getdate())
 GO
 
--- Job statuses, by the fixed ids that BusinessLayer.9.cs (setJobOpen, setJobReOpen, setJobInProgress,
--- setJobCompleted, setJobCancelled, setJobClosed) and BusinessLayer.6.cs (allocation) write.
+-- Job statuses, by the fixed ids that BusinessLayer.CompanyAndJobStatus.cs (setJobOpen, setJobReOpen, setJobInProgress,
+-- setJobCompleted, setJobCancelled, setJobClosed) and BusinessLayer.JobsAndMachines.cs (allocation) write.
 INSERT INTO JobStatus (JobStatusId, Description) VALUES (1, 'Open')
 GO
 INSERT INTO JobStatus (JobStatusId, Description) VALUES (2, 'Re-Opened')
