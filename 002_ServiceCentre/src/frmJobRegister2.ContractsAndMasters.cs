@@ -291,40 +291,6 @@ namespace ServiceCentre
 					MessageBox.Show(ex.Message);
 				}
 			}
-			else if (JobId > 0 && lstJobLocation.Text.ToLower() == "outdoor" && DialogResult.Yes == answer)
-			{
-
-				try
-				{
-					AccDataSet accDataSet = new AccDataSet();
-
-					Cont_Argeement crystalRptDocument;
-					CrystalReport.CrystalReportViewerNewForm viewer;
-
-					string strWhere = "";
-
-					strWhere = "SPforOutDoorJobSheet " + JobId.ToString();
-
-					using (BusinessLayer bl = new BusinessLayer())
-					{
-						bl.fillDataset_contractArgeementm(strWhere, "SPforOutDoorJobSheet", ref accDataSet);
-
-						crystalRptDocument = new CrystalReport.Cont_Argeement();
-
-						crystalRptDocument.SetDataSource(accDataSet);
-					}
-
-					viewer = new CrystalReport.CrystalReportViewerNewForm();
-
-					viewer.crystalReportViewer.DisplayGroupTree = false;
-					viewer.crystalReportViewer.ReportSource = crystalRptDocument;
-					viewer.Show();
-				}
-				catch (Exception ex)
-				{
-					MessageBox.Show(ex.Message);
-				}
-			}
 		}
 
 		private void label17_Click(object sender, EventArgs e)
