@@ -591,7 +591,7 @@ namespace ServiceCentre
                             myDb.rollbackTran();
                             return RESULTS.INSERTORUPDATEERROR;
                         }
-                        if ((rowsAffected < 0) || (Amount <= 0))
+                        if (Amount <= 0)
                         {
                             break;
                         }
