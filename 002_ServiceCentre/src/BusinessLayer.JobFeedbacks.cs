@@ -22,6 +22,7 @@ namespace ServiceCentre
             catch (Exception)
             {
                 deleteJob(JobId);
+                return false;
             }
             DataLayer myDL=null;
             myDL = new DataLayer(DBConnStr);
