@@ -72,11 +72,10 @@ AND mt.Matcode='" + CF.sqlStringOf(pMatCode) + "' AND mt.MatSerial='" + CF.sqlSt
                             break;
 
                         case MaterialTrackingType.Technician:
-                            // With no technician (null also compares false, so it falls to the
-                            // else branch), the serial must currently be in stock: its newest
-                            // event is a purchase or technician receipt. With a technician, its
-                            // newest event must be an issue to that technician.
-                            if (pTechnicianId <= 0)
+                            // With no technician (0 or null), the serial must currently be in
+                            // stock: its newest event is a purchase or technician receipt. With a
+                            // technician, its newest event must be an issue to that technician.
+                            if ((pTechnicianId ?? 0) <= 0)
                             {
                                 sql = @"SELECT 1 FROM materialTrack Mt(NOLOCK) WHERE
 Updated = (SELECT TOP 1 Updated FROM materialTrack Mt1(NOLOCK) WHERE Mt1.MatCode = mt.MatCode AND mt1.MatSerial=mt.MatSerial  ORDER BY Updated Desc)
