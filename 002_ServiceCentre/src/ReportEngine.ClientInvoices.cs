@@ -170,8 +170,8 @@ namespace ServiceCentre
                         repo.beginRow();
                         repo.cellData(0, count.ToString(), "invdetail");
                         repo.cellData(0, CF.stringOf(row["Description"]), "invdetail");
-                        repo.cellData(0, CF.CurrencyString(row["Rate"]), "invdetailcurrency");
                         repo.cellData(0, CF.CurrencyString(row["Qty"]), "invdetailcurrency");
+                        repo.cellData(0, CF.CurrencyString(row["Rate"]), "invdetailcurrency");
                         repo.cellData(0, CF.CurrencyString(row["Amount"]), "invdetailcurrency");
                         // total is summed here, but the Total row below prints the invoice's own
                         // Amount field.
@@ -470,8 +470,8 @@ namespace ServiceCentre
                         repo.beginRow();
                         repo.cellData(0, count.ToString(), "invdetail");
                         repo.cellData(0, CF.stringOf(row["Description"]), "invdetail");
-                        repo.cellData(0, CF.CurrencyString(row["Rate"]), "invdetailcurrency");
                         repo.cellData(0, CF.CurrencyString(row["Qty"]), "invdetailcurrency");
+                        repo.cellData(0, CF.CurrencyString(row["Rate"]), "invdetailcurrency");
                         repo.cellData(0, CF.CurrencyString(row["Amount"]), "invdetailcurrency");
                         total += CF.CurrencyValue(row["Amount"]);
                         repo.endRow();
