@@ -192,8 +192,8 @@ namespace ServiceCentre
 
         private void dgHelperEfficiency_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // A negative row index means the header was clicked.
-            if (e.RowIndex < 0) return;
+            // A negative row index means the header was clicked; row 0 is the totals row.
+            if (e.RowIndex <= 0) return;
 
             // Cell indices count the Receipts column at 0, so 2 is JobId and 6 to 8 are the
             // service, paid and balance amounts.

@@ -50,6 +50,9 @@ namespace ServiceCentre.Tests
             {
                 dl.Execute("INSERT INTO Customer (CustCode,CustomerName) VALUES (41,'Asha Traders')");
                 dl.Execute("INSERT INTO Invoice (InvoiceId,InvoiceType,CustomerId,InvoiceDate,NetAmount) VALUES (101,3,41,'2024-03-09',1000)");
+                // Paid in full by two receipts, so it is not listed.
+                dl.Execute("INSERT INTO Invoice (InvoiceId,InvoiceType,CustomerId,InvoiceDate,NetAmount) VALUES (102,3,41,'2024-03-02',1000)");
+                dl.Execute("INSERT INTO CustomerReceipts (ReceiptId,InvoiceId,Amount,Discount) VALUES (91,102,600,0),(92,102,400,0)");
             }
             List<Form> dialogs = new List<Form>();
             Timer t = Drive(o =>
@@ -86,6 +89,34 @@ namespace ServiceCentre.Tests
                 Assert.Single(r.Rows);
                 Assert.Equal(600f, CF.CurrencyValue(r.Rows[0]["Amount"]));
                 Assert.Equal("CASH", CF.stringOf(r.Rows[0]["ReceiptMode"]));
+            }
+        }
+
+        [Fact]
+        public void ServiceAmountsSearched_OpenReceiptEntryForAJobRowButNotForTheTotalsRow()
+        {
+            TestDb.UseNewDatabase();
+            using (DataLayer dl = TestDb.NewDataLayer())
+            {
+                Technician(dl);
+                dl.Execute("INSERT INTO Customer (CustCode,CustomerNo,CustomerName) VALUES (41,'C-41','Asha Traders')");
+                dl.Execute("INSERT INTO JobRegister (JobId,CustomerId,JobDate,ServiceCharge) VALUES (300,41,'2024-03-09',800)");
+                dl.Execute("INSERT INTO JobAllocation (AllocationId,JobId,VisitId,TechnicianCode) VALUES (1,300,1,7)");
+            }
+            using (frmBookIssueReports f = new frmBookIssueReports())
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<DateTimePicker>(f, "dtFromDate").Value = new DateTime(2024, 3, 1);
+                Field<DateTimePicker>(f, "dtTOdate").Value = new DateTime(2024, 3, 31);
+                Field<Button>(f, "btnSearch").PerformClick();
+                DataGridView dg = Field<DataGridView>(f, "dgHelperEfficiency");
+                MethodInfo click = typeof(frmBookIssueReports).GetMethod("dgHelperEfficiency_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                // Row 0 is the totals row, row 1 a spacer and row 2 the job.
+                Assert.Null(ShownBy<frmTCRReceips>(() => click.Invoke(f, new object[] { dg, new DataGridViewCellEventArgs(0, 0) })));
+                frmTCRReceips shown = ShownBy<frmTCRReceips>(() => click.Invoke(f, new object[] { dg, new DataGridViewCellEventArgs(0, 2) }));
+                Assert.NotNull(shown);
+                Assert.Equal("300", Field<TextBox>(shown, "txtJobId").Text);
             }
         }
 
