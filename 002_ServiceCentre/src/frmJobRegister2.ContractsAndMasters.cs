@@ -861,10 +861,10 @@ namespace ServiceCentre
 			using(BusinessLayer bl = new BusinessLayer())
 			{
 				cmbConType.Items.Clear();
-				// Reloads by type name, which is what fillContracts matches against through
+				// Reloads the types with their ids, which fillContracts matches against through
 				// getValueFromListBox.
-				bl.fillComboBox(
-					"Select ConType from G_ContractType order by 1", cmbConType);
+				bl.initMasters();
+				ContractType.fillListBox(ref cmbConType);
 			}
 			#endregion Contract Type 
 
