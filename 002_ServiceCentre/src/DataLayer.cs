@@ -626,9 +626,10 @@ namespace ServiceCentre
             {
                 OpenCnn();
                 // The list is cleared before the query runs, so a failed query leaves it empty.
-                // The connection is closed afterwards and any open transaction is rolled back.
+                // The query runs in any open transaction, and the connection is closed
+                // afterwards only when none is open.
                 lst.Items.Clear();
-                using (SqlCommand cmd = new SqlCommand(sql, cnn))
+                using (SqlCommand cmd = new SqlCommand(sql, cnn, tran))
                 {
                     SqlDataReader drd = cmd.ExecuteReader();
                     if (drd.HasRows)
@@ -654,9 +655,9 @@ namespace ServiceCentre
             }
             finally
             {
-                // CloseCnn rolls back any pending transaction, so calling a fillList overload
-                // inside a transaction discards that transaction's work.
-                CloseCnn();
+                // CloseCnn rolls back any pending transaction, so it is left to the caller's
+                // commit or rollback.
+                if (tran == null) CloseCnn();
             }
             return isFilled;
         }
@@ -670,7 +671,7 @@ namespace ServiceCentre
             {
                 OpenCnn();
                 lst.Clear();
-                using (SqlCommand cmd = new SqlCommand(sql, cnn))
+                using (SqlCommand cmd = new SqlCommand(sql, cnn, tran))
                 {
                     SqlDataReader drd = cmd.ExecuteReader();
                     if (drd.HasRows)
@@ -693,7 +694,7 @@ namespace ServiceCentre
             }
             finally
             {
-                CloseCnn();
+                if (tran == null) CloseCnn();
             }
             return isFilled;
         }
@@ -709,7 +710,7 @@ namespace ServiceCentre
             {
                 OpenCnn();
                 lst.Clear();
-                using (SqlCommand cmd = new SqlCommand(sql, cnn))
+                using (SqlCommand cmd = new SqlCommand(sql, cnn, tran))
                 {
                     SqlDataReader drd = cmd.ExecuteReader();
                     if (drd.HasRows)
@@ -732,7 +733,7 @@ namespace ServiceCentre
             }
             finally
             {
-                CloseCnn();
+                if (tran == null) CloseCnn();
             }
             return isFilled;
         }
@@ -746,7 +747,7 @@ namespace ServiceCentre
             {
                 OpenCnn();
                 lst.Clear();
-                using (SqlCommand cmd = new SqlCommand(sql, cnn))
+                using (SqlCommand cmd = new SqlCommand(sql, cnn, tran))
                 {
                     SqlDataReader drd = cmd.ExecuteReader();
                     if (drd.HasRows)
@@ -770,7 +771,7 @@ namespace ServiceCentre
             }
             finally
             {
-                CloseCnn();
+                if (tran == null) CloseCnn();
             }
             return isFilled;
         }
@@ -790,7 +791,7 @@ namespace ServiceCentre
                 OpenCnn();
                 dic.Clear();
                 SqlDataReader drd;
-                using (SqlCommand cmd = new SqlCommand(sql, cnn))
+                using (SqlCommand cmd = new SqlCommand(sql, cnn, tran))
                 {
                     drd = cmd.ExecuteReader();
                     if (drd.HasRows)
@@ -829,7 +830,7 @@ namespace ServiceCentre
                 dic = new System.Collections.Generic.Dictionary<int, string>();
                 dic.Clear();
                 SqlDataReader drd;
-                using (SqlCommand cmd = new SqlCommand(sql, cnn))
+                using (SqlCommand cmd = new SqlCommand(sql, cnn, tran))
                 {
                     drd = cmd.ExecuteReader();
                     if (drd.HasRows)
@@ -861,7 +862,7 @@ namespace ServiceCentre
                 OpenCnn();
                 dic.Clear();
                 SqlDataReader drd;
-                using (SqlCommand cmd = new SqlCommand(sql, cnn))
+                using (SqlCommand cmd = new SqlCommand(sql, cnn, tran))
                 {
                     drd = cmd.ExecuteReader();
                     if (drd.HasRows)
