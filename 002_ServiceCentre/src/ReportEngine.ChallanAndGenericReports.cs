@@ -60,10 +60,9 @@ namespace ServiceCentre
                     }
 
                     // Leaving here ends the whole method, so the viewer is never ended or shown
-                    // for any id in the list. Because customerid keeps its value between passes,
-                    // an unknown invoice after a good one passes this test on the earlier
-                    // customer.
-                    if (customerid <= 0)
+                    // for any id in the list. customerid keeps its value between passes, so an
+                    // unknown invoice after a good one is caught by its missing row.
+                    if (drinvoice == null || customerid <= 0)
                     {
                         return;
                     }
@@ -74,8 +73,6 @@ namespace ServiceCentre
 
                     drcustomer = bl.getCustomer(customerid);
 
-                    // drinvoice can be null at this point if the invoice lookup returned nothing
-                    // and an earlier pass set customerid.
                     jobid = CF.longOf(drinvoice["JobId"]);
                     contractid = CF.longOf(drinvoice["ContractId"]);
 
@@ -109,13 +106,8 @@ namespace ServiceCentre
                     }
                     
 
-                    // This is the only place the title table is opened, so the title row and
-                    // endTable below rely on drMachine being null. Once a pass sets a machine,
-                    // later pages close a table they never opened.
-                    if (drMachine == null)
-                    {
-                        frm.beginTable(0, 0, 0, 730);
-                    }
+                    // The title table of every page, closed by the endTable below.
+                    frm.beginTable(0, 0, 0, 730);
 
                     // Only the first page omits the spacer cells and the company name. Nothing in
                     // this method ever clears firstpage.
