@@ -398,9 +398,8 @@ namespace ServiceCentre
             {
                 rate += CF.CurrencyValue(dgItems["Amount", i].Value);
             }
-            // The customer comes from the company list unless the customer picker is shown, in
-            // which case the picker wins.
-            CustomerId = CF.getIdFromListBox(cboParty);
+            // The customer comes from the customer picker when it is shown; otherwise it is the
+            // one the job or contract opened the form with.
             if (cboCustomer.Visible)
             {
                 CustomerId = CF.getBigIdFromListBox(cboCustomer);
@@ -685,7 +684,12 @@ namespace ServiceCentre
                         row[2] = objBL.getMaterialCost(dr.Cells[3].Value.ToString());
                         row[3] = CF.CurrencyValue(row[1]) * CF.CurrencyValue(row[2]);
                         row[4] = dr.Cells[3].Value.ToString();
-                        dgItems.Rows.Add(row);
+                        int n = dgItems.Rows.Add();
+                        dgItems["Product", n].Value = row[0];
+                        dgItems["Qty", n].Value = row[1];
+                        dgItems["Rate", n].Value = row[2];
+                        dgItems["Amount", n].Value = row[3];
+                        dgItems["prodcode", n].Value = row[4];
                     }
                 }
                 doTotal();

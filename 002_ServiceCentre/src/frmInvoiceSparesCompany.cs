@@ -1645,7 +1645,12 @@ namespace ServiceCentre
 						obj[2] = BL.getMaterialCost(dr.Cells[3].Value.ToString());
 						obj[3] = CF.CurrencyValue(obj[1]) * CF.CurrencyValue(obj[2]);
 						obj[4] = dr.Cells[3].Value.ToString();
-						dgItems.Rows.Add(obj);
+						int n = dgItems.Rows.Add();
+						dgItems["Product", n].Value = obj[0];
+						dgItems["Qty", n].Value = obj[1];
+						dgItems["Rate", n].Value = obj[2];
+						dgItems["Amount", n].Value = obj[3];
+						dgItems["prodcode", n].Value = obj[4];
 					}
 				}
 				doTotal();

@@ -2233,7 +2233,12 @@ namespace ServiceCentre
                         oArry[2] = blayer.getMaterialCost(dg.Cells[3].Value.ToString());
                         oArry[3] = CF.CurrencyValue(oArry[1]) * CF.CurrencyValue(oArry[2]);
                         oArry[4] = dg.Cells[3].Value.ToString();
-                        dgItems.Rows.Add(oArry);
+                        int n = dgItems.Rows.Add();
+                        dgItems["Product", n].Value = oArry[0];
+                        dgItems["Qty", n].Value = oArry[1];
+                        dgItems["Rate", n].Value = oArry[2];
+                        dgItems["Amount", n].Value = oArry[3];
+                        dgItems["prodcode", n].Value = oArry[4];
                     }
                 }
 
