@@ -248,6 +248,8 @@ namespace ServiceCentre
                         using (BusinessLayer bl2 = new BusinessLayer())
                         {
                             DataTable dt1 = bl2.getAreaZoneCodeForExel(CF.stringOf(dr["Area"]));
+                            Zonecode1 = 0;
+                            Areacode1 = 0;
                             foreach (DataRow dr1 in dt1.Rows)
                             {
                                 Zonecode1 = CF.intOf(dr1["ZoneCode"]);
@@ -283,7 +285,7 @@ namespace ServiceCentre
                             values.Add("relationid", relationid);
                             values.Add("dob", "");
 
-                            values.Add("Zone", 102);
+                            values.Add("Zone", Zonecode1);
                             values.Add("Area", Areacode1);
                             values.Add("StateCode", 102);
                             values.Add("Address", CF.stringOf(dr["Address"]));

@@ -928,7 +928,8 @@ namespace ServiceCentre
 					// The invoice is built only after ContractId holds the saved id, because the
 					// invoice line text is made from that id.
 					GenerateCustomerInvoice();
-					if (SMSConfig == neSettings.Automatic)
+					// A job added in the same save sends its SMS once the job is saved.
+					if (SMSConfig == neSettings.Automatic && !Chkbtn_addjob.Checked)
 					{
 						SendSMS_Click(null, null);
 					}

@@ -116,8 +116,23 @@ namespace ServiceCentre.Tests
                 dl.Execute("INSERT INTO G_ContractType (ConTypeId,ConType) VALUES (1,'AMC')");
                 dl.Execute("INSERT INTO G_ContractScheme (ConSchemeId,ConScheme) VALUES (1,'Gold')");
                 dl.Execute("INSERT INTO MasterTax (Rate,TaxCode) VALUES (18,'GST')");
+                dl.Execute("INSERT INTO neConfig (Attribute,AttValue) VALUES ('lstAllocSMSMode','Automatic')");
             }
             Masters();
+            // Answers every message box and counts them: the SMS stand-in tells of each message.
+            int boxes = 0;
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms)
+                    if (o.GetType().Name == "MessageBoxForm" && o.DialogResult == DialogResult.None)
+                    {
+                        boxes++;
+                        o.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+            };
+            answer.Start();
             using (frmJobRegister2 f = new frmJobRegister2())
             {
                 NewCustomerAndMachine(f);
@@ -128,7 +143,6 @@ namespace ServiceCentre.Tests
                 Field<TextBox>(f, "txtServiceInMonths").Text = "3";
                 Field<TextBox>(f, "txtAmount").Text = "500";
                 Field<ComboBox>(f, "lstTax").SelectedIndex = 0;
-                Answer();
                 Field<ToolStripButton>(f, "SaveJob").PerformClick();
             }
             using (BusinessLayer bl = new BusinessLayer())
@@ -141,8 +155,11 @@ namespace ServiceCentre.Tests
                     Assert.Equal(0, Field<ComboBox>(f, "lstTax").SelectedIndex);
                     Field<CheckBox>(f, "Chkbtn_addjob").Checked = true;
                     Field<TextBox>(f, "txtDetail").Text = "Not cooling";
-                    Answer();
+                    boxes = 0;
                     Field<ToolStripButton>(f, "SaveJob").PerformClick();
+                    answer.Stop();
+                    // The confirmation, then the job's two SMS messages once: none at the contract's save.
+                    Assert.Equal(3, boxes);
                 }
                 Assert.Equal(1, CF.intOf(bl.fillDataRow("SELECT COUNT(*) FROM JobRegister WHERE ContractId>0")[0]));
                 DataRow invoice = bl.fillDataRow("SELECT Tax,NetAmount FROM Invoice WHERE ContractId>0");
@@ -249,17 +266,22 @@ namespace ServiceCentre.Tests
         {
             TestDb.UseNewDatabase();
             Masters();
+            // The second row's area is in no master, so it takes no area of the row before it.
             UploadJobs(new object[] { "C-9", "Asha", "12 Hill St", null, "Market Road", "Pune", null, 2, 411001, 9822012345, null, null, "Regular", null, "SN1", 12,
-                new DateTime(2024, 1, 5), "Installation", new DateTime(2024, 3, 9), new TimeSpan(10, 30, 0) });
+                new DateTime(2024, 1, 5), "Installation", new DateTime(2024, 3, 9), new TimeSpan(10, 30, 0) },
+                new object[] { "C-10", "Bala", "1 Lake Rd", null, "Hill Lane", "Pune", null, 2, 411002, 9822054321, null, null, "Regular", null, "SN2", 12,
+                new DateTime(2024, 1, 6), "Installation", new DateTime(2024, 3, 9), new TimeSpan(11, 0, 0) });
             using (BusinessLayer bl = new BusinessLayer())
             {
-                DataRow job = bl.fillDataRow("SELECT j.JobType,j.JobStatus,c.CustomerName,c.CustomerNo,c.AreaCode,m.SerialNum FROM JobRegister j, Customer c, Machines m WHERE c.CustCode=j.CustomerId AND m.MachineId=j.MachineId");
+                Assert.Equal(0, CF.intOf(bl.fillDataRow("SELECT AreaCode FROM Customer WHERE CustomerName='Bala'")["AreaCode"]));
+                DataRow job = bl.fillDataRow("SELECT j.JobType,j.JobStatus,c.CustomerName,c.CustomerNo,c.AreaCode,c.ZoneCode,m.SerialNum FROM JobRegister j, Customer c, Machines m WHERE c.CustCode=j.CustomerId AND m.MachineId=j.MachineId AND c.CustomerName='Asha'");
                 Assert.NotNull(job);
                 Assert.Equal(9, CF.intOf(job["JobType"]));
                 Assert.Equal(99, CF.intOf(job["JobStatus"]));
                 Assert.Equal("Asha", CF.stringOf(job["CustomerName"]));
                 Assert.Equal("C-9", CF.stringOf(job["CustomerNo"]));
                 Assert.Equal(3, CF.intOf(job["AreaCode"]));
+                Assert.Equal(2, CF.intOf(job["ZoneCode"]));
                 Assert.Equal("SN1", CF.stringOf(job["SerialNum"]));
             }
         }
