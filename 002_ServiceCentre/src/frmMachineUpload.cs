@@ -195,7 +195,7 @@ namespace ServiceCentre
                     fl.Add("Outdoorserial", CF.stringOf(r["Outdoorserial"]));
                     fl.Add("IDUmodel", CF.stringOf(r["IDUmodel"]));
                     fl.Add("Indoorserial", CF.stringOf(r["Indoorserial"]));
-                    if (r["InstallationDate"] != "")
+                    if (CF.stringOf(r["InstallationDate"]) != "")
                     {
                         Updated = CF.dateTimeOf(r["InstallationDate"]);
                         string date = Updated.ToString("yyyy-MM-dd");
