@@ -447,9 +447,9 @@ Group By z.Zone";
             filterCustomer();
             // '<br>' is placed inside the address so the HTML viewer breaks the line. Receipt
             // amounts minus discounts give the received total. A plan with no receipts gets a null
-            // Received Amount and a null Balance.
+            // Received Amount and its whole NetAmount as Balance.
             strSql = @"SELECT c.CustomerName,(c.Address + '<br>' + isnull(c.landmark,'') + ' ' + isnull(c.city,'')) as [ADDRESS],coalesce(mobile1,mobile2,phone1,phone2) as [Contact No],e.servicecounts, 
-             e.EMIStartDate as[Start Date],e.EMIEndDate as [End Date], e.NetAmount,(sum(cr.Amount)- sum(cr.Discount)) as [Received Amount],(e.NetAmount - (sum(cr.Amount) - sum(cr.discount))) as Balance From EMI e(nolock)
+             e.EMIStartDate as[Start Date],e.EMIEndDate as [End Date], e.NetAmount,(sum(cr.Amount)- sum(cr.Discount)) as [Received Amount],(e.NetAmount - (isnull(sum(cr.Amount),0) - isnull(sum(cr.discount),0))) as Balance From EMI e(nolock)
              Inner Join Customer c (NOLOCK) on c.Custcode = e.CustomerId
              LEFT Join CustomerReceipts cr (NOLOCK) on cr.InvoiceId = e.InvoiceId
 
