@@ -14,6 +14,7 @@ namespace ServiceCentre
         string selectedPath = "";
         string filename = "";
         long Zonecode1 = 0;
+        long Statecode1 = 0;
         long Areacode1 = 0;
         long Zonecode2 = 0;
         long StateCode = 0;
@@ -255,6 +256,13 @@ namespace ServiceCentre
                                 Zonecode1 = CF.intOf(dr1["ZoneCode"]);
                                 Areacode1 = CF.intOf(dr1["AreaCode"]);
                             }
+                            // The sheet's state, added by name above, gives the customer's state code.
+                            DataSet dsState = new DataSet();
+                            Statecode1 = 0;
+                            if (bl2.getState(ref dsState))
+                                foreach (DataRow st in dsState.Tables[0].Rows)
+                                    if (CF.stringOf(st["description"]) == CF.stringOf(dr["State"]).Trim())
+                                        Statecode1 = CF.intOf(st["code"]);
 
                             //chek customer exist
                             string cmdtextcst = "";
@@ -287,7 +295,7 @@ namespace ServiceCentre
 
                             values.Add("Zone", Zonecode1);
                             values.Add("Area", Areacode1);
-                            values.Add("StateCode", 102);
+                            values.Add("StateCode", Statecode1);
                             values.Add("Address", CF.stringOf(dr["Address"]));
                             values.Add("Landmark", CF.stringOf(dr["Landmark"]));
                             values.Add("City", CF.stringOf(dr["City"]));

@@ -267,14 +267,14 @@ namespace ServiceCentre.Tests
             TestDb.UseNewDatabase();
             Masters();
             // The second row's area is in no master, so it takes no area of the row before it.
-            UploadJobs(new object[] { "C-9", "Asha", "12 Hill St", null, "Market Road", "Pune", null, 2, 411001, 9822012345, null, null, "Regular", null, "SN1", 12,
+            UploadJobs(new object[] { "C-9", "Asha", "12 Hill St", null, "Market Road", "Pune", "Maharashtra", 2, 411001, 9822012345, null, null, "Regular", null, "SN1", 12,
                 new DateTime(2024, 1, 5), "Installation", new DateTime(2024, 3, 9), new TimeSpan(10, 30, 0) },
                 new object[] { "C-10", "Bala", "1 Lake Rd", null, "Hill Lane", "Pune", null, 2, 411002, 9822054321, null, null, "Regular", null, "SN2", 12,
                 new DateTime(2024, 1, 6), "Installation", new DateTime(2024, 3, 9), new TimeSpan(11, 0, 0) });
             using (BusinessLayer bl = new BusinessLayer())
             {
                 Assert.Equal(0, CF.intOf(bl.fillDataRow("SELECT AreaCode FROM Customer WHERE CustomerName='Bala'")["AreaCode"]));
-                DataRow job = bl.fillDataRow("SELECT j.JobType,j.JobStatus,c.CustomerName,c.CustomerNo,c.AreaCode,c.ZoneCode,m.SerialNum FROM JobRegister j, Customer c, Machines m WHERE c.CustCode=j.CustomerId AND m.MachineId=j.MachineId AND c.CustomerName='Asha'");
+                DataRow job = bl.fillDataRow("SELECT j.JobType,j.JobStatus,c.CustomerName,c.CustomerNo,c.AreaCode,c.ZoneCode,s.State,m.SerialNum FROM JobRegister j, Customer c, Machines m, State s WHERE c.CustCode=j.CustomerId AND m.MachineId=j.MachineId AND s.StateCode=c.StateCode AND c.CustomerName='Asha'");
                 Assert.NotNull(job);
                 Assert.Equal(9, CF.intOf(job["JobType"]));
                 Assert.Equal(99, CF.intOf(job["JobStatus"]));
@@ -282,6 +282,7 @@ namespace ServiceCentre.Tests
                 Assert.Equal("C-9", CF.stringOf(job["CustomerNo"]));
                 Assert.Equal(3, CF.intOf(job["AreaCode"]));
                 Assert.Equal(2, CF.intOf(job["ZoneCode"]));
+                Assert.Equal("Maharashtra", CF.stringOf(job["State"]));
                 Assert.Equal("SN1", CF.stringOf(job["SerialNum"]));
             }
         }
