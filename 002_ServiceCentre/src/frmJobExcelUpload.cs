@@ -129,6 +129,7 @@ namespace ServiceCentre
             long custcode = 0;
             long machineid = 0;
             long jobcode = 0;
+            DataSet dsState = new DataSet();
 
             int reopenjob = 0;
             int newjob = 0;
@@ -174,6 +175,7 @@ namespace ServiceCentre
                         return;
                     }
                 }
+                bl.getState(ref dsState);
             }
             int jobserviceno = 0;
             jobserviceno = dt.Rows.Count;
@@ -257,9 +259,8 @@ namespace ServiceCentre
                                 Areacode1 = CF.intOf(dr1["AreaCode"]);
                             }
                             // The sheet's state, added by name above, gives the customer's state code.
-                            DataSet dsState = new DataSet();
                             Statecode1 = 0;
-                            if (bl2.getState(ref dsState))
+                            if (dsState.Tables.Count > 0)
                                 foreach (DataRow st in dsState.Tables[0].Rows)
                                     if (CF.stringOf(st["description"]) == CF.stringOf(dr["State"]).Trim())
                                         Statecode1 = CF.intOf(st["code"]);
