@@ -386,8 +386,8 @@ namespace ServiceCentre
 			int idFromListBox = 0;
 			int num2 = 0;
 			int idFromListBox2 = 0;
-			CF.sqlDateOf(dtp.Value);
-			CF.sqlDateOf(dtpTo.Value);
+			string text4 = CF.sqlDateOf(dtp.Value);
+			string text5 = CF.sqlDateOf(dtpTo.Value);
 			if (CF.stringOf(lstEmployee.SelectedItem) != "")
 			{
 				idFromListBox = CF.getIdFromListBox(lstEmployee);
@@ -403,8 +403,8 @@ namespace ServiceCentre
 			string text = "";
 			string text2 = "";
 			text = "select Tr.AdvExpId,convert(varchar,AdvTransactionDate,103) as Date,byLedger.LedgerName as [Under Ledger]\r\n,Au.UnderLedger,Ad.AdvanceExpenses as [Advance Expenses],Tr.Narration as Particulars,Tr.AdvOpeningBal\r\n,AdvDebitor as [Debit Amount],AdvCreditor as [Credit Amount],Tr.AdvAvlBalance,\r\nEMP.EmpName,Tr.AdvTransactionType                     \r\nfrom AccEmpExpTransactions Tr(NOlock)\r\nINNER JOIN AccLedger ByLedger (nolock) on ByLedger.LedgerId = Tr.ByLedger\r\nINNER JOIN AccUnderLedger Au (nolock) on Au.UnderLedgerId = Tr.ToLedger\r\nINNER JOIN AccAdvanceExpenses Ad (nolock) on Ad.AdvExpId = Tr.AdvExpenses\r\nLeft Join Employee EMP on EMP.EmpId=Tr.TechId  ";
-			// "1=1" lets every optional filter be appended uniformly with " AND ".
-			text2 = " WHERE 1=1 ";
+			// The date range always applies, so every optional filter is appended with " AND ".
+			text2 = " WHERE convert(date,Tr.AdvTransactionDate) between '" + text4 + "' AND '" + text5 + "' ";
 			// An id of 0, from the blank first entry of a combo, adds no condition, so that
 			// criterion does not narrow the report.
 			if (idFromListBox > 0)

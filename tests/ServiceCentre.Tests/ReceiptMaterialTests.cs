@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
@@ -248,6 +249,7 @@ namespace ServiceCentre.Tests
                 Technician(dl);
                 dl.Execute("INSERT INTO AccLedger (LedgerId,LedgerName) VALUES (1,'Cash')");
                 dl.Execute("INSERT INTO AccUnderLedger (UnderLedgerId,UnderLedger) VALUES (1,'Advances')");
+                dl.Execute("INSERT INTO AccAdvanceExpenses (AdvExpId,AdvanceExpenses) VALUES (1,'Travel')");
             }
             Timer t = Drive(o => false, new List<Form>());
             try
@@ -261,9 +263,19 @@ namespace ServiceCentre.Tests
                     Field<ComboBox>(f, "cboBy").SelectedIndex = 1;
                     Field<ComboBox>(f, "cboUnderLedger").SelectedIndex = 1;
                     Field<ComboBox>(f, "lstTransType").SelectedIndex = 2;
+                    Field<ComboBox>(f, "lstAdvanceExpenses").SelectedIndex = 1;
                     Field<TextBox>(f, "txtAdvDebtorAmt").Text = "500";
                     Field<ToolStripButton>(f, "tlSave").PerformClick();
                     Assert.False(Field<ToolStripButton>(f, "tlSave").Enabled);
+                    // The report of days before the advance has no row; one up to today shows it.
+                    Field<DateTimePicker>(f, "dtp").Value = DateTime.Today.AddDays(-9);
+                    Field<DateTimePicker>(f, "dtpTo").Value = DateTime.Today.AddDays(-1);
+                    Field<ToolStripButton>(f, "btnReport").PerformClick();
+                    Assert.Empty(Application.OpenForms.OfType<frmRepoViewer>());
+                    Field<DateTimePicker>(f, "dtpTo").Value = DateTime.Today;
+                    Field<ToolStripButton>(f, "btnReport").PerformClick();
+                    using (frmRepoViewer viewer = Application.OpenForms.OfType<frmRepoViewer>().Single())
+                        Assert.Contains("500.00", viewer.sHtml);
                 }
             }
             finally
