@@ -10,8 +10,8 @@ namespace ServiceCentre
         /// <summary>
         /// Builds the per-technician stock report: for each technician, every material with its
         /// issued, returned (received back) and used quantities and the remaining balance. With
-        /// "Save as CSV" checked, only the first technician that passes the filter is exported,
-        /// because the export returns from the method.
+        /// "Save as CSV" checked, each technician that passes the filter is saved as a file of its
+        /// own, and no viewer is shown.
         /// </summary>
         private void reportInventoryTechnician() {
             string F = CF.sqlDateOf(this.dateFrom.Value);
@@ -103,11 +103,10 @@ namespace ServiceCentre
                                    using (ReportEngine r = new ReportEngine())
                                    {
 
-                                       r.SaveAsCSV("TecnicianInventoryReport", sqlData, "Report of Inventory Technician");
+                                       r.SaveAsCSV("TecnicianInventoryReport_" + CF.stringOf(dr["empname"]), sqlData, "Report of Inventory Technician");
                                    }
-                                   // Returns after the first matching technician's export. Later
-                                   // technicians are neither exported nor shown in the viewer.
-                                   return;
+                                   // Goes on to export the next matching technician.
+                                   continue;
                                }
                                // Setting the counter past the limit makes the first row of this
                                // technician emit a header.
@@ -199,6 +198,8 @@ namespace ServiceCentre
                        // the bar reaches the count set by progressReset.
                        progressIncrement();
                    }
+                   if (chkSaveAsCSV.Checked)
+                       return;
                    f.end();
                    f.Show();
 
@@ -238,11 +239,11 @@ namespace ServiceCentre
                                         using (ReportEngine r = new ReportEngine())
                                         {
 
-                                            r.SaveAsCSV("TecnicianInventoryReport", sqlData, "Report of Inventory Technician");
+                                            r.SaveAsCSV("TecnicianInventoryReport_" + CF.stringOf(dr["empname"]), sqlData, "Report of Inventory Technician");
                                         }
-                                        // As above, returns after exporting the first matching
+                                        // As above, goes on to export the next matching
                                         // technician.
-                                        return;
+                                        continue;
                                     }
                                     A4 = AppValues.A4MaxRow + 1;
 
@@ -316,6 +317,8 @@ namespace ServiceCentre
 
                                 progressIncrement();
                             }
+                            if (chkSaveAsCSV.Checked)
+                                return;
                             f.end();
                             f.Show();
 

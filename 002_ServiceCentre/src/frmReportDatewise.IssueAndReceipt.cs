@@ -178,7 +178,7 @@ namespace ServiceCentre
                       " INNER JOIN Employee e(NOLOCK) on e.empID = mt.TechId " +
                       " INNER JOIN MaterialTransDetail mtd(NOLOCK) ON mtd.TranId=mt.TranId " +
                       " INNER JOIN Materials mat(nolock) ON mat.MatCode=mtd.MatCode " +
-                      " INNER JOIN MaterialTrack  mk (NOLOCK) ON mk.Matcode = mat.Matcode AND mk.Issue = 1 And mk.TrackType in (3) ";
+                      " INNER JOIN MaterialTrack  mk (NOLOCK) ON mk.Matcode = mat.Matcode AND mk.TransId = mt.TranId AND mk.Issue = 1 And mk.TrackType in (3) ";
 
                 sqlFilter = " WHERE mt.TranType=1 AND mt.TranDate between '" + fromDate + "' AND '" + toDate + "' ";
 
@@ -511,7 +511,7 @@ namespace ServiceCentre
                       " INNER JOIN Employee e(NOLOCK) on e.empID = mt.TechId " +
                       " INNER JOIN MaterialTransDetail mtd(NOLOCK) ON mtd.TranId=mt.TranId " +
                       " INNER JOIN Materials mat(nolock) ON mat.MatCode=mtd.MatCode " +
-                      " INNER JOIN MaterialTrack  mk (NOLOCK) ON mk.Matcode = mat.Matcode AND mk.Receipt = 1 And mk.TrackType in (3) ";
+                      " INNER JOIN MaterialTrack  mk (NOLOCK) ON mk.Matcode = mat.Matcode AND mk.TransId = mt.TranId AND mk.Receipt = 1 And mk.TrackType in (3) ";
 
                 sqlFilter = " WHERE mt.TranType=2 AND mt.TranDate between '" + fromDate + "' AND '" + toDate + "' ";
 

@@ -451,16 +451,16 @@ from Materials
 							sql += @" GROUP BY mat.matcode,mat.Description ORDER BY mat.matcode,mat.Description " ;
 							
 							
-							// CSV export returns as soon as the first matching technician's query
-							// is built, so only one technician's data is exported.
+							// CSV export saves each matching technician's query as a file of its
+							// own, named after the technician, and goes on to the next technician.
 							if (this.chkSaveAsCSV.Checked )
 							{
 								using (ReportEngine r = new ReportEngine())
 								{
-									r.SaveAsCSV( "TecnicianInventoryReport",sql, "Report of Inventory Technician") ;
+									r.SaveAsCSV( "TecnicianInventoryReport_" + CF.stringOf(dr1["empname"]),sql, "Report of Inventory Technician") ;
 								}
 
-								return ;
+								continue ;
 							}
 							
 							// The counter is reset for each technician, so each one starts on a
@@ -554,7 +554,8 @@ from Materials
 			
 					} // lstTechnician
 
-					
+					if (this.chkSaveAsCSV.Checked)
+						return ;
 					fmRepo.end() ;
 					fmRepo.Show() ;
 				} // ds.Tables.Count

@@ -53,10 +53,10 @@ namespace ServiceCentre.Tests
         }
 
         /// <summary>Chooses the report on the screen, dates 2024, Generate, as the user does; gives the text the report viewer
-        /// was given, or with csv the file saved through the save dialog. A message box fails the run with its text.</summary>
-        static string Generate(Form f, string report, bool csv = false)
+        /// was given, or with csv the files saved through the save dialogs, one after another. A message box fails the run with its text.</summary>
+        static string Generate(Form f, string report, bool csv = false, bool serials = false)
         {
-            string file = Path.Combine(Path.GetTempPath(), "sc-report-" + Guid.NewGuid().ToString("N") + ".csv");
+            List<string> files = new List<string>();
             string message = null;
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
@@ -70,6 +70,8 @@ namespace ServiceCentre.Tests
                     }
                     else if (o.GetType().Name == "DialogForm")
                     {
+                        string file = Path.Combine(Path.GetTempPath(), "sc-report-" + Guid.NewGuid().ToString("N") + ".csv");
+                        files.Add(file);
                         All(o).OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = file;
                         All(o).OfType<Button>().First(b => b.Text == "Save").PerformClick();
                     }
@@ -80,6 +82,7 @@ namespace ServiceCentre.Tests
             Field<DateTimePicker>(f, "dateFrom").Value = new DateTime(2024, 1, 1);
             Field<DateTimePicker>(f, "dateTo").Value = new DateTime(2024, 12, 31);
             Field<CheckBox>(f, "chkSaveAsCSV").Checked = csv;
+            Field<CheckBox>(f, "chkShowSerials").Checked = serials;
             t.Start();
             try
             {
@@ -92,8 +95,8 @@ namespace ServiceCentre.Tests
             Assert.Null(message);
             if (csv)
             {
-                string text = File.ReadAllText(file);
-                File.Delete(file);
+                string text = string.Concat(files.Where(File.Exists).Select(File.ReadAllText));
+                files.ForEach(File.Delete);
                 return text;
             }
             frmRepoViewer viewer = Application.OpenForms.OfType<frmRepoViewer>().Single();
@@ -142,6 +145,7 @@ namespace ServiceCentre.Tests
             }
         }
 
+        /// <summary>Then Ravi takes a bolt twice and gives two back, one serial each time, and Mohan is a second technician.</summary>
         [Fact]
         public void InventorySavedAsCSV_HoldsWhatWasBoughtUsedAndSold()
         {
@@ -149,8 +153,28 @@ namespace ServiceCentre.Tests
             try
             {
                 using (frmReportDatewise f = OpenScreen<frmReportDatewise>())
+                {
                     // Bought 14, none used on jobs, 2 sold.
                     Assert.Contains("\"BOLT\",\"Bolt\",\"10.00\",\"14\",\"0\",\"2\"", Generate(f, "Inventory", true));
+                    using (DataLayer dl = TestDb.NewDataLayer())
+                    {
+                        dl.Execute("INSERT INTO Employee (EmpId,Empcatcode,EmpName,Suspended) VALUES (8,1,'Mohan',0)");
+                        for (int i = 0; i < 4; i++)
+                        {
+                            int tran = 2 + i, type = i < 2 ? 1 : 2;
+                            dl.Execute("INSERT INTO MaterialTrans (TranId,TranType,TranDate,TechId) VALUES (" + tran + "," + type + ",'2024-03-0" + (tran + 4) + "',7)");
+                            dl.Execute("INSERT INTO MaterialTransDetail (TranId,MatCode,QtyIn,QtyOut,TranType) VALUES (" + tran + ",'BOLT'," + (type - 1) + "," + (2 - type) + "," + type + ")");
+                            dl.Execute("INSERT INTO MaterialTrack (MatCode,MatSerial,TrackType,Issue,Receipt,TechnicianId,TransId) VALUES ('BOLT','S" + tran + "',3," + (2 - type) + "," + (type - 1) + ",7," + tran + ")");
+                        }
+                    }
+                    // Each line has the serial of its own transaction only.
+                    foreach (string serials in new[] { Generate(f, "Material Issue", true, true), Generate(f, "Material Receipt", true, true) })
+                        Assert.Equal(2, serials.Split('\n').Count(l => l.Contains("\"BOLT\"")));
+                    // ALL technicians: a file for Ravi, who holds the 2 issued, and one for Mohan.
+                    string held = Generate(f, "Inventory Technician", true);
+                    Assert.Equal(2, held.Split('\n').Count(l => l.Contains("Report of Inventory Technician")));
+                    Assert.Contains("\"BOLT\",\"Bolt\",\"2\"", held);
+                }
             }
             finally
             {
