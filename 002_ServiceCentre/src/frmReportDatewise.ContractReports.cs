@@ -472,7 +472,7 @@ FROM Contracts con (NOLOCK)
             Inner Join JobRegister jr (NOLOCK) on jr.ContractId = con.ContractId
             Inner Join Machines Mac (NOLOCK) on Mac.MachineId = jr.MachineId
             Inner Join ContractMachines cm (NOLOCK) on cm.MachineId = Mac.MachineId and cm.ContractId = con.ContractId
-            Inner Join JobAllocation ja (NOLOCK) on ja.JobId = jr.JobId
+            Inner Join JobAllocation ja (NOLOCK) on ja.JobId = jr.JobId and ja.VisitId = (SELECT MAX(VisitId) from JobAllocation (nolock) where JobId = jr.JobId)
             Left Join ContractServices cs (NOLOCK) on cs.JobId = jr.JobId
             Left Join Customer c(NOLOCK) on c.CustCode = jr.CustomerId ";
 			
