@@ -306,6 +306,7 @@ namespace ServiceCentre
                     // a contract invoice and ContractId is used.
                     JobId = CF.longOf(rowInv["JobId"]);
                     ContractId = CF.longOf(rowInv["ContractId"]);
+                    rowMac = null;
 
                     // job or contract
                     if (JobId>0)
@@ -324,7 +325,7 @@ namespace ServiceCentre
                         }
                     }
                     if (rowMac == null)
-                    { return; }
+                    { continue; }
  
                     repo.beginTable(0, 0, 0, 730);
                     if (UseImage)

@@ -385,6 +385,7 @@ namespace ServiceCentre
                 DataRow CustomerDataRow = BL.getCustomer(CustomerId);
                     JobCardID = CF.longOf(InvoiceDataRow["JobId"]);
                     ContractId = CF.longOf(InvoiceDataRow["ContractId"]);
+                    MacDataRow = null;
                     if (JobCardID > 0)
                     {
                         MacDataRow = BL.getMacByJobId(JobCardID);
@@ -404,9 +405,9 @@ namespace ServiceCentre
                     if (ContractId>0)
                         BL.getContract(ContractId);
                     // An invoice that resolves to no machine, neither from the job card nor from
-                    // the contract, also ends the whole report with no dialog shown.
+                    // the contract, is left out and the next one is laid out.
                     if (MacDataRow == null)
-                        return;
+                        continue;
 
 
                     frm.beginTable(0, 0,0, 730);

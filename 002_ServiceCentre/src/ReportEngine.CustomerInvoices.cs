@@ -22,9 +22,9 @@ namespace ServiceCentre
 
             using (BusinessLayer bizLayer = new BusinessLayer())
             {
-                // drmac, jdr, cdr and company are declared outside the invoice loop and are only
-                // assigned on some paths. An invoice with no job, machine or contract can
-                // therefore show the rows fetched for an earlier invoice in the same list.
+                // drmac, jdr, cdr and company are declared outside the invoice loop. drmac is
+                // cleared for each invoice; jdr and cdr are read only when that invoice has a job
+                // or a contract.
                 DataRow dr = null, customer;
                 DataRow drmac = null, jdr = null, cdr = null, company = null;
                 DataTable dtp;
@@ -51,6 +51,7 @@ namespace ServiceCentre
                     customer = bizLayer.getCustomer(customerId);
                     jobId = CF.longOf(dr["JobId"]);
                     contractId = CF.longOf(dr["ContractId"]);
+                    drmac = null;
                     
                         if (jobId > 0)
                         {
@@ -477,7 +478,7 @@ namespace ServiceCentre
         /// <summary>
         /// Second layout: each line's tax is worked out here from quantity, rate and tax percent
         /// instead of being read from the stored row, and the copy is marked ORIGINAL or DUPLICATE.
-        /// Unlike the first layout, an invoice with no machine ends the whole run. The viewer is
+        /// Unlike the first layout, an invoice with no machine is left out. The viewer is
         /// shown with Show, as an MDI child cannot be modal.
         /// </summary>
         public void CustomerInvoice2(List<long> pInvoiceIds)
@@ -492,9 +493,8 @@ namespace ServiceCentre
 
             using (BusinessLayer bizLayer = new BusinessLayer())
             {
-                // drmac, jdr, cdr and company live outside the loop and are not cleared per
-                // invoice. Values from an earlier invoice carry over when the current one sets
-                // none.
+                // drmac, jdr, cdr and company live outside the loop. drmac is cleared per
+                // invoice; jdr and cdr are read only when that invoice has a job or a contract.
                 DataRow dr = null, customer;
                 DataRow drmac = null, jdr = null, cdr = null, company = null;
                 DataTable dtp;
@@ -520,6 +520,7 @@ namespace ServiceCentre
                     customer = bizLayer.getCustomer(customerId);
                     jobId = CF.longOf(dr["JobId"]);
                     contractId = CF.longOf(dr["ContractId"]);
+                    drmac = null;
 
                     if (jobId > 0)
                     {
@@ -545,11 +546,10 @@ namespace ServiceCentre
                     if (contractId > 0)
                         cdr = bizLayer.getContract(contractId);
 
-                    // With no machine row, from the job or from the contract, the method returns
-                    // before end() and Show. Nothing is displayed for any invoice in the
-                    // list, including ones already laid out.
+                    // With no machine row, from the job or from the contract, this invoice is left
+                    // out and the next one is laid out.
                     if (drmac == null)
-                        return;
+                        continue;
                     htmlv.beginTable(0, 0, 0, 730);
 
                     // warranty is set to false above, so only the branch without logos runs.
